@@ -1,0 +1,508 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+using Microsoft.Dynamics.Ax.Xpp;
+
+namespace Dynamics.AX.Application
+{
+    /// <summary>
+    /// Data contract for the consolidated account report. Each option is serialized through a
+    /// hidden property that routes through the parm accessor, so wrappers and handlers also apply
+    /// during serialization.
+    /// </summary>
+    [DataContract]
+    [Attributes.DataContractAttribute]
+    public sealed class WELROTECAccountReportConsolidatedDataContract : XppObjectBase
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public static readonly int __k_WELROTECAccountReportConsolidatedDataContractId;
+
+        [DataMember(Name = "parmProcessBankStatementsAfterImport")]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public NoYes __k_parmProcessBankStatementsAfterImport
+        {
+            get
+            {
+                // Reading goes through the parameterless accessor, which passes chain=true and
+                // returns the stored field.
+                return parmProcessBankStatementsAfterImport();
+            }
+
+            set
+            {
+                parmProcessBankStatementsAfterImport(value);
+            }
+        }
+
+        [DataMember(Name = "parmEnableCurrencyLookup")]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public NoYes __k_parmEnableCurrencyLookup
+        {
+            get
+            {
+                return parmEnableCurrencyLookup();
+            }
+
+            set
+            {
+                parmEnableCurrencyLookup(value);
+            }
+        }
+
+        public NoYes processBankStatementsAfterImport;
+
+        public NoYes enableCurrencyLookup;
+
+        public static XppPrePostDelegate parmProcessBankStatementsAfterImportPreHandler;
+
+        public static XppPrePostDelegate parmProcessBankStatementsAfterImportPostHandler;
+
+        public static XppPrePostDelegate parmEnableCurrencyLookupPreHandler;
+
+        public static XppPrePostDelegate parmEnableCurrencyLookupPostHandler;
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Dictionary<String, Stack<int>> chainStacks;
+
+        [DebuggerHidden]
+        public WELROTECAccountReportConsolidatedDataContract()
+        {
+            __InitFields();
+        }
+
+        static WELROTECAccountReportConsolidatedDataContract()
+        {
+            try
+            {
+                ReflectionCallHelper.InitializeXppType("WELROTECAccountReportConsolidatedDataContract");
+
+                __k_WELROTECAccountReportConsolidatedDataContractId = PredefinedFunctions.ClassName2Id("WELROTECAccountReportConsolidatedDataContract");
+            }
+            catch (Exception exception)
+            {
+                throw new ApplicationException("InvalidObjectIDAssignment: No ID could be assigned by runtime", exception);
+            }
+        }
+
+        private void __InitFields()
+        {
+        }
+
+        public override int handle()
+        {
+            return __k_WELROTECAccountReportConsolidatedDataContractId;
+        }
+
+        [DebuggerHidden]
+        [Attributes.DataMemberAttribute]
+        [OptionalParameterGeneratedMethod]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public NoYes parmProcessBankStatementsAfterImport([In] NoYes _processBankStatementsAfterImport, [In] [DefaultParameterValue(true)] bool _k__chain)
+        {
+            if (_k__chain)
+            {
+                // With chain=true this is a read. The argument is replaced by the current field,
+                // so the Core call writes back the same value unchanged.
+                _processBankStatementsAfterImport = processBankStatementsAfterImport;
+            }
+
+            // The per-object chain stack is used only when wrappers exist. Otherwise the call goes
+            // straight to Core.
+            if (WELROTECAccountReportConsolidatedDataContractCoCHelper.parmProcessBankStatementsAfterImportList.Count <= 0)
+            {
+                return this.parmProcessBankStatementsAfterImportCore(_processBankStatementsAfterImport, _k__chain);
+            }
+
+            Stack<int> _k_main_stack = null;
+
+            try
+            {
+                _k_main_stack = this.getChainStack("parmProcessBankStatementsAfterImport");
+
+                // Each nested call on the same object and member pushes its own frame starting at
+                // index 0.
+                _k_main_stack.Push(0);
+
+                return WELROTECAccountReportConsolidatedDataContractCoCHelper.chainParmProcessBankStatementsAfterImport(this, _processBankStatementsAfterImport, _k__chain);
+            }
+            finally
+            {
+                _k_main_stack.Pop();
+
+                // The stack entry is removed once the outermost call finishes, so chainStacks
+                // holds only members currently in a call.
+                if (_k_main_stack.Count <= 0)
+                {
+                    this.removeChainStack("parmProcessBankStatementsAfterImport");
+                }
+            }
+        }
+
+        [DebuggerHidden]
+        [Attributes.DataMemberAttribute]
+        public NoYes parmProcessBankStatementsAfterImport()
+        {
+            // The default NoYes value is a placeholder here. The chain=true path overwrites it
+            // with the field before use.
+            NoYes _processBankStatementsAfterImport = new NoYes();
+
+            return parmProcessBankStatementsAfterImport(_processBankStatementsAfterImport, true);
+        }
+
+        [DebuggerHidden]
+        [Attributes.DataMemberAttribute]
+        public NoYes parmProcessBankStatementsAfterImport([In] NoYes _processBankStatementsAfterImport)
+        {
+            // This overload is the setter. chain=false keeps the caller's value so Core stores it.
+            return parmProcessBankStatementsAfterImport(_processBankStatementsAfterImport, false);
+        }
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [OptionalParameterGeneratedMethod]
+        public NoYes parmProcessBankStatementsAfterImportCore([In] NoYes _processBankStatementsAfterImport, [In] [DefaultParameterValue(true)] bool _k__chain)
+        {
+            XppPrePostArgs __xppPrePostCallArgs = default(XppPrePostArgs);
+
+            bool __xppPrePostCallcalleeEntered = false;
+
+            NoYes _k__result_local;
+
+            try
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECAccountReportConsolidatedDataContract.xpp", "Dynamics.AX.Application.WELROTECAccountReportConsolidatedDataContract::parmProcessBankStatementsAfterImport", 12u);
+                __xppPrePostCallcalleeEntered = ManagedSessionState.EnterPublisherScope("class:WELROTECAccountReportConsolidatedDataContract.parmProcessBankStatementsAfterImport", 1, "ixsalio");
+
+                // Pre/post args are built only when a handler is attached. If neither is attached,
+                // no args object is created.
+                if (WELROTECAccountReportConsolidatedDataContract.parmProcessBankStatementsAfterImportPreHandler != null || WELROTECAccountReportConsolidatedDataContract.parmProcessBankStatementsAfterImportPostHandler != null)
+                {
+                    __xppPrePostCallArgs = new XppPrePostArgs(this);
+
+                    if (WELROTECAccountReportConsolidatedDataContract.parmProcessBankStatementsAfterImportPreHandler != null)
+                    {
+                        __xppPrePostCallArgs.addArg("_processBankStatementsAfterImport", _processBankStatementsAfterImport);
+
+                        WELROTECAccountReportConsolidatedDataContract.parmProcessBankStatementsAfterImportPreHandler(__xppPrePostCallArgs);
+
+                        // A pre-handler may change the incoming value. Whatever it leaves in the
+                        // args is what gets stored.
+                        _processBankStatementsAfterImport = (NoYes)CastHelper.ObjectToInt(__xppPrePostCallArgs.getArg("_processBankStatementsAfterImport"));
+                    }
+                }
+
+                // The value is stored before the post-handler runs. A post-handler can change the
+                // returned value but not the stored field.
+                processBankStatementsAfterImport = _processBankStatementsAfterImport;
+                _k__result_local = processBankStatementsAfterImport;
+
+                if (WELROTECAccountReportConsolidatedDataContract.parmProcessBankStatementsAfterImportPostHandler != null)
+                {
+                    // This path is reached only when the post-handler is non-null. In that case
+                    // the args object was created in the branch above, so it is never null here.
+                    __xppPrePostCallArgs.setArg("_processBankStatementsAfterImport", _processBankStatementsAfterImport);
+
+                    __xppPrePostCallArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
+
+                    __xppPrePostCallArgs.setReturnValue(_k__result_local);
+
+                    WELROTECAccountReportConsolidatedDataContract.parmProcessBankStatementsAfterImportPostHandler(__xppPrePostCallArgs);
+
+                    // The post-handler's return value replaces the result, cast back through int
+                    // to NoYes.
+                    _k__result_local = (NoYes)CastHelper.ObjectToInt(__xppPrePostCallArgs.getReturnValue());
+                }
+            }
+            finally
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECAccountReportConsolidatedDataContract.xpp", "Dynamics.AX.Application.WELROTECAccountReportConsolidatedDataContract::parmProcessBankStatementsAfterImport", 12u);
+
+                if (__xppPrePostCallcalleeEntered)
+                {
+                    ManagedSessionState.LeavePublisherScope("class:WELROTECAccountReportConsolidatedDataContract.parmProcessBankStatementsAfterImport", 1, "ixsalio");
+                }
+            }
+
+            return _k__result_local;
+        }
+
+        [DebuggerHidden]
+        [Attributes.DataMemberAttribute]
+        [OptionalParameterGeneratedMethod]
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        public NoYes parmEnableCurrencyLookup([In] NoYes _enableCurrencyLookup, [In] [DefaultParameterValue(true)] bool _k__chain)
+        {
+            // The same read/write split applies as for parmProcessBankStatementsAfterImport.
+            // chain=true reads, and the field feeds Core unchanged.
+            if (_k__chain)
+            {
+                _enableCurrencyLookup = enableCurrencyLookup;
+            }
+
+            if (WELROTECAccountReportConsolidatedDataContractCoCHelper.parmEnableCurrencyLookupList.Count <= 0)
+            {
+                return this.parmEnableCurrencyLookupCore(_enableCurrencyLookup, _k__chain);
+            }
+
+            Stack<int> _k_main_stack = null;
+
+            try
+            {
+                _k_main_stack = this.getChainStack("parmEnableCurrencyLookup");
+
+                _k_main_stack.Push(0);
+
+                return WELROTECAccountReportConsolidatedDataContractCoCHelper.chainParmEnableCurrencyLookup(this, _enableCurrencyLookup, _k__chain);
+            }
+            finally
+            {
+                _k_main_stack.Pop();
+
+                if (_k_main_stack.Count <= 0)
+                {
+                    this.removeChainStack("parmEnableCurrencyLookup");
+                }
+            }
+        }
+
+        [DebuggerHidden]
+        [Attributes.DataMemberAttribute]
+        public NoYes parmEnableCurrencyLookup()
+        {
+            NoYes _enableCurrencyLookup = new NoYes();
+
+            return parmEnableCurrencyLookup(_enableCurrencyLookup, true);
+        }
+
+        [DebuggerHidden]
+        [Attributes.DataMemberAttribute]
+        public NoYes parmEnableCurrencyLookup([In] NoYes _enableCurrencyLookup)
+        {
+            return parmEnableCurrencyLookup(_enableCurrencyLookup, false);
+        }
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [OptionalParameterGeneratedMethod]
+        public NoYes parmEnableCurrencyLookupCore([In] NoYes _enableCurrencyLookup, [In] [DefaultParameterValue(true)] bool _k__chain)
+        {
+            XppPrePostArgs __xppPrePostCallArgs = default(XppPrePostArgs);
+
+            bool __xppPrePostCallcalleeEntered = false;
+
+            NoYes _k__result_local;
+
+            try
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECAccountReportConsolidatedDataContract.xpp", "Dynamics.AX.Application.WELROTECAccountReportConsolidatedDataContract::parmEnableCurrencyLookup", 19u);
+                __xppPrePostCallcalleeEntered = ManagedSessionState.EnterPublisherScope("class:WELROTECAccountReportConsolidatedDataContract.parmEnableCurrencyLookup", 1, "ixsalio");
+
+                if (WELROTECAccountReportConsolidatedDataContract.parmEnableCurrencyLookupPreHandler != null || WELROTECAccountReportConsolidatedDataContract.parmEnableCurrencyLookupPostHandler != null)
+                {
+                    __xppPrePostCallArgs = new XppPrePostArgs(this);
+
+                    if (WELROTECAccountReportConsolidatedDataContract.parmEnableCurrencyLookupPreHandler != null)
+                    {
+                        __xppPrePostCallArgs.addArg("_enableCurrencyLookup", _enableCurrencyLookup);
+
+                        WELROTECAccountReportConsolidatedDataContract.parmEnableCurrencyLookupPreHandler(__xppPrePostCallArgs);
+
+                        _enableCurrencyLookup = (NoYes)CastHelper.ObjectToInt(__xppPrePostCallArgs.getArg("_enableCurrencyLookup"));
+                    }
+                }
+
+                // The field is assigned before post-handlers run. Only the returned value can be
+                // altered afterward.
+                enableCurrencyLookup = _enableCurrencyLookup;
+                _k__result_local = enableCurrencyLookup;
+
+                if (WELROTECAccountReportConsolidatedDataContract.parmEnableCurrencyLookupPostHandler != null)
+                {
+                    __xppPrePostCallArgs.setArg("_enableCurrencyLookup", _enableCurrencyLookup);
+
+                    __xppPrePostCallArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
+
+                    __xppPrePostCallArgs.setReturnValue(_k__result_local);
+
+                    WELROTECAccountReportConsolidatedDataContract.parmEnableCurrencyLookupPostHandler(__xppPrePostCallArgs);
+
+                    _k__result_local = (NoYes)CastHelper.ObjectToInt(__xppPrePostCallArgs.getReturnValue());
+                }
+            }
+            finally
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECAccountReportConsolidatedDataContract.xpp", "Dynamics.AX.Application.WELROTECAccountReportConsolidatedDataContract::parmEnableCurrencyLookup", 19u);
+
+                if (__xppPrePostCallcalleeEntered)
+                {
+                    ManagedSessionState.LeavePublisherScope("class:WELROTECAccountReportConsolidatedDataContract.parmEnableCurrencyLookup", 1, "ixsalio");
+                }
+            }
+
+            return _k__result_local;
+        }
+
+        private Stack<int> getChainStack(String _k_main_a)
+        {
+            // The dictionary is created lazily, so objects that are never wrapped carry no map.
+            if (chainStacks == null)
+            {
+                chainStacks = new Dictionary<String, Stack<int>>();
+            }
+
+            Stack<int> _k_main_result;
+
+            if (chainStacks.TryGetValue(_k_main_a, out _k_main_result))
+            {
+                return _k_main_result;
+            }
+
+            _k_main_result = new Stack<int>();
+
+            chainStacks.Add(_k_main_a, _k_main_result);
+
+            return _k_main_result;
+        }
+
+        private void removeChainStack(String _k_main_a)
+        {
+            // This is called only after getChainStack has run for the same object, so chainStacks
+            // is non-null here.
+            chainStacks.Remove(_k_main_a);
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
+        internal Object __Extensions
+        {
+            get
+            {
+                return ExtensionClassDebugSupport.GetExtensionsOnObject(typeof(WELROTECAccountReportConsolidatedDataContract), this);
+            }
+        }
+
+        /// <summary>
+        /// Deserialization skips the constructor. Field initialization is repeated here so
+        /// deserialized objects match constructed ones.
+        /// </summary>
+        [OnDeserializing]
+        private void onDeserializing(StreamingContext _context)
+        {
+            __InitFields();
+        }
+
+        public class WELROTECAccountReportConsolidatedDataContractCoCHelper
+        {
+            public static List<ParmProcessBankStatementsAfterImportDelegate> parmProcessBankStatementsAfterImportList = new List<ParmProcessBankStatementsAfterImportDelegate>(4);
+
+            /// <summary>
+            /// This list is parallel to parmProcessBankStatementsAfterImportList. Entry i is the
+            /// class that wrapper i applies to.
+            /// </summary>
+            public static List<System.Type> parmProcessBankStatementsAfterImportTypeList = new List<System.Type>(4);
+
+            public static List<ParmEnableCurrencyLookupDelegate> parmEnableCurrencyLookupList = new List<ParmEnableCurrencyLookupDelegate>(4);
+
+            public static List<System.Type> parmEnableCurrencyLookupTypeList = new List<System.Type>(4);
+
+            [DebuggerHidden]
+            public static NoYes chainParmProcessBankStatementsAfterImport(WELROTECAccountReportConsolidatedDataContract _this, NoYes _processBankStatementsAfterImport, bool _k__chain)
+            {
+                Stack<int> _k_main_stack = null;
+                Stack<int> _k_main_top = null;
+                if ((_k_main_stack = _this.getChainStack("parmProcessBankStatementsAfterImport")) != null && parmProcessBankStatementsAfterImportList != null && (_k_main_top = _k_main_stack).Count != 0)
+                {
+                    int _k_main_i;
+                    if ((_k_main_i = _k_main_top.Peek()) < parmProcessBankStatementsAfterImportList.Count)
+                    {
+                        // Wrappers registered for a type that this object neither is nor derives
+                        // from are skipped. For example, with top index 0 and only entry 2
+                        // matching, wrapper 2 runs and the frame becomes 3.
+                        while (_k_main_i < parmProcessBankStatementsAfterImportTypeList.Count && !_this.GetType().Equals(parmProcessBankStatementsAfterImportTypeList[_k_main_i]) && !_this.GetType().IsSubclassOf(parmProcessBankStatementsAfterImportTypeList[_k_main_i]))
+                        {
+                            _k_main_i++;
+                        }
+
+                        if (_k_main_i < parmProcessBankStatementsAfterImportList.Count)
+                        {
+                            ParmProcessBankStatementsAfterImportDelegate _k_main_f = parmProcessBankStatementsAfterImportList[_k_main_i];
+
+                            WELROTECAccountReportConsolidatedDataContract _k__this = _this;
+
+                            NoYes _k__processBankStatementsAfterImport = _processBankStatementsAfterImport;
+
+                            Stack<int> _k__cse = _k_main_top;
+
+                            _k__cse.Pop();
+
+                            // The frame is advanced past the chosen wrapper before it runs, so its
+                            // call to next continues with the following entry.
+                            _k__cse.Push(_k_main_i + 1);
+
+                            return _k_main_f(_k__this, _k__processBankStatementsAfterImport);
+                        }
+
+                        // No matching wrapper remains. The frame records the scanned position, and
+                        // the call falls through to Core.
+                        _k_main_top.Pop();
+
+                        _k_main_top.Push(_k_main_i);
+                    }
+                }
+
+                return _this.parmProcessBankStatementsAfterImportCore(_processBankStatementsAfterImport, _k__chain);
+            }
+
+            [DebuggerHidden]
+            public static NoYes chainParmEnableCurrencyLookup(WELROTECAccountReportConsolidatedDataContract _this, NoYes _enableCurrencyLookup, bool _k__chain)
+            {
+                Stack<int> _k_main_stack = null;
+                Stack<int> _k_main_top = null;
+                if ((_k_main_stack = _this.getChainStack("parmEnableCurrencyLookup")) != null && parmEnableCurrencyLookupList != null && (_k_main_top = _k_main_stack).Count != 0)
+                {
+                    int _k_main_i;
+                    if ((_k_main_i = _k_main_top.Peek()) < parmEnableCurrencyLookupList.Count)
+                    {
+                        // This applies the same type filter as for
+                        // parmProcessBankStatementsAfterImport, using the currency lookup type
+                        // list.
+                        while (_k_main_i < parmEnableCurrencyLookupTypeList.Count && !_this.GetType().Equals(parmEnableCurrencyLookupTypeList[_k_main_i]) && !_this.GetType().IsSubclassOf(parmEnableCurrencyLookupTypeList[_k_main_i]))
+                        {
+                            _k_main_i++;
+                        }
+
+                        if (_k_main_i < parmEnableCurrencyLookupList.Count)
+                        {
+                            ParmEnableCurrencyLookupDelegate _k_main_f = parmEnableCurrencyLookupList[_k_main_i];
+
+                            WELROTECAccountReportConsolidatedDataContract _k__this = _this;
+
+                            NoYes _k__enableCurrencyLookup = _enableCurrencyLookup;
+
+                            Stack<int> _k__cse = _k_main_top;
+
+                            _k__cse.Pop();
+
+                            // The frame is advanced before the wrapper is invoked, so a nested
+                            // next call moves on to the following wrapper.
+                            _k__cse.Push(_k_main_i + 1);
+
+                            return _k_main_f(_k__this, _k__enableCurrencyLookup);
+                        }
+
+                        _k_main_top.Pop();
+
+                        _k_main_top.Push(_k_main_i);
+                    }
+                }
+
+                return _this.parmEnableCurrencyLookupCore(_enableCurrencyLookup, _k__chain);
+            }
+        }
+
+        public delegate NoYes ParmEnableCurrencyLookupDelegate(WELROTECAccountReportConsolidatedDataContract p0, NoYes p1);
+
+        public delegate NoYes ParmProcessBankStatementsAfterImportDelegate(WELROTECAccountReportConsolidatedDataContract p0, NoYes p1);
+    }
+}

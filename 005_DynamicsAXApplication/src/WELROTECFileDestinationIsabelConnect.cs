@@ -1,0 +1,900 @@
+using System;
+using System.Diagnostics;
+using System.Collections.Generic;
+using System.CodeDom.Compiler;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+using Microsoft.Dynamics.Ax.Xpp;
+using Microsoft.Dynamics365.LocalizationFramework;
+using System.IO.Compression;
+using System.Collections;
+
+namespace Dynamics.AX.Application
+{
+    using ByteMemoryStream = System.IO.MemoryStream;
+    
+    public class WELROTECFileDestinationIsabelConnect : XppObjectBase, ERIFileDestination
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public static readonly int __k_WELROTECFileDestinationIsabelConnectId;
+        private string paymentRequestId;
+        private string paymentRequestStatus;
+        private bool uploadSucceeded;
+        public static XppPrePostDelegate lt;
+        public static XppPrePostDelegate lu;
+        public static XppPrePostDelegate lv;
+        public static XppPrePostDelegate lw;
+        public static XppPrePostDelegate lx;
+        public static XppPrePostDelegate ly;
+        public static XppPrePostDelegate lz;
+        public static XppPrePostDelegate ma;
+        public static XppPrePostDelegate mb;
+        public static XppPrePostDelegate mc;
+        public static XppPrePostDelegate md;
+        public static XppPrePostDelegate me;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Dictionary<string, Stack<int>> chainCounters;
+        private static string __k_xmlFileExtension;
+        private static string __k_zipFileExtension;
+
+        [DebuggerHidden()]
+        public WELROTECFileDestinationIsabelConnect()
+        {
+            this.__InitFields();
+        }
+
+        [GeneratedCodeAttribute("xppc", "7.0.0.0")]
+        static WELROTECFileDestinationIsabelConnect()
+        {
+            try
+            {
+                ReflectionCallHelper.InitializeXppType("WELROTECFileDestinationIsabelConnect");
+                __k_WELROTECFileDestinationIsabelConnectId = PredefinedFunctions.ClassName2Id("WELROTECFileDestinationIsabelConnect");
+                __InitConstantFields();
+            }
+            catch (Exception ex)
+            {
+                throw new System.ApplicationException("InvalidObjectIDAssignment: No ID could be assigned by runtime", ex);
+            }
+        }
+
+        private static string xmlFileExtension
+        {
+            get
+            {
+                return __k_xmlFileExtension;
+            }
+        }
+
+        private static string zipFileExtension
+        {
+            get
+            {
+                return __k_zipFileExtension;
+            }
+        }
+
+        [DebuggerHidden()]
+        private static void __InitConstantFields()
+        {
+            __k_xmlFileExtension = ".xml";
+            __k_zipFileExtension = ".zip";
+        }
+
+        private static void __InitStaticFields()
+        {
+            if (!__k_staticFieldsInitialized)
+            {
+                __k_staticFieldsInitialized = true;
+            }
+        }
+
+        [EditorBrowsable(EditorBrowsableState.Never)]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        protected static bool __k_staticFieldsInitialized
+        {
+            get
+            {
+                return CastHelper.ToBoolean(XppSessionStaticVariableHelper.GetObjectInSession(XppSessionStaticVariableHelper.GetKey((System.Int64)typeof(WELROTECFileDestinationIsabelConnect).TypeHandle.Value, 1)));
+            }
+
+            set
+            {
+                XppSessionStaticVariableHelper.SetObjectInSession(XppSessionStaticVariableHelper.GetKey((System.Int64)typeof(WELROTECFileDestinationIsabelConnect).TypeHandle.Value, 1), value);
+            }
+        }
+
+        private void __InitFields()
+        {
+            __InitStaticFields();
+            paymentRequestId = PredefinedFunctions.GetNullString();
+            paymentRequestStatus = PredefinedFunctions.GetNullString();
+        }
+
+        public override int handle()
+        {
+            return WELROTECFileDestinationIsabelConnect.__k_WELROTECFileDestinationIsabelConnectId;
+        }
+
+        [DebuggerHidden()]
+        
+        public virtual System.IO.Stream newFileStream(string _filePath)
+        {
+            if (WELROTECFileDestinationIsabelConnectCoCHelper.newFileStreamList.Count > 0)
+            {
+                Stack<int> newFileStreamCounter = this.getChainCounter("newFileStream");
+                newFileStreamCounter.Push(0);
+                try
+                {
+                    return WELROTECFileDestinationIsabelConnectCoCHelper.ug(this, _filePath);
+                }
+                finally
+                {
+                    newFileStreamCounter.Pop();
+                    if (newFileStreamCounter.Count <= 0)
+                    {
+                        this.removeChainCounter("newFileStream");
+                    }
+                }
+            }
+            return this.mg(_filePath);
+        }
+
+        
+        
+        public System.IO.Stream mg(string _filePath)
+        {
+            XppPrePostArgs xpp_args_0 = null;
+            bool xpp_publisherscope_0 = false;
+            try
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXIsabelConnector\AxClass_WELROTECFileDestinationIsabelConnect.xpp", "Dynamics.AX.Application.WELROTECFileDestinationIsabelConnect::newFileStream", 15U);
+                
+                xpp_publisherscope_0 = ManagedSessionState.EnterPublisherScope("class:WELROTECFileDestinationIsabelConnect.newFileStream", 1, "ixsalio");
+                if (lt != null || lu != null)
+                {
+                    xpp_args_0 = new XppPrePostArgs(this);
+                    if (lt != null)
+                    {
+                        ((XppPrePostArgs)xpp_args_0).addArg("_filePath", _filePath);
+                        lt(((XppPrePostArgs)xpp_args_0));
+                        _filePath = CastHelper.ObjectToString(((XppPrePostArgs)xpp_args_0).getArg("_filePath"));
+                    }
+                }
+
+                System.IO.Stream fileStream = new ByteMemoryStream();
+                if (lu != null)
+                {
+                    ((XppPrePostArgs)xpp_args_0).setArg("_filePath", _filePath);
+                    ((XppPrePostArgs)xpp_args_0).setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
+                    ((XppPrePostArgs)xpp_args_0).setReturnValue(fileStream);
+                    lu(((XppPrePostArgs)xpp_args_0));
+                    fileStream = (System.IO.Stream)((XppPrePostArgs)xpp_args_0).getReturnValue();
+                }
+                return fileStream;
+            }
+            finally
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXIsabelConnector\AxClass_WELROTECFileDestinationIsabelConnect.xpp", "Dynamics.AX.Application.WELROTECFileDestinationIsabelConnect::newFileStream", 15U);
+                if (xpp_publisherscope_0)
+                {
+                    ManagedSessionState.LeavePublisherScope("class:WELROTECFileDestinationIsabelConnect.newFileStream", 1, "ixsalio");
+                }
+            }
+        }
+
+        [DebuggerHidden()]
+        
+        public virtual System.IO.Stream saveFile(System.IO.Stream _stream, string _filePath)
+        {
+            if (WELROTECFileDestinationIsabelConnectCoCHelper.saveFileList.Count > 0)
+            {
+                Stack<int> saveFileCounter = this.getChainCounter("saveFile");
+                saveFileCounter.Push(0);
+                try
+                {
+                    return WELROTECFileDestinationIsabelConnectCoCHelper.uh(this, _stream, _filePath);
+                }
+                finally
+                {
+                    saveFileCounter.Pop();
+                    if (saveFileCounter.Count <= 0)
+                    {
+                        this.removeChainCounter("saveFile");
+                    }
+                }
+            }
+            return this.mh(_stream, _filePath);
+        }
+
+        
+        
+        public System.IO.Stream mh(System.IO.Stream _stream, string _filePath)
+        {
+            XppPrePostArgs xpp_args_0 = null;
+            IntPtr retryCount = IntPtr.Zero;
+            int tryBlockLevel = 0;
+            bool xpp_publisherscope_0 = false;
+            try
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXIsabelConnector\AxClass_WELROTECFileDestinationIsabelConnect.xpp", "Dynamics.AX.Application.WELROTECFileDestinationIsabelConnect::saveFile", 60U);
+                
+                xpp_publisherscope_0 = ManagedSessionState.EnterPublisherScope("class:WELROTECFileDestinationIsabelConnect.saveFile", 1, "ixsalio");
+                if (lv != null || lw != null)
+                {
+                    xpp_args_0 = new XppPrePostArgs(this);
+                    if (lv != null)
+                    {
+                        ((XppPrePostArgs)xpp_args_0).addArg("_stream", _stream);
+                        ((XppPrePostArgs)xpp_args_0).addArg("_filePath", _filePath);
+                        lv(((XppPrePostArgs)xpp_args_0));
+                        _stream = (System.IO.Stream)((XppPrePostArgs)xpp_args_0).getArg("_stream");
+                        _filePath = CastHelper.ObjectToString(((XppPrePostArgs)xpp_args_0).getArg("_filePath"));
+                    }
+                }
+
+                Object[] paymentStatus = ContainerHelper.connull;
+                System.IO.Stream fileToUpload = null;
+                string fileExtension = this.getFileExtension(_filePath);
+                AggregateException aggregateException = null;
+                Exception ex = null;
+                if (EqualHelper.Equal(fileExtension, zipFileExtension))
+                {
+                    fileToUpload = this.getXmlFileFromZipStream(_stream);
+                }
+                else
+                {
+                    fileToUpload = _stream;
+                }
+
+                fileToUpload.Position = 0;
+                int savedLevel = PredefinedFunctions.SwapOutRetryCount();
+                int try_continue = PredefinedFunctions.TryStart(ref retryCount);
+                try
+                {
+                    tryBlockLevel = PredefinedFunctions.TryBlockLevelCount();
+                    PredefinedFunctions.EnterTryBlock();
+                    WELROTECAbstractBankConnector connector = WELROTECAbstractBankConnector.construct();
+                    paymentStatus = connector.uploadPayment(fileToUpload, _filePath);
+                    if (TrueFalseHelper.TrueFalse(paymentStatus) && PredefinedFunctions.qlen(paymentStatus) == 2)
+                    {
+                        Object[] packedPaymentStatus = paymentStatus;
+                        this.paymentRequestId = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(packedPaymentStatus, 1)), "WELROTECPaymentRequestId");
+                        this.paymentRequestStatus = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(packedPaymentStatus, 2)), "WELROTECPaymentRequestStatus");
+                        this.uploadSucceeded = true;
+                    }
+                }
+                catch (AggregateException err)
+                {
+                    aggregateException = err;
+                    PredefinedFunctions.SetTryBlockLevelCount(tryBlockLevel);
+                    PredefinedFunctions.ttsabort();
+                    if (try_continue != 0)
+                    {
+                        throw;
+                    }
+                    Global.error(aggregateException.InnerException.ToString());
+                    throw aggregateException;
+                }
+                catch (Exception err)
+                {
+                    ex = err;
+                    PredefinedFunctions.SetTryBlockLevelCount(tryBlockLevel);
+                    CLRInterop.setCLRException(ex);
+                    PredefinedFunctions.ttsabort();
+                    if (try_continue != 0)
+                    {
+                        throw;
+                    }
+                    Global.error(ex.ToString());
+                    throw ex;
+                }
+                finally
+                {
+                    IntPtr removedPrefix = PredefinedFunctions.delprefix(retryCount);
+                    PredefinedFunctions.SetTryBlockLevelCount(tryBlockLevel);
+                    PredefinedFunctions.ReplaceRetryCount(savedLevel);
+                }
+
+                System.IO.Stream streamPassedIn = _stream;
+                if (lw != null)
+                {
+                    ((XppPrePostArgs)xpp_args_0).setArg("_stream", _stream);
+                    ((XppPrePostArgs)xpp_args_0).setArg("_filePath", _filePath);
+                    ((XppPrePostArgs)xpp_args_0).setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
+                    ((XppPrePostArgs)xpp_args_0).setReturnValue(streamPassedIn);
+                    lw(((XppPrePostArgs)xpp_args_0));
+                    streamPassedIn = (System.IO.Stream)((XppPrePostArgs)xpp_args_0).getReturnValue();
+                }
+                return streamPassedIn;
+            }
+            finally
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXIsabelConnector\AxClass_WELROTECFileDestinationIsabelConnect.xpp", "Dynamics.AX.Application.WELROTECFileDestinationIsabelConnect::saveFile", 60U);
+                if (xpp_publisherscope_0)
+                {
+                    ManagedSessionState.LeavePublisherScope("class:WELROTECFileDestinationIsabelConnect.saveFile", 1, "ixsalio");
+                }
+            }
+        }
+
+        [DebuggerHidden()]
+        
+        public virtual string parmPaymentRequestId()
+        {
+            if (WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestIdList.Count > 0)
+            {
+                Stack<int> parmPaymentRequestIdCounter = this.getChainCounter("parmPaymentRequestId");
+                parmPaymentRequestIdCounter.Push(0);
+                try
+                {
+                    return WELROTECFileDestinationIsabelConnectCoCHelper.ui(this);
+                }
+                finally
+                {
+                    parmPaymentRequestIdCounter.Pop();
+                    if (parmPaymentRequestIdCounter.Count <= 0)
+                    {
+                        this.removeChainCounter("parmPaymentRequestId");
+                    }
+                }
+            }
+            return this.mi();
+        }
+
+        
+        
+        public string mi()
+        {
+            XppPrePostArgs xpp_args_0 = null;
+            bool xpp_publisherscope_0 = false;
+            try
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXIsabelConnector\AxClass_WELROTECFileDestinationIsabelConnect.xpp", "Dynamics.AX.Application.WELROTECFileDestinationIsabelConnect::parmPaymentRequestId", 65U);
+                
+                xpp_publisherscope_0 = ManagedSessionState.EnterPublisherScope("class:WELROTECFileDestinationIsabelConnect.parmPaymentRequestId", 1, "ixsalio");
+                if (lx != null || ly != null)
+                {
+                    xpp_args_0 = new XppPrePostArgs(this);
+                    if (lx != null)
+                    {
+                        lx(((XppPrePostArgs)xpp_args_0));
+                    }
+                }
+
+                string XppReturnValue = this.paymentRequestId;
+                if (ly != null)
+                {
+                    ((XppPrePostArgs)xpp_args_0).setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
+                    ((XppPrePostArgs)xpp_args_0).setReturnValue(XppReturnValue);
+                    ly(((XppPrePostArgs)xpp_args_0));
+                    XppReturnValue = CastHelper.ObjectToString(((XppPrePostArgs)xpp_args_0).getReturnValue());
+                }
+                return XppReturnValue;
+            }
+            finally
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXIsabelConnector\AxClass_WELROTECFileDestinationIsabelConnect.xpp", "Dynamics.AX.Application.WELROTECFileDestinationIsabelConnect::parmPaymentRequestId", 65U);
+                if (xpp_publisherscope_0)
+                {
+                    ManagedSessionState.LeavePublisherScope("class:WELROTECFileDestinationIsabelConnect.parmPaymentRequestId", 1, "ixsalio");
+                }
+            }
+        }
+
+        [DebuggerHidden()]
+        
+        public virtual string parmPaymentRequestStatus()
+        {
+            if (WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestStatusList.Count > 0)
+            {
+                Stack<int> parmPaymentRequestStatusCounter = this.getChainCounter("parmPaymentRequestStatus");
+                parmPaymentRequestStatusCounter.Push(0);
+                try
+                {
+                    return WELROTECFileDestinationIsabelConnectCoCHelper.uj(this);
+                }
+                finally
+                {
+                    parmPaymentRequestStatusCounter.Pop();
+                    if (parmPaymentRequestStatusCounter.Count <= 0)
+                    {
+                        this.removeChainCounter("parmPaymentRequestStatus");
+                    }
+                }
+            }
+            return this.mj();
+        }
+
+        
+        
+        public string mj()
+        {
+            XppPrePostArgs xpp_args_0 = null;
+            bool xpp_publisherscope_0 = false;
+            try
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXIsabelConnector\AxClass_WELROTECFileDestinationIsabelConnect.xpp", "Dynamics.AX.Application.WELROTECFileDestinationIsabelConnect::parmPaymentRequestStatus", 70U);
+                
+                xpp_publisherscope_0 = ManagedSessionState.EnterPublisherScope("class:WELROTECFileDestinationIsabelConnect.parmPaymentRequestStatus", 1, "ixsalio");
+                if (lz != null || ma != null)
+                {
+                    xpp_args_0 = new XppPrePostArgs(this);
+                    if (lz != null)
+                    {
+                        lz(((XppPrePostArgs)xpp_args_0));
+                    }
+                }
+
+                string XppReturnValue = this.paymentRequestStatus;
+                if (ma != null)
+                {
+                    ((XppPrePostArgs)xpp_args_0).setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
+                    ((XppPrePostArgs)xpp_args_0).setReturnValue(XppReturnValue);
+                    ma(((XppPrePostArgs)xpp_args_0));
+                    XppReturnValue = CastHelper.ObjectToString(((XppPrePostArgs)xpp_args_0).getReturnValue());
+                }
+                return XppReturnValue;
+            }
+            finally
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXIsabelConnector\AxClass_WELROTECFileDestinationIsabelConnect.xpp", "Dynamics.AX.Application.WELROTECFileDestinationIsabelConnect::parmPaymentRequestStatus", 70U);
+                if (xpp_publisherscope_0)
+                {
+                    ManagedSessionState.LeavePublisherScope("class:WELROTECFileDestinationIsabelConnect.parmPaymentRequestStatus", 1, "ixsalio");
+                }
+            }
+        }
+
+        [DebuggerHidden()]
+        
+        public virtual bool parmUploadSucceeded()
+        {
+            if (WELROTECFileDestinationIsabelConnectCoCHelper.parmUploadSucceededList.Count > 0)
+            {
+                Stack<int> parmUploadSucceededCounter = this.getChainCounter("parmUploadSucceeded");
+                parmUploadSucceededCounter.Push(0);
+                try
+                {
+                    return WELROTECFileDestinationIsabelConnectCoCHelper.uk(this);
+                }
+                finally
+                {
+                    parmUploadSucceededCounter.Pop();
+                    if (parmUploadSucceededCounter.Count <= 0)
+                    {
+                        this.removeChainCounter("parmUploadSucceeded");
+                    }
+                }
+            }
+            return this.mk();
+        }
+
+        
+        
+        public bool mk()
+        {
+            XppPrePostArgs xpp_args_0 = null;
+            bool xpp_publisherscope_0 = false;
+            try
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXIsabelConnector\AxClass_WELROTECFileDestinationIsabelConnect.xpp", "Dynamics.AX.Application.WELROTECFileDestinationIsabelConnect::parmUploadSucceeded", 75U);
+                
+                xpp_publisherscope_0 = ManagedSessionState.EnterPublisherScope("class:WELROTECFileDestinationIsabelConnect.parmUploadSucceeded", 1, "ixsalio");
+                if (mb != null || mc != null)
+                {
+                    xpp_args_0 = new XppPrePostArgs(this);
+                    if (mb != null)
+                    {
+                        mb(((XppPrePostArgs)xpp_args_0));
+                    }
+                }
+
+                bool XppReturnValue = this.uploadSucceeded;
+                if (mc != null)
+                {
+                    ((XppPrePostArgs)xpp_args_0).setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
+                    ((XppPrePostArgs)xpp_args_0).setReturnValue(XppReturnValue);
+                    mc(((XppPrePostArgs)xpp_args_0));
+                    XppReturnValue = CastHelper.ToBoolean(((XppPrePostArgs)xpp_args_0).getReturnValue());
+                }
+                return XppReturnValue;
+            }
+            finally
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXIsabelConnector\AxClass_WELROTECFileDestinationIsabelConnect.xpp", "Dynamics.AX.Application.WELROTECFileDestinationIsabelConnect::parmUploadSucceeded", 75U);
+                if (xpp_publisherscope_0)
+                {
+                    ManagedSessionState.LeavePublisherScope("class:WELROTECFileDestinationIsabelConnect.parmUploadSucceeded", 1, "ixsalio");
+                }
+            }
+        }
+
+        [DebuggerHidden()]
+        
+        public virtual System.IO.Stream getXmlFileFromZipStream(System.IO.Stream _stream)
+        {
+            if (WELROTECFileDestinationIsabelConnectCoCHelper.getXmlFileFromZipStreamList.Count > 0)
+            {
+                Stack<int> getXmlFileFromZipStreamCounter = this.getChainCounter("getXmlFileFromZipStream");
+                getXmlFileFromZipStreamCounter.Push(0);
+                try
+                {
+                    return WELROTECFileDestinationIsabelConnectCoCHelper.ul(this, _stream);
+                }
+                finally
+                {
+                    getXmlFileFromZipStreamCounter.Pop();
+                    if (getXmlFileFromZipStreamCounter.Count <= 0)
+                    {
+                        this.removeChainCounter("getXmlFileFromZipStream");
+                    }
+                }
+            }
+            return this.ml(_stream);
+        }
+
+        
+        
+        public System.IO.Stream ml(System.IO.Stream _stream)
+        {
+            XppPrePostArgs xpp_args_0 = null;
+            bool xpp_publisherscope_0 = false;
+            try
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXIsabelConnector\AxClass_WELROTECFileDestinationIsabelConnect.xpp", "Dynamics.AX.Application.WELROTECFileDestinationIsabelConnect::getXmlFileFromZipStream", 103U);
+                
+                xpp_publisherscope_0 = ManagedSessionState.EnterPublisherScope("class:WELROTECFileDestinationIsabelConnect.getXmlFileFromZipStream", 1, "ixsalio");
+                if (md != null || me != null)
+                {
+                    xpp_args_0 = new XppPrePostArgs(this);
+                    if (md != null)
+                    {
+                        ((XppPrePostArgs)xpp_args_0).addArg("_stream", _stream);
+                        md(((XppPrePostArgs)xpp_args_0));
+                        _stream = (System.IO.Stream)((XppPrePostArgs)xpp_args_0).getArg("_stream");
+                    }
+                }
+
+                ByteMemoryStream entryDataStream = null;
+                DeflateStream deflateStream = null;
+                Object entryCollection = null;
+                ZipArchive zipArchive = new ZipArchive(_stream);
+                if (TrueFalseHelper.TrueFalse(zipArchive) && TrueFalseHelper.TrueFalse(zipArchive.Entries))
+                {
+                    entryCollection = zipArchive.Entries.GetEnumerator();
+
+                    while (TrueFalseHelper.TrueFalse(CLRInterop.MakeReflectionCall(entryCollection, "MoveNext", new object[0])))
+                    {
+                        ZipArchiveEntry entry = (ZipArchiveEntry)CLRInterop.MakeReflectionCall(entryCollection, "get_Current", new object[0]);
+                        if (TrueFalseHelper.TrueFalse(entry.FullName.EndsWith(xmlFileExtension, StringComparison.OrdinalIgnoreCase)))
+                        {
+                            deflateStream = (DeflateStream)entry.Open();
+                            entryDataStream = new ByteMemoryStream();
+                            deflateStream.CopyTo(entryDataStream);
+                            deflateStream.Close();
+                            deflateStream.Dispose();
+                        }
+                    }
+                }
+
+                System.IO.Stream XppReturnValue = entryDataStream;
+                if (me != null)
+                {
+                    ((XppPrePostArgs)xpp_args_0).setArg("_stream", _stream);
+                    ((XppPrePostArgs)xpp_args_0).setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
+                    ((XppPrePostArgs)xpp_args_0).setReturnValue(XppReturnValue);
+                    me(((XppPrePostArgs)xpp_args_0));
+                    XppReturnValue = (System.IO.Stream)((XppPrePostArgs)xpp_args_0).getReturnValue();
+                }
+                return XppReturnValue;
+            }
+            finally
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXIsabelConnector\AxClass_WELROTECFileDestinationIsabelConnect.xpp", "Dynamics.AX.Application.WELROTECFileDestinationIsabelConnect::getXmlFileFromZipStream", 103U);
+                if (xpp_publisherscope_0)
+                {
+                    ManagedSessionState.LeavePublisherScope("class:WELROTECFileDestinationIsabelConnect.getXmlFileFromZipStream", 1, "ixsalio");
+                }
+            }
+        }
+
+        private string getFileExtension(string _fileName)
+        {
+            try
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXIsabelConnector\AxClass_WELROTECFileDestinationIsabelConnect.xpp", "Dynamics.AX.Application.WELROTECFileDestinationIsabelConnect::getFileExtension", 119U);
+                
+                string delimiter = ".";
+                string fileExtension = PredefinedFunctions.GetNullString();
+                List splittedFileName = Global.strSplit(_fileName, delimiter);
+                ListEnumerator le = splittedFileName.getEnumerator();
+                while (le.Movenext())
+                {
+                    fileExtension = CastHelper.ObjectToString(PlusHelper.Plus(delimiter, le.Current()));
+                }
+
+                return fileExtension;
+            }
+            finally
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/BRALERIXIsabelConnector\AxClass_WELROTECFileDestinationIsabelConnect.xpp", "Dynamics.AX.Application.WELROTECFileDestinationIsabelConnect::getFileExtension", 119U);
+            }
+        }
+
+        private Stack<int> getChainCounter(string _name)
+        {
+            if (this.chainCounters == null)
+            {
+                this.chainCounters = new Dictionary<string, Stack<int>>();
+            }
+
+            Stack<int> s;
+            if (this.chainCounters.TryGetValue(_name, out s))
+            {
+                return s;
+            }
+
+            s = new Stack<int>();
+            this.chainCounters.Add(_name, s);
+            return s;
+        }
+        private void removeChainCounter(string _name)
+        {
+            this.chainCounters.Remove(_name);
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
+        internal object __Extensions
+        {
+            get
+            {
+                return ExtensionClassDebugSupport.GetExtensionsOnObject(typeof(WELROTECFileDestinationIsabelConnect), this);
+            }
+        }
+
+        public class WELROTECFileDestinationIsabelConnectCoCHelper
+        {
+            public static List<newStreamCallback> newFileStreamList = new List<newStreamCallback>(4);
+            public static List<Type> newFileStreamTypeList = new List<Type>(4);
+            public static List<saveStreamFileCallback> saveFileList = new List<saveStreamFileCallback>(4);
+            public static List<Type> saveFileTypeList = new List<Type>(4);
+            public static List<paymentRequestIdCallback> parmPaymentRequestIdList = new List<paymentRequestIdCallback>(4);
+            public static List<Type> parmPaymentRequestIdTypeList = new List<Type>(4);
+            public static List<paymentRequestStatusCallback> parmPaymentRequestStatusList = new List<paymentRequestStatusCallback>(4);
+            public static List<Type> parmPaymentRequestStatusTypeList = new List<Type>(4);
+            public static List<uploadSucceededCallback> parmUploadSucceededList = new List<uploadSucceededCallback>(4);
+            public static List<Type> parmUploadSucceededTypeList = new List<Type>(4);
+            public static List<outStreamCallback> getXmlFileFromZipStreamList = new List<outStreamCallback>(4);
+            public static List<Type> getXmlFileFromZipStreamTypeList = new List<Type>(4);
+
+            [DebuggerHidden()]
+            
+            public static System.IO.Stream ug(WELROTECFileDestinationIsabelConnect instance, string arg0)
+            {
+                Stack<int> newFileStreamCounter;
+                if ((newFileStreamCounter = instance.getChainCounter("newFileStream")) != null && WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.newFileStreamList != null && newFileStreamCounter.Count != 0)
+                {
+                    int i;
+                    if ((i = newFileStreamCounter.Peek()) < WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.newFileStreamList.Count)
+                    {
+                        while (i < WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.newFileStreamTypeList.Count && !(((object)instance).GetType().Equals(WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.newFileStreamTypeList[i])) && !(((object)instance).GetType().IsSubclassOf(WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.newFileStreamTypeList[i])))
+                        {
+                            ++i;
+                        }
+
+                        if (i < WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.newFileStreamList.Count)
+                        {
+                            {
+                                newStreamCallback dlgPreviousImplementation = WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.newFileStreamList[i];
+                                WELROTECFileDestinationIsabelConnect loc_this = instance;
+                                string loc_1_filePath = arg0;
+                                Stack<int> loc_2_newFileStreamCounter = newFileStreamCounter;
+                                loc_2_newFileStreamCounter.Pop();
+                                loc_2_newFileStreamCounter.Push(i + 1);
+                                return dlgPreviousImplementation(loc_this, loc_1_filePath);
+                            }
+                        }
+                        else
+                        {
+                            newFileStreamCounter.Pop();
+                            newFileStreamCounter.Push(i);
+                        }
+                    }
+                }
+                return instance.mg(arg0);
+            }
+
+            [DebuggerHidden()]
+            
+            public static System.IO.Stream uh(WELROTECFileDestinationIsabelConnect instance, System.IO.Stream arg0, string arg1)
+            {
+                Stack<int> saveFileCounter;
+                if ((saveFileCounter = instance.getChainCounter("saveFile")) != null && WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.saveFileList != null && saveFileCounter.Count != 0)
+                {
+                    int i;
+                    if ((i = saveFileCounter.Peek()) < WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.saveFileList.Count)
+                    {
+                        while (i < WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.saveFileTypeList.Count && !(((object)instance).GetType().Equals(WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.saveFileTypeList[i])) && !(((object)instance).GetType().IsSubclassOf(WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.saveFileTypeList[i])))
+                        {
+                            ++i;
+                        }
+
+                        if (i < WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.saveFileList.Count)
+                        {
+                            {
+                                saveStreamFileCallback dlgPreviousImplementation = WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.saveFileList[i];
+                                WELROTECFileDestinationIsabelConnect loc_this = instance;
+                                System.IO.Stream loc_1__stream = arg0;
+                                string loc_2__filePath = arg1;
+                                Stack<int> loc_3_saveFileCounter = saveFileCounter;
+                                loc_3_saveFileCounter.Pop();
+                                loc_3_saveFileCounter.Push(i + 1);
+                                return dlgPreviousImplementation(loc_this, loc_1__stream, loc_2__filePath);
+                            }
+                        }
+                        else
+                        {
+                            saveFileCounter.Pop();
+                            saveFileCounter.Push(i);
+                        }
+                    }
+                }
+                return instance.mh(arg0, arg1);
+            }
+
+            [DebuggerHidden()]
+            
+            public static string ui(WELROTECFileDestinationIsabelConnect instance)
+            {
+                Stack<int> parmPaymentRequestIdCounter;
+                if ((parmPaymentRequestIdCounter = instance.getChainCounter("parmPaymentRequestId")) != null && WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestIdList != null && parmPaymentRequestIdCounter.Count != 0)
+                {
+                    int i;
+                    if ((i = parmPaymentRequestIdCounter.Peek()) < WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestIdList.Count)
+                    {
+                        while (i < WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestIdTypeList.Count && !(((object)instance).GetType().Equals(WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestIdTypeList[i])) && !(((object)instance).GetType().IsSubclassOf(WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestIdTypeList[i])))
+                        {
+                            ++i;
+                        }
+
+                        if (i < WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestIdList.Count)
+                        {
+                            {
+                                paymentRequestIdCallback dlgPreviousImplementation = WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestIdList[i];
+                                WELROTECFileDestinationIsabelConnect loc_this = instance;
+                                Stack<int> loc_1_parmPaymentRequestIdCounter = parmPaymentRequestIdCounter;
+                                loc_1_parmPaymentRequestIdCounter.Pop();
+                                loc_1_parmPaymentRequestIdCounter.Push(i + 1);
+                                return dlgPreviousImplementation(loc_this);
+                            }
+                        }
+                        else
+                        {
+                            parmPaymentRequestIdCounter.Pop();
+                            parmPaymentRequestIdCounter.Push(i);
+                        }
+                    }
+                }
+                return instance.mi();
+            }
+
+            [DebuggerHidden()]
+            
+            public static string uj(WELROTECFileDestinationIsabelConnect instance)
+            {
+                Stack<int> parmPaymentRequestStatusCounter;
+                if ((parmPaymentRequestStatusCounter = instance.getChainCounter("parmPaymentRequestStatus")) != null && WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestStatusList != null && parmPaymentRequestStatusCounter.Count != 0)
+                {
+                    int i;
+                    if ((i = parmPaymentRequestStatusCounter.Peek()) < WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestStatusList.Count)
+                    {
+                        while (i < WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestStatusTypeList.Count && !(((object)instance).GetType().Equals(WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestStatusTypeList[i])) && !(((object)instance).GetType().IsSubclassOf(WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestStatusTypeList[i])))
+                        {
+                            ++i;
+                        }
+
+                        if (i < WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestStatusList.Count)
+                        {
+                            {
+                                paymentRequestStatusCallback dlgPreviousImplementation = WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestStatusList[i];
+                                WELROTECFileDestinationIsabelConnect loc_this = instance;
+                                Stack<int> loc_1_parmPaymentRequestStatusCounter = parmPaymentRequestStatusCounter;
+                                loc_1_parmPaymentRequestStatusCounter.Pop();
+                                loc_1_parmPaymentRequestStatusCounter.Push(i + 1);
+                                return dlgPreviousImplementation(loc_this);
+                            }
+                        }
+                        else
+                        {
+                            parmPaymentRequestStatusCounter.Pop();
+                            parmPaymentRequestStatusCounter.Push(i);
+                        }
+                    }
+                }
+                return instance.mj();
+            }
+
+            [DebuggerHidden()]
+            
+            public static bool uk(WELROTECFileDestinationIsabelConnect instance)
+            {
+                Stack<int> parmUploadSucceededCounter;
+                if ((parmUploadSucceededCounter = instance.getChainCounter("parmUploadSucceeded")) != null && WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmUploadSucceededList != null && parmUploadSucceededCounter.Count != 0)
+                {
+                    int i;
+                    if ((i = parmUploadSucceededCounter.Peek()) < WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmUploadSucceededList.Count)
+                    {
+                        while (i < WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmUploadSucceededTypeList.Count && !(((object)instance).GetType().Equals(WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmUploadSucceededTypeList[i])) && !(((object)instance).GetType().IsSubclassOf(WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmUploadSucceededTypeList[i])))
+                        {
+                            ++i;
+                        }
+
+                        if (i < WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmUploadSucceededList.Count)
+                        {
+                            {
+                                uploadSucceededCallback dlgPreviousImplementation = WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmUploadSucceededList[i];
+                                WELROTECFileDestinationIsabelConnect loc_this = instance;
+                                Stack<int> loc_1_parmUploadSucceededCounter = parmUploadSucceededCounter;
+                                loc_1_parmUploadSucceededCounter.Pop();
+                                loc_1_parmUploadSucceededCounter.Push(i + 1);
+                                return dlgPreviousImplementation(loc_this);
+                            }
+                        }
+                        else
+                        {
+                            parmUploadSucceededCounter.Pop();
+                            parmUploadSucceededCounter.Push(i);
+                        }
+                    }
+                }
+                return instance.mk();
+            }
+
+            [DebuggerHidden()]
+            
+            public static System.IO.Stream ul(WELROTECFileDestinationIsabelConnect instance, System.IO.Stream arg0)
+            {
+                Stack<int> getXmlFileFromZipStreamCounter;
+                if ((getXmlFileFromZipStreamCounter = instance.getChainCounter("getXmlFileFromZipStream")) != null && WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.getXmlFileFromZipStreamList != null && getXmlFileFromZipStreamCounter.Count != 0)
+                {
+                    int i;
+                    if ((i = getXmlFileFromZipStreamCounter.Peek()) < WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.getXmlFileFromZipStreamList.Count)
+                    {
+                        while (i < WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.getXmlFileFromZipStreamTypeList.Count && !(((object)instance).GetType().Equals(WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.getXmlFileFromZipStreamTypeList[i])) && !(((object)instance).GetType().IsSubclassOf(WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.getXmlFileFromZipStreamTypeList[i])))
+                        {
+                            ++i;
+                        }
+
+                        if (i < WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.getXmlFileFromZipStreamList.Count)
+                        {
+                            {
+                                outStreamCallback dlgPreviousImplementation = WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.getXmlFileFromZipStreamList[i];
+                                WELROTECFileDestinationIsabelConnect loc_this = instance;
+                                System.IO.Stream loc_1__stream = arg0;
+                                Stack<int> loc_2_getXmlFileFromZipStreamCounter = getXmlFileFromZipStreamCounter;
+                                loc_2_getXmlFileFromZipStreamCounter.Pop();
+                                loc_2_getXmlFileFromZipStreamCounter.Push(i + 1);
+                                return dlgPreviousImplementation(loc_this, loc_1__stream);
+                            }
+                        }
+                        else
+                        {
+                            getXmlFileFromZipStreamCounter.Pop();
+                            getXmlFileFromZipStreamCounter.Push(i);
+                        }
+                    }
+                }
+                return instance.ml(arg0);
+            }
+
+        }
+
+        public delegate System.IO.Stream outStreamCallback(WELROTECFileDestinationIsabelConnect _instance, System.IO.Stream _stream);
+        public delegate System.IO.Stream newStreamCallback(WELROTECFileDestinationIsabelConnect _instance, string _filePath);
+        public delegate string paymentRequestIdCallback(WELROTECFileDestinationIsabelConnect _instance);
+        public delegate string paymentRequestStatusCallback(WELROTECFileDestinationIsabelConnect _instance);
+        public delegate bool uploadSucceededCallback(WELROTECFileDestinationIsabelConnect _instance);
+        public delegate System.IO.Stream saveStreamFileCallback(WELROTECFileDestinationIsabelConnect _instance, System.IO.Stream _stream, string _filePath);
+    }
+}

@@ -1,0 +1,538 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+using Microsoft.Dynamics.Ax.Xpp;
+
+namespace Dynamics.AX.Application
+{
+    [Serializable]
+    [Microsoft.Dynamics.Ax.Xpp.CompilerTypeAttribute(Microsoft.Dynamics.Ax.Xpp.CompilerElementType.Table)]
+    [System.Diagnostics.DebuggerTypeProxy(typeof(WELROTECParameters.WELROTECParametersDebuggerProxy))]
+    public class WELROTECParameters : Microsoft.Dynamics.Ax.Xpp.Common
+    {
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        public static readonly int __k_WELROTECParametersId;
+
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+        public static readonly int __k_Key_ID;
+
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+        public static readonly int __k_CodaModelMappingId_ID;
+
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+        public static readonly int __k_AccountReportCodaFileFormat_ID;
+
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+        public static readonly int __k_Key_Idx_ID;
+
+        public static XppPrePostDelegate @__WELROTECParameters_Extension_PreHandler;
+
+        public static XppPrePostDelegate @__WELROTECParameters_Extension_PostHandler;
+
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private System.Collections.Generic.Dictionary<string, System.Collections.Generic.Stack<int>> @_COC_STATE_STACK_DICTIONARY;
+
+        public WELROTECParameters() :
+                base(@__k_WELROTECParametersId)
+        {
+        }
+
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("xppc", "7.0.0.0")]
+        static WELROTECParameters()
+        {
+            try
+            {
+                __k_WELROTECParametersId = Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Tablename2id("WELROTECParameters");
+                Microsoft.Dynamics.Ax.Xpp.ReflectionCallHelper.InitializeXppType("WELROTECParameters");
+                __k_Key_ID = Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(__k_WELROTECParametersId, "Key");
+                __k_CodaModelMappingId_ID = Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(__k_WELROTECParametersId, "CodaModelMappingId");
+                __k_AccountReportCodaFileFormat_ID = Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(__k_WELROTECParametersId, "AccountReportCodaFileFormat");
+                __k_Key_Idx_ID = Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Indexname2id(__k_WELROTECParametersId, "Key");
+            }
+            catch (System.Exception _ex)
+            {
+                throw new System.ApplicationException("InvalidObjectIDAssignment: No ID could be assigned by runtime", _ex);
+            }
+        }
+
+        public WELROTECParameters(int _cursorid) :
+                base(_cursorid)
+        {
+        }
+
+        public WELROTECParameters(Microsoft.Dynamics.AX.DataAccess.Kernel.ICursor _asCursor) :
+                base(_asCursor)
+        {
+        }
+
+        public override Microsoft.Dynamics.Ax.Xpp.Common makeRecord()
+        {
+            return new WELROTECParameters();
+        }
+
+        public int Key
+        {
+            get
+            {
+                return (int)Field(WELROTECParameters.__k_Key_ID);
+            }
+
+            set
+            {
+                FieldSet(value, WELROTECParameters.__k_Key_ID);
+            }
+        }
+
+        public long CodaModelMappingId
+        {
+            get
+            {
+                return (long)Field(WELROTECParameters.__k_CodaModelMappingId_ID);
+            }
+
+            set
+            {
+                FieldSet(value, WELROTECParameters.__k_CodaModelMappingId_ID);
+            }
+        }
+
+        public string AccountReportCodaFileFormat
+        {
+            get
+            {
+                return (string)Field(WELROTECParameters.__k_AccountReportCodaFileFormat_ID);
+            }
+
+            set
+            {
+                FieldSet(value, WELROTECParameters.__k_AccountReportCodaFileFormat_ID);
+            }
+        }
+
+        public override int @__tablehandle()
+        {
+            return WELROTECParameters.__k_WELROTECParametersId;
+        }
+
+        public new WELROTECParameters orig()
+        {
+            Microsoft.Dynamics.Ax.Xpp.Common _asRecord = base.orig();
+            WELROTECParameters tmp;
+            if (_asRecord.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
+            {
+                tmp = ((WELROTECParameters)_asRecord.GetMapTable());
+            }
+            else
+            {
+                tmp = new WELROTECParameters();
+                tmp.SetNullCursor();
+            }
+
+            return tmp;
+        }
+
+        public new WELROTECParameters data()
+        {
+            Microsoft.Dynamics.Ax.Xpp.Common _asRecord = base.data();
+            WELROTECParameters tmp;
+            if (_asRecord.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
+            {
+                tmp = ((WELROTECParameters)_asRecord.GetMapTable());
+            }
+            else
+            {
+                tmp = new WELROTECParameters();
+                tmp.SetNullCursor();
+            }
+
+            return tmp;
+        }
+
+        public new WELROTECParameters data(Microsoft.Dynamics.Ax.Xpp.Common _asRecord)
+        {
+            Microsoft.Dynamics.Ax.Xpp.Common tmp = base.data(_asRecord);
+            WELROTECParameters tmp_px;
+            if (tmp.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
+            {
+                tmp_px = ((WELROTECParameters)tmp.GetMapTable());
+            }
+            else
+            {
+                tmp_px = new WELROTECParameters();
+                tmp_px.SetNullCursor();
+            }
+
+            return tmp_px;
+        }
+
+        [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
+        [Microsoft.Dynamics.Ax.Xpp.OptionalParameterGeneratedMethodAttribute()]
+        [DebuggerHidden()]
+        public static WELROTECParameters find(
+        [In()] bool _forUpdate,
+        [In()] [DefaultParameterValue(true)] bool raiseDataAccessExceptions)
+        {
+            if (raiseDataAccessExceptions)
+            {
+                _forUpdate = false;
+            }
+
+            if ((WELROTECParameters.WELROTECParametersCoCHelper.findList.Count > 0))
+            {
+                // The code below pushes onto the position stack, thereby has to pop.
+                try
+                {
+                    Stack<System.Int32> coc_stack = WELROTECParameters.@_COC_RECURSION_POS_STACK();
+                    if ((coc_stack == null))
+                    {
+                        WELROTECParameters.@_COC_RECURSION_POS_STACK(new Stack<int>(0));
+                    }
+
+                    WELROTECParameters.@_COC_RECURSION_POS_STACK().Push(0);
+                    return WELROTECParameters.WELROTECParametersCoCHelper._invoke_0(null, _forUpdate, raiseDataAccessExceptions);
+                }
+                finally
+                {
+                    WELROTECParameters.@_COC_RECURSION_POS_STACK().Pop();
+                    if ((WELROTECParameters.@_COC_RECURSION_POS_STACK().Count <= 0))
+                    {
+                        WELROTECParameters.@_COC_RECURSION_POS_STACK(null);
+                    }
+                }
+            }
+
+            return __original_find(_forUpdate, raiseDataAccessExceptions);
+        }
+
+        public static WELROTECParameters __original_find(
+        [In()] bool _forUpdate,
+        [In()] [DefaultParameterValue(true)] bool raiseDataAccessExceptions)
+        {
+            XppPrePostArgs args = default(XppPrePostArgs);
+            bool publisherScopeEntered = false;
+            WELROTECParameters tmp_result;
+            try
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxTable_WELROTECParameters.xpp", "Dynamics.AX.Application.WELROTECParameters::find", 22u);
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("table:WELROTECParameters.find", 1, "ixsalio");
+                if (((@__WELROTECParameters_Extension_PreHandler != null) || (@__WELROTECParameters_Extension_PostHandler != null)))
+                {
+                    args = new XppPrePostArgs(null);
+                    if ((WELROTECParameters.@__WELROTECParameters_Extension_PreHandler != null))
+                    {
+                        args.addArg("_forUpdate", _forUpdate);
+                        WELROTECParameters.@__WELROTECParameters_Extension_PreHandler(args);
+                        _forUpdate = CastHelper.ToBoolean(args.getArg("_forUpdate"));
+                    }
+                }
+
+                WELROTECParameters _parmTable = new WELROTECParameters();
+                if (_forUpdate)
+                {
+                    _parmTable.selectForUpdate(_forUpdate);
+                }
+
+                _parmTable.Find(_parmTable.@__tablehandle());
+                _parmTable.Index(WELROTECParameters.__k_Key_Idx_ID);
+                _parmTable.FirstOnly();
+                WELROTECParameters tmp = _parmTable;
+                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(_parmTable, WELROTECParameters.__k_Key_ID), new valueNode(0), @__ExpressionType.@__Equal), _parmTable);
+                _parmTable.EndFind();
+                if (((TrueFalseHelper.TrueFalse(_parmTable) == false) && (_parmTable.@isTmp() == false)))
+                {
+                    Company.createParameter(_parmTable);
+                }
+
+                tmp_result = tmp;
+                if ((WELROTECParameters.@__WELROTECParameters_Extension_PostHandler != null))
+                {
+                    args.setArg("_forUpdate", _forUpdate);
+                    args.setCalledWhen(XppEventHandlerCalledWhen.Post);
+
+                    args.setReturnValue(tmp_result);
+
+                    WELROTECParameters.@__WELROTECParameters_Extension_PostHandler(args);
+                    Microsoft.Dynamics.Ax.Xpp.Common tmp_ret = CastHelper.ObjectToCommon(args.getReturnValue()) as Microsoft.Dynamics.Ax.Xpp.Common;
+                    WELROTECParameters tmp_1;
+                    if (((tmp_ret != null) && (tmp_ret.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))))
+                    {
+                        tmp_1 = ((WELROTECParameters)tmp_ret.GetMapTable());
+                    }
+                    else
+                    {
+                        tmp_1 = new WELROTECParameters();
+                        tmp_1.SetNullCursor();
+                    }
+
+                    tmp_result = tmp_1;
+                }
+            }
+            finally
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxTable_WELROTECParameters.xpp", "Dynamics.AX.Application.WELROTECParameters::find", 22u);
+                if (publisherScopeEntered)
+                {
+                    ManagedSessionState.LeavePublisherScope("table:WELROTECParameters.find", 1, "ixsalio");
+                }
+            }
+
+            return tmp_result;
+        }
+
+        [DebuggerHidden()]
+        public static WELROTECParameters find()
+        {
+            bool _forUpdate = default(bool);
+            return find(_forUpdate, raiseDataAccessExceptions: true);
+        }
+
+        [DebuggerHidden()]
+        public static WELROTECParameters find([In()] bool _forUpdate)
+        {
+            return find(_forUpdate, raiseDataAccessExceptions: false);
+        }
+
+        private System.Collections.Generic.Stack<int> @__GetOrCreateChainOfResponsibilityPositionStack(
+        [In()] string _chainId)
+        {
+            if ((@_COC_STATE_STACK_DICTIONARY == null))
+            {
+                this.@_COC_STATE_STACK_DICTIONARY = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.Stack<int>>();
+            }
+
+            System.Collections.Generic.Stack<int> outStack;
+            if ((this.@_COC_STATE_STACK_DICTIONARY.TryGetValue(_chainId, out outStack) == true))
+            {
+                return outStack;
+            }
+
+            outStack = new System.Collections.Generic.Stack<int>();
+            this.@_COC_STATE_STACK_DICTIONARY.Add(_chainId, outStack);
+            return outStack;
+        }
+
+        private void @__RemoveChainOfResponsibilityStateStack(
+        [In()] string _chainId)
+        {
+            this.@_COC_STATE_STACK_DICTIONARY.Remove(_chainId);
+        }
+
+        //Chain of Command stack for finding position of next executing chain. This is a session singleton.
+        [System.Runtime.CompilerServices.SpecialName]
+        public static System.Collections.Generic.Stack<int> @_COC_RECURSION_POS_STACK()
+        {
+            return ((System.Collections.Generic.Stack<int>)(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey(((long)(typeof(Dynamics.AX.Application.WELROTECParameters).TypeHandle.Value)), Microsoft.Dynamics.Ax.Xpp.Extensibility.Chaining.CallRecursion))));
+        }
+
+        //Chain of Command stack for finding position of next executing chain. This is a session singleton.
+        [System.Runtime.CompilerServices.SpecialName]
+        public static void @_COC_RECURSION_POS_STACK(
+        Stack<int> @__value)
+        {
+            Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.SetObjectInSession(Microsoft.Dynamics.Ax.Xpp.XppSessionStaticVariableHelper.GetKey(((long)(typeof(Dynamics.AX.Application.WELROTECParameters).TypeHandle.Value)), Microsoft.Dynamics.Ax.Xpp.Extensibility.Chaining.CallRecursion), @__value);
+        }
+
+        [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.RootHidden)]
+        internal object __Extensions
+        {
+            get
+            {
+                return (((Microsoft.Dynamics.Ax.Xpp.ExtensionClassDebugSupport.GetExtensionsOnObject(typeof(Dynamics.AX.Application.WELROTECParameters), this))));
+            }
+        }
+
+        public class WELROTECParametersDebuggerProxy
+        {
+            private readonly Dynamics.AX.Application.WELROTECParameters debuggedObject;
+
+            public WELROTECParametersDebuggerProxy(
+                Dynamics.AX.Application.WELROTECParameters debuggedObject)
+            {
+                this.debuggedObject = debuggedObject;
+            }
+
+            public System.Nullable<System.Int32> Key
+            {
+                get
+                {
+                    return ((System.Nullable<System.Int32>)this.debuggedObject.@GetDebuggerDisplay("Key"));
+                }
+
+                set
+                {
+                    this.debuggedObject.@SetNullableFieldValue("Key", value);
+                }
+            }
+
+            public object CodaModelMappingId
+            {
+                get
+                {
+                    return this.debuggedObject.@GetDebuggerDisplay("CodaModelMappingId");
+                }
+
+                set
+                {
+                    this.debuggedObject.@SetInt64FieldValue("CodaModelMappingId", value);
+                }
+            }
+
+            public string AccountReportCodaFileFormat
+            {
+                get
+                {
+                    return ((string)this.debuggedObject.@GetDebuggerDisplay("AccountReportCodaFileFormat"));
+                }
+
+                set
+                {
+                    this.debuggedObject.@SetNullableFieldValue("AccountReportCodaFileFormat", value);
+                }
+            }
+
+            public object Base_Fields
+            {
+                get
+                {
+                    Microsoft.Dynamics.Ax.Xpp.TableSystemFields tmp = new Microsoft.Dynamics.Ax.Xpp.TableSystemFields(this.debuggedObject);
+                    return tmp;
+                }
+            }
+
+            public object Extension_Fields
+            {
+                get
+                {
+                    Microsoft.Dynamics.Ax.Xpp.TableExtensionFields tmp = new Microsoft.Dynamics.Ax.Xpp.TableExtensionFields(this.debuggedObject);
+                    return tmp;
+                }
+            }
+        }
+
+        public class WELROTECParametersCoCHelper
+        {
+            public static System.Collections.Generic.List<WELROTECParameters.WELROTECParametersDelegate> findList = new System.Collections.Generic.List<WELROTECParameters.WELROTECParametersDelegate>(4);
+
+            [DebuggerHidden()]
+            public static WELROTECParameters _invoke_0(
+                WELROTECParameters instance,
+                bool _forUpdate,
+                bool raiseDataAccessExceptions)
+            {
+                Stack<int> coc_stack = WELROTECParameters.@_COC_RECURSION_POS_STACK();
+                Stack<int> stackRef = coc_stack;
+                if (((coc_stack != null) && (WELROTECParameters.WELROTECParametersCoCHelper.findList != null)) && (stackRef.Count != 0))
+                {
+                    int positionIndex;
+                    if ((positionIndex = stackRef.Peek()) < WELROTECParameters.WELROTECParametersCoCHelper.findList.Count)
+                    {
+                        WELROTECParametersDelegate dlg = WELROTECParameters.WELROTECParametersCoCHelper.findList[positionIndex];
+                        bool _forUpdate_deref = _forUpdate;
+                        Stack<int> tmp_cast = stackRef;
+                        tmp_cast.Pop();
+                        tmp_cast.Push(positionIndex + 1);
+                        return dlg(_forUpdate_deref);
+                    }
+                }
+
+                return WELROTECParameters.__original_find(_forUpdate, raiseDataAccessExceptions);
+            }
+        }
+
+        public delegate WELROTECParameters WELROTECParametersDelegate(bool _forUpdate);
+    }
+
+    [Microsoft.Dynamics.Ax.Xpp.CompilerTypeAttribute(Microsoft.Dynamics.Ax.Xpp.CompilerElementType.Class)]
+    [Dynamics.AX.Application.Attributes.ExtensionOf("BankCodaAccountStatement")]
+    public sealed class WELROTECBankCodaAccountStatementForm_Extension : Microsoft.Dynamics.Ax.Xpp.XppObjectBase
+    {
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        public static readonly int __k_WELROTECBankCodaAccountStatementForm_ExtensionId;
+
+        [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
+        private static System.Runtime.CompilerServices.ConditionalWeakTable<global::Dynamics.AX.Application.Forms.BankCodaAccountStatement, WELROTECBankCodaAccountStatementForm_Extension> __HostToExtensionMap__;
+
+        public static XppPrePostDelegate @__BankCodaAccountStatementForm_Extension_init_PreHandler;
+
+        public static XppPrePostDelegate @__BankCodaAccountStatementForm_Extension_init_PostHandler;
+
+        [System.Diagnostics.DebuggerHidden()]
+        public WELROTECBankCodaAccountStatementForm_Extension()
+        {
+        }
+
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("xppc", "7.0.0.0")]
+        static WELROTECBankCodaAccountStatementForm_Extension()
+        {
+            try
+            {
+                __HostToExtensionMap__ = new System.Runtime.CompilerServices.ConditionalWeakTable<global::Dynamics.AX.Application.Forms.BankCodaAccountStatement, WELROTECBankCodaAccountStatementForm_Extension>();
+                Microsoft.Dynamics.Ax.Xpp.ReflectionCallHelper.InitializeXppType("WELROTECBankCodaAccountStatementForm_Extension");
+                __k_WELROTECBankCodaAccountStatementForm_ExtensionId = Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.ClassName2Id("WELROTECBankCodaAccountStatementForm_Extension");
+            }
+            catch (System.Exception _ex)
+            {
+                throw new System.ApplicationException("InvalidObjectIDAssignment: No ID could be assigned by runtime", _ex);
+            }
+        }
+
+        public override int handle()
+        {
+            return @__k_WELROTECBankCodaAccountStatementForm_ExtensionId;
+        }
+
+        [System.Diagnostics.DebuggerHidden()]
+        public static WELROTECBankCodaAccountStatementForm_Extension @__GetExtensionFromHost__(
+            [In()] Dynamics.AX.Application.Forms.BankCodaAccountStatement _host)
+        {
+            return __HostToExtensionMap__.GetOrCreateValue(_host);
+        }
+
+        public static void init(
+        [In()] Dynamics.AX.Application.Forms.BankCodaAccountStatement _this)
+        {
+            bool publisherScopeEntered = default(bool);
+            XppPrePostArgs args = default(XppPrePostArgs);
+            try
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECBankCodaAccountStatementForm_Extension.xpp", "Dynamics.AX.Application.WELROTECBankCodaAccountStatementForm_Extension::init", 18u);
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("class:WELROTECBankCodaAccountStatementForm_Extension.init", 1, "ixsalio");
+                if (((@__BankCodaAccountStatementForm_Extension_init_PreHandler != null) || (@__BankCodaAccountStatementForm_Extension_init_PostHandler != null)))
+                {
+                    args = new XppPrePostArgs(_this);
+
+                    if ((WELROTECBankCodaAccountStatementForm_Extension.@__BankCodaAccountStatementForm_Extension_init_PreHandler != null))
+                    {
+                        WELROTECBankCodaAccountStatementForm_Extension.@__BankCodaAccountStatementForm_Extension_init_PreHandler(args);
+                    }
+                }
+
+                Dynamics.AX.Application.Forms.BankCodaAccountStatement.BankCodaAccountStatementCoCHelper.__nedf5550e2b3a412e32b4d4bc(_this);
+                FormFunctionButtonControl button = null;
+
+                if ((((NoYes)(object)(_this.bankaccountTable().getFieldValue("WELROTECEnableBankStatementIntegration")))) != NoYes.@No)
+                {
+                    button = ((FormFunctionButtonControl)((xFormRun)_this).design().controlName("CodaImports"));
+                    button.visible(false);
+                    button = ((FormFunctionButtonControl)((xFormRun)_this).design().controlName("WELROTECCodaImports"));
+                    button.visible(true);
+                }
+
+                if ((WELROTECBankCodaAccountStatementForm_Extension.@__BankCodaAccountStatementForm_Extension_init_PostHandler != null))
+                {
+                    args.setCalledWhen(XppEventHandlerCalledWhen.Post);
+                    WELROTECBankCodaAccountStatementForm_Extension.@__BankCodaAccountStatementForm_Extension_init_PostHandler(args);
+                }
+            }
+            finally
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECBankCodaAccountStatementForm_Extension.xpp", "Dynamics.AX.Application.WELROTECBankCodaAccountStatementForm_Extension::init", 18u);
+                if (publisherScopeEntered)
+                {
+                    ManagedSessionState.LeavePublisherScope("class:WELROTECBankCodaAccountStatementForm_Extension.init", 1, "ixsalio");
+                }
+            }
+        }
+    }
+}

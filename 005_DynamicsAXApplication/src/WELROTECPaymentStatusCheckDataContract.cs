@@ -1,0 +1,508 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Runtime.Serialization;
+
+using Microsoft.Dynamics.Ax.Xpp;
+using Microsoft.Dynamics.AX.XppExecutionTraces;
+
+using Dynamics.AX.Application.Attributes;
+using Dynamics.AX.Application.Properties;
+
+namespace Dynamics.AX.Application
+{
+    [CompilerTypeAttribute(CompilerElementType.Class)]
+    [System.Runtime.Serialization.DataContractAttribute()]
+    [Dynamics.AX.Application.Attributes.DataContractAttribute()]
+    public partial class WELROTECPaymentStatusCheckDataContract : XppObjectBase
+    {
+        /// <summary>
+        /// Runtime class id for this contract. It is assigned once in the static constructor and
+        /// returned by handle().
+        /// </summary>
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public static readonly int __k_WELROTECPaymentStatusCheckDataContractId;
+        /// <summary>
+        /// Base64 text of a packed Query. It is the only persisted state, so the selection survives
+        /// serialization as a plain string.
+        /// </summary>
+        string packedQuery;
+
+        /// <summary>
+        /// Fails type initialization with ApplicationException if the runtime cannot resolve the
+        /// class id. The class is then unusable for the rest of the process.
+        /// </summary>
+        static WELROTECPaymentStatusCheckDataContract()
+        {
+            try
+            {
+                ReflectionCallHelper.InitializeXppType("WELROTECPaymentStatusCheckDataContract");
+                __k_WELROTECPaymentStatusCheckDataContractId = PredefinedFunctions.ClassName2Id("WELROTECPaymentStatusCheckDataContract");
+            }
+            catch (Exception ex)
+            {
+                throw new ApplicationException("InvalidObjectIDAssignment: No ID could be assigned by runtime", ex);
+            }
+        }
+
+        private void __InitFields()
+        {
+            // Starts as the runtime null string rather than a C# null, so getQuery before any
+            // setQuery decodes that value rather than dereferencing null.
+            this.packedQuery = PredefinedFunctions.GetNullString();
+        }
+
+        public override int handle()
+        {
+            return __k_WELROTECPaymentStatusCheckDataContractId;
+        }
+
+        [DebuggerHidden]
+        public virtual Query getQuery()
+        {
+            // The fast path, with no chain-of-command extensions registered, skips the
+            // per-instance stack bookkeeping.
+            if (WELROTECPaymentStatusCheckDataContractCoCHelper.getQueryList.Count == 0)
+            {
+                return WELROTECPaymentStatusCheckDataContract_getQuery();
+            }
+
+            // The stack holds the index of the next extension to run. Nested or re-entrant calls
+            // of getQuery on the same object push their own entry.
+            Stack<int> mk2_coc = CoCHelperMethods("getQuery");
+            try
+            {
+                mk2_coc.Push(0);
+                return WELROTECPaymentStatusCheckDataContractCoCHelper.InvokeChainOfCommandOnMethod_getQuery0(this /*Current object*/);
+            }
+            finally
+            {
+                // The pop must run in finally so an exception inside an extension does not leave a
+                // stale index for the next call.
+                mk2_coc.Pop();
+                if (mk2_coc.Count == 0)
+                {
+                    // Dropped once the outermost call unwinds, so the dictionary keeps no entries
+                    // for finished calls.
+                    RemoveCoCHelperData("getQuery");
+                }
+            }
+        }
+
+        /// <summary>
+        /// Base implementation at the end of the extension chain. It rebuilds a Query from
+        /// packedQuery, wrapped in the pre and post handlers gc and gd.
+        /// </summary>
+        public Query WELROTECPaymentStatusCheckDataContract_getQuery()
+        {
+            Query mk1_chain_result__;
+            XppPrePostArgs args = null;
+            bool mk3_contextPushed=false;
+
+            try
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECPaymentStatusCheckDataContract.xpp", "Dynamics.AX.Application.WELROTECPaymentStatusCheckDataContract::getQuery", 9);
+                mk3_contextPushed = ManagedSessionState.EnterPublisherScope("class:WELROTECPaymentStatusCheckDataContract.getQuery", (int)XppScopeKind.Method, @"ixsalio");
+                // Args are built only when a handler exists. The post branch reuses the same args,
+                // which is always assigned here whenever gd is set.
+                if (gc != null || gd != null)
+                {
+                    args = new XppPrePostArgs(this);
+
+                    if (gc != null)
+                    {
+                        gc(args);
+                    }
+                }
+
+                // Each call decodes a new Query object. Changes made to the returned query are not
+                // stored back unless setQuery is called with it.
+                mk1_chain_result__ = ((Query)(new Query(SysOperationHelper.base64Decode(this.packedQuery))).VerifyKernelClass());
+
+                if (gd != null)
+                {
+                    args.setCalledWhen(XppEventHandlerCalledWhen.Post);
+                    args.setReturnValue(mk1_chain_result__);
+
+                    gd(args);
+
+                    // A post handler may replace the returned query. Whatever it leaves in the
+                    // return value is what callers get.
+                    mk1_chain_result__ = ((Query)(args.getReturnValue()));
+                }
+
+                return mk1_chain_result__;
+            }
+            finally
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECPaymentStatusCheckDataContract.xpp", "Dynamics.AX.Application.WELROTECPaymentStatusCheckDataContract::getQuery", 9);
+                if (mk3_contextPushed) ManagedSessionState.LeavePublisherScope("class:WELROTECPaymentStatusCheckDataContract.getQuery", (int)XppScopeKind.Method, @"ixsalio");
+            }
+        }
+        public delegate Query XppCoCChainDelegate_getQuery0(WELROTECPaymentStatusCheckDataContract _this);
+
+        /// <summary>
+        /// Serialized data member. AifQueryType ties the packed string to WELROTECPaymentRequestQuery
+        /// so the framework can render and edit it as a query.
+        /// </summary>
+        [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+        [OptionalParameterGeneratedMethodAttribute()]
+        [DebuggerHidden]
+        [Dynamics.AX.Application.Attributes.DataMemberAttribute(), AifQueryTypeAttribute(@"_packedQuery", @"WELROTECPaymentRequestQuery")]
+        public virtual string parmQuery([In] string _packedQuery, [In, DefaultParameterValueAttribute(true)] bool _parmOptimized)
+        {
+            // With _parmOptimized true, the argument is replaced by the current field. A call with
+            // no arguments is then a pure getter that writes the same value back.
+            if (_parmOptimized) _packedQuery = packedQuery;
+            if (WELROTECPaymentStatusCheckDataContractCoCHelper.parmQueryList.Count == 0)
+            {
+                return WELROTECPaymentStatusCheckDataContract_parmQuery(_packedQuery, _parmOptimized);
+            }
+
+            Stack<int> mk4_coc = CoCHelperMethods("parmQuery");
+            try
+            {
+                mk4_coc.Push(0);
+                return WELROTECPaymentStatusCheckDataContractCoCHelper.InvokeChainOfCommandOnMethod_parmQuery1(this /*Current object*/, _packedQuery, _parmOptimized);
+            }
+            finally
+            {
+                mk4_coc.Pop();
+                if (mk4_coc.Count == 0)
+                {
+                    RemoveCoCHelperData("parmQuery");
+                }
+            }
+        }
+
+        [EditorBrowsableAttribute(EditorBrowsableState.Never)]
+        [OptionalParameterGeneratedMethodAttribute()]
+        public string WELROTECPaymentStatusCheckDataContract_parmQuery([In] string _packedQuery, [In, DefaultParameterValueAttribute(true)] bool _parmOptimized)
+        {
+            string mk5_chain_result__;
+            XppPrePostArgs args = null;
+            bool mk6_contextPushed=false;
+
+            try
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECPaymentStatusCheckDataContract.xpp", "Dynamics.AX.Application.WELROTECPaymentStatusCheckDataContract::parmQuery", 16);
+                mk6_contextPushed = ManagedSessionState.EnterPublisherScope("class:WELROTECPaymentStatusCheckDataContract.parmQuery", (int)XppScopeKind.Method, @"ixsalio");
+                // The pre handler ge may rewrite _packedQuery before it is stored. The post
+                // handler gf sees the stored value and may change what is returned, though not the
+                // field.
+                if (ge != null || gf != null)
+                {
+                    args = new XppPrePostArgs(this);
+
+                    if (ge != null)
+                    {
+                        args.addArg("_packedQuery", _packedQuery);
+
+                        ge(args);
+
+                        _packedQuery = CastHelper.ObjectToString(args.getArg("_packedQuery"));
+                    }
+                }
+
+                // Always assigns, so the getter form also runs through the same path as a set.
+                this.packedQuery = _packedQuery;
+                mk5_chain_result__ = this.packedQuery;
+
+                if (gf != null)
+                {
+                    args.setArg("_packedQuery", _packedQuery);
+                    args.setCalledWhen(XppEventHandlerCalledWhen.Post);
+                    args.setReturnValue(mk5_chain_result__);
+
+                    gf(args);
+
+                    mk5_chain_result__ = CastHelper.ObjectToString(args.getReturnValue());
+                }
+
+                return mk5_chain_result__;
+            }
+            finally
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECPaymentStatusCheckDataContract.xpp", "Dynamics.AX.Application.WELROTECPaymentStatusCheckDataContract::parmQuery", 16);
+                if (mk6_contextPushed) ManagedSessionState.LeavePublisherScope("class:WELROTECPaymentStatusCheckDataContract.parmQuery", (int)XppScopeKind.Method, @"ixsalio");
+            }
+        }
+        /// <summary>
+        /// Chain delegates take no _parmOptimized. The flag is resolved before the chain runs and
+        /// is forwarded only to the base method.
+        /// </summary>
+        public delegate string XppCoCChainDelegate_parmQuery1(WELROTECPaymentStatusCheckDataContract _this, string _packedQuery);
+
+        [DebuggerHidden]
+        public virtual void setQuery([In] Query _query)
+        {
+            if (WELROTECPaymentStatusCheckDataContractCoCHelper.setQueryList.Count == 0)
+            {
+                WELROTECPaymentStatusCheckDataContract_setQuery(_query);
+                return;
+            }
+
+            Stack<int> mk7_coc = CoCHelperMethods("setQuery");
+            try
+            {
+                mk7_coc.Push(0);
+                WELROTECPaymentStatusCheckDataContractCoCHelper.InvokeChainOfCommandOnMethod_setQuery2(this /*Current object*/, _query);
+            }
+            finally
+            {
+                mk7_coc.Pop();
+                if (mk7_coc.Count == 0)
+                {
+                    RemoveCoCHelperData("setQuery");
+                }
+            }
+        }
+
+        public void WELROTECPaymentStatusCheckDataContract_setQuery([In] Query _query)
+        {
+            bool mk8_contextPushed=false;
+            XppPrePostArgs args = null;
+
+            try
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECPaymentStatusCheckDataContract.xpp", "Dynamics.AX.Application.WELROTECPaymentStatusCheckDataContract::setQuery", 21);
+                mk8_contextPushed = ManagedSessionState.EnterPublisherScope("class:WELROTECPaymentStatusCheckDataContract.setQuery", (int)XppScopeKind.Method, @"ixsalio");
+                if (gg != null || gh != null)
+                {
+                    args = new XppPrePostArgs(this);
+
+                    if (gg != null)
+                    {
+                        args.addArg("_query", _query);
+
+                        gg(args);
+
+                        _query = ((Query)(args.getArg("_query")));
+                    }
+                }
+
+                // _query must be non-null here; pack() is called on it directly. A pre handler gg
+                // may swap the query before it is packed.
+                this.packedQuery = SysOperationHelper.base64Encode(_query.pack());
+
+                if (gh != null)
+                {
+                    args.setArg("_query", _query);
+                    args.setCalledWhen(XppEventHandlerCalledWhen.Post);
+
+                    gh(args);
+                }
+            }
+            finally
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECPaymentStatusCheckDataContract.xpp", "Dynamics.AX.Application.WELROTECPaymentStatusCheckDataContract::setQuery", 21);
+                if (mk8_contextPushed) ManagedSessionState.LeavePublisherScope("class:WELROTECPaymentStatusCheckDataContract.setQuery", (int)XppScopeKind.Method, @"ixsalio");
+            }
+        }
+        public delegate void XppCoCChainDelegate_setQuery2(WELROTECPaymentStatusCheckDataContract _this, Query _query);
+
+        /// <summary>
+        /// Registry of chain-of-command extensions for each method. Each delegate list is indexed
+        /// in parallel with a type list that says which runtime types the extension applies to.
+        /// </summary>
+        public class WELROTECPaymentStatusCheckDataContractCoCHelper
+        {
+            [DebuggerHidden]
+            public static Query InvokeChainOfCommandOnMethod_getQuery0(WELROTECPaymentStatusCheckDataContract instance)
+            {
+                Stack<int> mk3_coc = instance.CoCHelperMethods("getQuery");
+                int localNextSequenceId;
+
+                if (mk3_coc != null && getQueryList != null && mk3_coc.Count != 0
+                    && (localNextSequenceId = mk3_coc.Peek()) < getQueryList.Count)
+                {
+                    // Extensions registered for an unrelated class are skipped. Only entries whose
+                    // type equals or is a base of the instance's type run.
+                    while (localNextSequenceId < getQueryTypeList.Count && (!instance.GetType().Equals(getQueryTypeList[localNextSequenceId]) && !instance.GetType().IsSubclassOf(getQueryTypeList[localNextSequenceId])))
+                        localNextSequenceId++;
+
+                    // Once no extension applies, the advanced index is recorded and control falls
+                    // through to the base implementation.
+                    if (localNextSequenceId >= getQueryList.Count)
+                    {
+                        mk3_coc.Pop();
+                        mk3_coc.Push(localNextSequenceId);
+                    }
+                    else
+                    {
+                        XppCoCChainDelegate_getQuery0 del = getQueryList[localNextSequenceId];
+                        WELROTECPaymentStatusCheckDataContract instance_local = instance;
+                        Stack<int> stack_local = mk3_coc;
+                        stack_local.Pop();
+                        // The next index is stored before the delegate runs, so when the extension
+                        // calls next, the recursion resumes at the following entry.
+                        stack_local.Push(localNextSequenceId + 1);
+
+                        return del(instance_local);
+                    }
+                }
+
+                return instance.WELROTECPaymentStatusCheckDataContract_getQuery();
+            }
+            [DebuggerHidden]
+            public static string InvokeChainOfCommandOnMethod_parmQuery1(WELROTECPaymentStatusCheckDataContract instance, string arg0, bool _parmOptimized)
+            {
+                Stack<int> mk5_coc = instance.CoCHelperMethods("parmQuery");
+                int localNextSequenceId;
+
+                if (mk5_coc != null && parmQueryList != null && mk5_coc.Count != 0
+                    && (localNextSequenceId = mk5_coc.Peek()) < parmQueryList.Count)
+                {
+                    while (localNextSequenceId < parmQueryTypeList.Count && (!instance.GetType().Equals(parmQueryTypeList[localNextSequenceId]) && !instance.GetType().IsSubclassOf(parmQueryTypeList[localNextSequenceId])))
+                        localNextSequenceId++;
+
+                    if (localNextSequenceId >= parmQueryList.Count)
+                    {
+                        mk5_coc.Pop();
+                        mk5_coc.Push(localNextSequenceId);
+                    }
+                    else
+                    {
+                        XppCoCChainDelegate_parmQuery1 del = parmQueryList[localNextSequenceId];
+                        WELROTECPaymentStatusCheckDataContract instance_local = instance;
+                        string arg0_local = arg0;
+                        Stack<int> stack_local = mk5_coc;
+                        stack_local.Pop();
+                        stack_local.Push(localNextSequenceId + 1);
+
+                        // _parmOptimized is not passed along, so the base call below receives the
+                        // original flag only when no extension intercepts.
+                        return del(instance_local, arg0_local);
+                    }
+                }
+
+                return instance.WELROTECPaymentStatusCheckDataContract_parmQuery(arg0, _parmOptimized);
+            }
+            [DebuggerHidden]
+            public static void InvokeChainOfCommandOnMethod_setQuery2(WELROTECPaymentStatusCheckDataContract instance, Query arg0)
+            {
+                Stack<int> mk7_coc = instance.CoCHelperMethods("setQuery");
+                int localNextSequenceId;
+
+                if (mk7_coc != null && setQueryList != null && mk7_coc.Count != 0
+                    && (localNextSequenceId = mk7_coc.Peek()) < setQueryList.Count)
+                {
+                    while (localNextSequenceId < setQueryTypeList.Count && (!instance.GetType().Equals(setQueryTypeList[localNextSequenceId]) && !instance.GetType().IsSubclassOf(setQueryTypeList[localNextSequenceId])))
+                        localNextSequenceId++;
+
+                    if (localNextSequenceId >= setQueryList.Count)
+                    {
+                        mk7_coc.Pop();
+                        mk7_coc.Push(localNextSequenceId);
+                    }
+                    else
+                    {
+                        XppCoCChainDelegate_setQuery2 del = setQueryList[localNextSequenceId];
+                        WELROTECPaymentStatusCheckDataContract instance_local = instance;
+                        Query arg0_local = arg0;
+                        Stack<int> stack_local = mk7_coc;
+                        stack_local.Pop();
+                        stack_local.Push(localNextSequenceId + 1);
+
+                        del(instance_local, arg0_local);
+
+                        return;
+                    }
+                }
+
+                instance.WELROTECPaymentStatusCheckDataContract_setQuery(arg0);
+            }
+            public static List<WELROTECPaymentStatusCheckDataContract.XppCoCChainDelegate_getQuery0> getQueryList= new List<WELROTECPaymentStatusCheckDataContract.XppCoCChainDelegate_getQuery0>(4);
+            public static List<Type> getQueryTypeList= new List<Type>(4);
+            public static List<WELROTECPaymentStatusCheckDataContract.XppCoCChainDelegate_parmQuery1> parmQueryList= new List<WELROTECPaymentStatusCheckDataContract.XppCoCChainDelegate_parmQuery1>(4);
+            public static List<Type> parmQueryTypeList= new List<Type>(4);
+            public static List<WELROTECPaymentStatusCheckDataContract.XppCoCChainDelegate_setQuery2> setQueryList= new List<WELROTECPaymentStatusCheckDataContract.XppCoCChainDelegate_setQuery2>(4);
+            public static List<Type> setQueryTypeList= new List<Type>(4);
+        }
+        #region XDS Fields and properties
+
+        /// <summary>
+        /// Static pre and post handler slots. gc/gd serve getQuery, ge/gf serve parmQuery and gg/gh
+        /// serve setQuery, shared by all instances.
+        /// </summary>
+        public static XppPrePostDelegate gc;
+        public static XppPrePostDelegate gd;
+        public static XppPrePostDelegate ge;
+        public static XppPrePostDelegate gf;
+        public static XppPrePostDelegate gg;
+        public static XppPrePostDelegate gh;
+
+        #endregion
+
+        [DebuggerHidden]
+        public WELROTECPaymentStatusCheckDataContract()
+        {
+            this.__InitFields();
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Dictionary<string, Stack<int>> __cocStacks;
+        /// <summary>
+        /// Lazily creates a separate index stack for each method name, so chains of different
+        /// methods on the same object never mix.
+        /// </summary>
+        private Stack<int> CoCHelperMethods(string methodName) 
+        { 
+            if (this.__cocStacks == null) 
+            { 
+                this.__cocStacks = new Dictionary<string, Stack<int>>();
+            } 
+            Stack<int> cocStack;
+            if (this.__cocStacks.TryGetValue(methodName, out cocStack))
+                return cocStack;
+            cocStack = new Stack<int>();
+            this.__cocStacks.Add(methodName, cocStack);
+            return cocStack;
+        }
+        private void RemoveCoCHelperData(string methodName) {
+            this.__cocStacks.Remove(methodName);
+        }
+
+        #region Debugger support for extensions
+
+        [DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
+        internal object __Extensions
+        {
+            [DebuggerHidden]
+            get
+            {
+                return ExtensionClassDebugSupport.GetExtensionsOnObject(typeof(WELROTECPaymentStatusCheckDataContract), this);
+            }
+        }
+
+        #endregion
+
+        #region Deserialization special handling
+
+        /// <summary>
+        /// The data contract serializer skips constructors, so fields are initialized here before
+        /// the members are populated.
+        /// </summary>
+        [OnDeserializingAttribute()]
+        private void __serializerXppInitializer(StreamingContext context)
+        {
+            this.__InitFields();
+        }
+
+        /// <summary>
+        /// Exposes parmQuery as a property for data contract serialization. The getter uses the
+        /// optimized no-argument form.
+        /// </summary>
+        [System.Runtime.Serialization.DataMemberAttribute(Name = "parmQuery")]
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public virtual string __k_parmQuery
+        {
+            get { return parmQuery(); }
+            set { parmQuery(value); }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,258 @@
+using System;
+using Microsoft.Dynamics.Ax.Xpp;
+using System.Linq;
+using System.Collections.Generic;
+using System.Runtime;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using System.Diagnostics;
+using Dynamics.AX.Application;
+using System.CodeDom.Compiler;
+
+namespace Dynamics.AX.Application
+{
+    [CompilerTypeAttribute(CompilerElementType.Class)]
+    public partial class WELROTECPaymentStatusCheckService : SysOperationServiceBase
+    {
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        public static readonly int __k_WELROTECPaymentStatusCheckServiceId;
+        WELROTECPaymentRequest isabelPaymentRequest;
+        WELROTECAbstractBankConnector isabelConnector;
+        public static XppPrePostDelegate cq, cr;
+        [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+        private Dictionary<string, Stack<int>> methodCallCounters;
+
+        [DebuggerHidden()]
+        public WELROTECPaymentStatusCheckService()
+            : base()
+        {
+            __InitFields();
+        }
+
+        [System.CodeDom.Compiler.GeneratedCode("xppc", "7.0.0.0")]
+        static WELROTECPaymentStatusCheckService()
+        {
+            try
+            {
+                ReflectionCallHelper.InitializeXppType("WELROTECPaymentStatusCheckService");
+                __k_WELROTECPaymentStatusCheckServiceId = PredefinedFunctions.ClassName2Id("WELROTECPaymentStatusCheckService");
+            }
+            catch (System.Exception ex)
+            {
+                throw new System.ApplicationException("InvalidObjectIDAssignment: No ID could be assigned by runtime", ex);
+            }
+        }
+
+        void __InitFields()
+        {
+            this.isabelPaymentRequest = new WELROTECPaymentRequest();
+        }
+
+        public override int handle()
+        {
+            return __k_WELROTECPaymentStatusCheckServiceId;
+        }
+
+        [DebuggerHidden()]
+        public virtual void process([In] WELROTECPaymentStatusCheckDataContract _contract)
+        {
+            if (WELROTECPaymentStatusCheckService.WELROTECPaymentStatusCheckServiceCoCHelper.processList.Count > 0)
+            {
+                Stack<int> methodCallCounter = default(Stack<int>);
+                        try
+                        {
+                            methodCallCounter = this.getMethodCallCounter("process");
+                            methodCallCounter.Push(0);
+                            WELROTECPaymentStatusCheckService.WELROTECPaymentStatusCheckServiceCoCHelper.sd(this, _contract);
+                        }
+                        finally
+                        {
+                            methodCallCounter.Pop();
+                            if (methodCallCounter.Count <= 0)
+                            {
+                                this.removeMethodCallCounter("process");
+                            }
+                        }
+            }
+            else
+            {
+                this.ct(_contract);
+            }
+        }
+
+        public void ct([In] WELROTECPaymentStatusCheckDataContract _contract)
+        {
+            bool manageScope = false;
+            Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs xppEventArgs = null;
+            try
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/DLWIsabelConnector\AxClass_WELROTECPaymentStatusCheckService.xpp", @"Dynamics.AX.Application.WELROTECPaymentStatusCheckService::process", 18);
+                manageScope = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope(@"class:WELROTECPaymentStatusCheckService.process", 1, @"ixsalio");
+                if ((null != WELROTECPaymentStatusCheckService.cq || null != WELROTECPaymentStatusCheckService.cr))
+                {
+                    xppEventArgs = new XppPrePostArgs(this);
+                    if (null != WELROTECPaymentStatusCheckService.cq)
+                    {
+                        xppEventArgs.addArg(@"_contract", _contract);
+                        WELROTECPaymentStatusCheckService.cq(xppEventArgs);
+                        _contract = (WELROTECPaymentStatusCheckDataContract)xppEventArgs.getArg(@"_contract");
+                    }
+                }
+                Query f_WELROTEC_WELROTECPaymentRequestQuery = _contract.getQuery();
+                QueryRun WELROTECPaymentRequestQueryRun  = (QueryRun)ReflectionCallHelper.MakeNewQueryRunObj(@"", new Args(null, (XppObjectBase)f_WELROTEC_WELROTECPaymentRequestQuery));
+                while(WELROTECPaymentRequestQueryRun.next())
+                {
+                    Microsoft.Dynamics.Ax.Xpp.Common tmpVariable0 = WELROTECPaymentRequestQueryRun.get(Dynamics.AX.Application.WELROTECPaymentRequest.__k_WELROTECPaymentRequestId);
+                    if (null == tmpVariable0)
+                    {
+                        tmpVariable0 = new Microsoft.Dynamics.Ax.Xpp.Common();
+                        tmpVariable0.SetNullCursor();
+                    }
+                    Dynamics.AX.Application.WELROTECPaymentRequest tmpVariable1 = null;
+                    if (tmpVariable0.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
+                    {
+                        tmpVariable1 = (Dynamics.AX.Application.WELROTECPaymentRequest)tmpVariable0.GetMapTable();
+                    }
+                    else
+                    {
+                        tmpVariable1 = new Dynamics.AX.Application.WELROTECPaymentRequest();
+                        tmpVariable1.SetNullCursor();
+                    }
+                    this.isabelPaymentRequest = tmpVariable1;
+                    System.Object[] tmpVariable2 = new System.Object[1];
+                    System.String tmpVariable3 = LabelHelper.GetLabel(@"WELROTEC", @"WELROTEC00047");
+                    tmpVariable2[0] = this.isabelPaymentRequest.PaymentRequestId;
+                    Global.info(PredefinedFunctions.strfmt(tmpVariable3, tmpVariable2));
+                    this.updateStatus();
+                }
+                if (null != WELROTECPaymentStatusCheckService.cr)
+                {
+                    xppEventArgs.setArg(@"_contract", _contract);
+                    xppEventArgs.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
+                    WELROTECPaymentStatusCheckService.cr(xppEventArgs);
+                }
+            }
+            finally
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/DLWIsabelConnector\AxClass_WELROTECPaymentStatusCheckService.xpp", @"Dynamics.AX.Application.WELROTECPaymentStatusCheckService::process", 18);
+                if (manageScope)
+                {
+                    Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope(@"class:WELROTECPaymentStatusCheckService.process", 1, @"ixsalio");
+                }
+            }
+        }
+
+        void initConnector()
+        {
+            try
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/DLWIsabelConnector\AxClass_WELROTECPaymentStatusCheckService.xpp", @"Dynamics.AX.Application.WELROTECPaymentStatusCheckService::initConnector", 58);
+                if (!TrueFalseHelper.TrueFalse(this.isabelConnector))
+                {
+                    this.isabelConnector = WELROTECAbstractBankConnector.construct();
+                }
+            }
+            finally
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/DLWIsabelConnector\AxClass_WELROTECPaymentStatusCheckService.xpp", @"Dynamics.AX.Application.WELROTECPaymentStatusCheckService::initConnector", 58);
+            }
+        }
+
+        void updateLedgerJournalTrans()
+        {
+            Dynamics.AX.Application.LedgerJournalTrans tmpVariable0 = null;
+            try
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/DLWIsabelConnector\AxClass_WELROTECPaymentStatusCheckService.xpp", @"Dynamics.AX.Application.WELROTECPaymentStatusCheckService::updateLedgerJournalTrans", 76);
+                tmpVariable0 = new Dynamics.AX.Application.LedgerJournalTrans();
+                Dynamics.AX.Application.WELROTECPaymentRequestStatusMapping isabelStatusMapping = new Dynamics.AX.Application.WELROTECPaymentRequestStatusMapping();
+                isabelStatusMapping = Dynamics.AX.Application.WELROTECPaymentRequestStatusMapping.find(this.isabelPaymentRequest.Status);
+                if (TrueFalseHelper.TrueFalse(isabelStatusMapping.RecId) && (isabelStatusMapping.PaymStatus != ExtensibleEnumValues.CustVendPaymStatus_Values.None) && (isabelStatusMapping.PaymStatus != ExtensibleEnumValues.CustVendPaymStatus_Values.Sent))
+                {
+                    tmpVariable0.UpdateStart();
+                    PredefinedFunctions.Where((new Microsoft.Dynamics.Ax.Xpp.valueNode((int)(isabelStatusMapping.PaymStatus))), (Microsoft.Dynamics.Ax.Xpp.Common)tmpVariable0);
+                    tmpVariable0.UpdateField(Dynamics.AX.Application.LedgerJournalTrans.__k_PaymentStatus_ID);
+                    Microsoft.Dynamics.Ax.Xpp.Common tmpVariable1 = tmpVariable0;
+                    Microsoft.Dynamics.Ax.Xpp.exprNode tmpVariable2 = PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(tmpVariable1, PredefinedFunctions.Fieldname2id(tmpVariable1.__tablehandle(), @"WELROTECPaymentRequestId")), (new Microsoft.Dynamics.Ax.Xpp.valueNode(this.isabelPaymentRequest.PaymentRequestId)), Microsoft.Dynamics.Ax.Xpp.binaryOperation.@__OperatorEquals);
+                    Microsoft.Dynamics.Ax.Xpp.Common tmpVariable3 = tmpVariable0;
+                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(tmpVariable2, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(tmpVariable3, Dynamics.AX.Application.LedgerJournalTrans.__k_PaymentStatus_ID), (new Microsoft.Dynamics.Ax.Xpp.valueNode((int)(isabelStatusMapping.PaymStatus))), Microsoft.Dynamics.Ax.Xpp.binaryOperation.@__OperatorNotEqualTo), Microsoft.Dynamics.Ax.Xpp.binaryOperation.@and), tmpVariable0);
+                    tmpVariable0.UpdateAll();
+                }
+            }
+            finally
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/DLWIsabelConnector\AxClass_WELROTECPaymentStatusCheckService.xpp", @"Dynamics.AX.Application.WELROTECPaymentStatusCheckService::updateLedgerJournalTrans", 76);
+                tmpVariable0?.dispose();
+            }
+        }
+
+        private Stack<int> getMethodCallCounter(string f_WELROTEC_methodName)
+        {
+            if (this.methodCallCounters == null)
+            {
+                this.methodCallCounters = new Dictionary<string, Stack<int>>();
+            }
+            Stack<int> methodCallCounter;
+            if (this.methodCallCounters.TryGetValue(f_WELROTEC_methodName, out methodCallCounter))
+            {
+                return methodCallCounter;
+            }
+            methodCallCounter = new Stack<int>();
+            this.methodCallCounters.Add(f_WELROTEC_methodName, methodCallCounter);
+            return methodCallCounter;
+        }
+
+        private void removeMethodCallCounter(string f_WELROTEC_methodName)
+        {
+            this.methodCallCounters.Remove(f_WELROTEC_methodName);
+        }
+
+        [DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
+        internal object __Extensions
+        {
+            get
+            {
+                return Microsoft.Dynamics.Ax.Xpp.ExtensionClassDebugSupport.GetExtensionsOnObject(typeof(WELROTECPaymentStatusCheckService), this);
+            }
+        }
+
+        // This class used in CoC to extend base class functionality.
+        public class WELROTECPaymentStatusCheckServiceCoCHelper
+        {
+            public static System.Collections.Generic.List<WELROTECPaymentStatusCheckService.f> processList = new System.Collections.Generic.List<WELROTECPaymentStatusCheckService.f>(4);
+            public static System.Collections.Generic.List<System.Type> processTypeList = new System.Collections.Generic.List<System.Type>(4);
+            [DebuggerHidden()]
+            public static void sd(WELROTECPaymentStatusCheckService instance, WELROTECPaymentStatusCheckDataContract arg0)
+            {
+                Stack<int> stack = instance.getMethodCallCounter("process");
+                Stack<int> processCallCounter = stack;
+                if (stack != null && processList != null && processCallCounter.Count>0)
+                {
+                    int handlerIndex;
+                    handlerIndex = processCallCounter.Peek();
+                    if (handlerIndex < processList.Count)
+                    {
+                        while( handlerIndex<processTypeList.Count && !instance.GetType().Equals(processTypeList[handlerIndex]) && !instance.GetType().IsSubclassOf(processTypeList[handlerIndex]))
+                        {
+                            handlerIndex++;
+                        }
+                        if (handlerIndex >= processList.Count)
+                        {
+                            processCallCounter.Pop();
+                            processCallCounter.Push(handlerIndex);
+                            instance.ct(arg0);
+                            return;
+                        }
+                        processCallCounter.Pop();
+                        processCallCounter.Push(handlerIndex + 1);
+                        processList[handlerIndex](instance, arg0);
+                        return;
+                    }
+                }
+                instance.ct(arg0);
+            }
+        }
+
+        public delegate void f(WELROTECPaymentStatusCheckService p0, WELROTECPaymentStatusCheckDataContract p1);
+    }
+}
