@@ -170,6 +170,34 @@ namespace Dynamics.AX.Application
             }
         }
 
+        private DLWCLicenseFileReader run()
+        {
+            try
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/DLWCore\\AxClass_DLWCLicenseFileReader.xpp", "Dynamics.AX.Application.DLWCLicenseFileReader::run", 40U);
+                JObject envelope = JObject.Parse(this.fileContents);
+                this.kid = (EdtHelper.GetEdtStringTruncated(this.getStringValue(envelope, "kid"), "DLWCKeyId"));
+                Map keys = DLWCLicensePublicKeys.keys();
+                if (!TrueFalseHelper.TrueFalse(keys.exists(this.kid)))
+                {
+                    throw XppExceptions.Throw((int)Global.error(PredefinedFunctions.strfmt(LabelHelper.GetLabel("DLWC", "LicenseUnknownKeyError"), this.kid)));
+                }
+                byte[] payload = System.Convert.FromBase64String(this.getStringValue(envelope, "payload"));
+                byte[] signature = System.Convert.FromBase64String(this.getStringValue(envelope, "signature"));
+                this.verifyLicense(CastHelper.ObjectToString(keys.lookup(this.kid)), payload, signature);
+                this.readPayload(System.Text.Encoding.UTF8.GetString(payload));
+                if (!EqualHelper.Equal(this.at, this.expectedTenantId))
+                {
+                    throw XppExceptions.Throw((int)Global.error(PredefinedFunctions.strfmt(LabelHelper.GetLabel("DLWC", "LicenseTenantError"), this.at, this.expectedTenantId)));
+                }
+                return this;
+            }
+            finally
+            {
+                Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/DLWCore\\AxClass_DLWCLicenseFileReader.xpp", "Dynamics.AX.Application.DLWCLicenseFileReader::run", 40U);
+            }
+        }
+
         private void verifyLicense(string _publicKeyXml, byte[] _payload, byte[] _signature)
         {
         	RSACryptoServiceProvider rsacryptoServiceProvider;

@@ -1,0 +1,95 @@
+// Stand-in for the host's client: what a user does through the host's UI (saving a record from a
+// form, opening a menu item), used by the start and the tests. Not the host itself.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using Microsoft.Dynamics.Ax.Xpp;
+using Microsoft.Dynamics.Ax.Xpp.AxShared;
+
+namespace Dynamics.AX.Application
+{
+    public static class Client
+    {
+        /// <summary>Parameter values of the run line, applied to a SysOperation contract instead of its dialog.</summary>
+        public static Dictionary<string, string> ParmValues = new(StringComparer.OrdinalIgnoreCase);
+
+        public static Common NewRecord(string table)
+        {
+            Type t = Ids.FindType(table) ?? throw new ArgumentException("Unknown table " + table);
+            return (Common)Activator.CreateInstance(t);
+        }
+
+        public static Common Find(string table, long recId)
+        {
+            Common record = NewRecord(table);
+            record.Find(record.__tablehandle());
+            PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(record, PredefinedFunctions.Fieldname2id(record.__tablehandle(), "RecId")), new valueNode(recId), 18), record);
+            record.EndFind();
+            return record;
+        }
+
+        public static void SetField(Common record, string field, string text)
+        {
+            int id = PredefinedFunctions.Fieldname2id(record.__tablehandle(), field);
+            Type type = TableMeta.Get(record.__tablehandle()).FieldType(id);
+            record.FieldSet(Parse(type, text), id);
+        }
+
+        public static object Parse(Type type, string text)
+        {
+            if (type == typeof(string)) return text;
+            if (type == typeof(int)) return int.Parse(text, CultureInfo.InvariantCulture);
+            if (type == typeof(long)) return long.Parse(text, CultureInfo.InvariantCulture);
+            if (type == typeof(decimal)) return decimal.Parse(text, CultureInfo.InvariantCulture);
+            if (type == typeof(bool)) return text == "1" || text.Equals("Yes", StringComparison.OrdinalIgnoreCase) || text.Equals("true", StringComparison.OrdinalIgnoreCase);
+            if (type == typeof(Date)) return PredefinedFunctions.Str2Date(text, 321);
+            if (type.IsEnum) return int.TryParse(text, out int n) ? Enum.ToObject(type, n) : Enum.Parse(type, text, true);
+            if (type == typeof(object[])) return new object[] { text };
+            return text;
+        }
+
+        /// <summary>A form's save of a new record: initValue, the given fields, validateWrite, insert.</summary>
+        public static Common Insert(string table, IEnumerable<KeyValuePair<string, string>> fields)
+        {
+            Common record = NewRecord(table);
+            record.Initvalue();
+            foreach (var f in fields) SetField(record, f.Key, f.Value);
+            if (record.Validatewrite()) record.Insert();
+            return record;
+        }
+
+        public static Common Update(string table, long recId, IEnumerable<KeyValuePair<string, string>> fields)
+        {
+            Common record = Find(table, recId);
+            foreach (var f in fields) SetField(record, f.Key, f.Value);
+            if (record.Validatewrite()) record.Update();
+            return record;
+        }
+
+        public static IEnumerable<Common> List(string table)
+        {
+            Common record = NewRecord(table);
+            record.Search(record.__tablehandle());
+            while (record.NextRec()) yield return record.data();
+        }
+
+        /// <summary>A menu item: Class::main(args); an exception ends in the info log and aborts the transaction.</summary>
+        public static void Run(string className, Args args)
+        {
+            Type t = Ids.FindType(className) ?? throw new ArgumentException("Unknown class " + className);
+            MethodInfo main = t.GetMethod("main", BindingFlags.Public | BindingFlags.Static, null, new[] { typeof(Args) }, null);
+            try
+            {
+                main.Invoke(null, new object[] { args });
+            }
+            catch (TargetInvocationException e)
+            {
+                Exception inner = e.InnerException;
+                if (Tts.Level > 0) Tts.Abort();
+                if (!(inner is XppException)) Global.error(inner.Message);
+            }
+        }
+    }
+}

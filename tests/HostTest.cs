@@ -1,0 +1,24 @@
+using System;
+using System.Linq;
+using Microsoft.Dynamics.Ax.Xpp;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests
+{
+    /// <summary>Each test starts a fresh host session: company DAT, empty store, empty info log.</summary>
+    public abstract class HostTest
+    {
+        protected HostTest()
+        {
+            Session.Reset();
+            Session.TenantId = "tenant-test";
+            Infolog.Lines.Clear();
+            Infolog.Prefixes.Clear();
+            Infolog.Writer = null;
+        }
+
+        protected static string Log => string.Join("\n", Infolog.Lines.Select(l => l.text));
+    }
+}
