@@ -338,7 +338,7 @@ namespace Dynamics.AX.Application.Forms
             }
             [System.Diagnostics.DebuggerHidden()]
             [Dynamics.AX.Application.Attributes.SysClientCacheDataMethodAttribute(true)]
-            public override string logText([System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.Common _staging)
+            public string logText([System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.Common _staging)
             {
                 if (Microsoft.Dynamics.Ax.Xpp.FormNestedElementsCoCSubscriptionsManager.HasExtensionMethod("logText", "WELROTECAccountReport", "WELROTECAccountReport"))
                 {
@@ -350,7 +350,7 @@ namespace Dynamics.AX.Application.Forms
                     return this.__n1aaeb2996232859e971530e8(_staging);
                 }
             }
-            public override string __n1aaeb2996232859e971530e8([System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.Common _staging)
+            public string __n1aaeb2996232859e971530e8([System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.Common _staging)
             {
                 bool runbase = false;
                 string ___RETVAL;

@@ -42,7 +42,7 @@ namespace Dynamics.AX.Application.Forms
 
             [System.Diagnostics.DebuggerHidden]
             [Dynamics.AX.Application.Attributes.SysClientCacheDataMethodAttribute(true)]
-            public override string logText([System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.Common _staging)
+            public string logText([System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.Common _staging)
             {
                 if (Microsoft.Dynamics.Ax.Xpp.FormNestedElementsCoCSubscriptionsManager.HasExtensionMethod("logText", "WELROTECAccountReportIBANDetail", "WELROTECAccountReportIBANDetail"))
                 {
@@ -57,7 +57,7 @@ namespace Dynamics.AX.Application.Forms
                 return __n1aaeb2996232859e971530e8(_staging);
             }
 
-            public override string __n1aaeb2996232859e971530e8([System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.Common _staging)
+            public string __n1aaeb2996232859e971530e8([System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.Common _staging)
             {
                 bool ExecutionTraceEndMethodAttributeResult = false;
                 string ReturnXpp = default(string);

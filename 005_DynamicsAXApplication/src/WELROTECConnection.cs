@@ -687,7 +687,7 @@ namespace Dynamics.AX.Application
         #endregion Kernel.WELROTECConnection.findByClientId
         #region	Kernel.WELROTECConnection.RefreshTokenEdit
         [DebuggerHidden]
-        public override string RefreshTokenEdit([In] bool _set, [In] string _value)
+        public string RefreshTokenEdit([In] bool _set, [In] string _value)
         {
             if (WELROTECConnection.WELROTECConnectionCoCHelper.RefreshTokenEditList.Count > 0)
             {

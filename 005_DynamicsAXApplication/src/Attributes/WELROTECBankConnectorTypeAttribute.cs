@@ -4,12 +4,14 @@ namespace Dynamics.AX.Application.Attributes
 {
     public partial class WELROTECBankConnectorTypeAttribute : System.Attribute , IXppNetAttribute
     {
+        private global::Dynamics.AX.Application.WELROTECBankConnectorTypeAttribute xppAttribute;
+
         public WELROTECBankConnectorTypeAttribute()
         {
             this.xppAttribute = new global::Dynamics.AX.Application.WELROTECBankConnectorTypeAttribute();
         }
 
-        public override global::Microsoft.Dynamics.Ax.Xpp.SysAttributeXpp GetXppAttribute()
+        public global::Microsoft.Dynamics.Ax.Xpp.SysAttributeXpp GetXppAttribute()
         {
             return (global::Microsoft.Dynamics.Ax.Xpp.SysAttributeXpp)this.xppAttribute;
         }

@@ -7,7 +7,7 @@ namespace Dynamics.AX.Application
 {
     public class xArgs : XppObjectBase { }
 
-    public class Args : xArgs
+    public partial class Args : xArgs
     {
         object callerObject; Common recordValue; string parmValue = ""; object parmObjectValue; int parmEnumValue; string nameValue = "";
         public Args() { }
@@ -24,7 +24,7 @@ namespace Dynamics.AX.Application
         public int parmEnum(int value) => parmEnumValue = value;
         public string name() => nameValue;
         public string name(string value) => nameValue = value ?? "";
-        public Common dataset() => recordValue;
+        public int dataset() => recordValue?.__tablehandle() ?? 0;
     }
 
     public class FileUploadResultBase : XppObjectBase
@@ -44,7 +44,7 @@ namespace Dynamics.AX.Application
     }
 
     /// <summary>The host's File class: the user's upload is the file given to the start's run line.</summary>
-    public class File : XppObjectBase
+    public partial class File : XppObjectBase
     {
         public static string UploadPath;
         public static string DownloadFolder = Path.Combine(Path.GetTempPath(), "host-downloads");

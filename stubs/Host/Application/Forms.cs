@@ -1,5 +1,9 @@
-// Stand-in for the host's form runtime (FormRun and friends), as far as the package's code calls it.
-// Not the host itself.
+// Stand-in for the host's form runtime: a form's design, data sources and controls are built from
+// metadata/forms.txt; init and run query the data sources over the store. Not the host itself.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using Microsoft.Dynamics.Ax.Xpp;
 
 namespace Dynamics.AX.Application
@@ -7,9 +11,167 @@ namespace Dynamics.AX.Application
     public class xFormRun : XppObjectBase
     {
         public virtual int task(int taskId) => 0;
+        public virtual FormDesign design() => null;
     }
 
-    public class FormRun : xFormRun
+    /// <summary>The running form's design: its controls by name.</summary>
+    public class FormDesign : XppObjectBase
     {
+        readonly Form form;
+        public FormDesign(Form form) { this.form = form; }
+        public FormControl controlName(string name) => form.Controls.FirstOrDefault(c => c.Name == name);
+    }
+
+    public partial class FormRun : xFormRun
+    {
+        xArgs argsValue;
+        Form formValue;
+        public FormRun() { }
+        public FormRun(xArgs args) { @new(args); }
+        public void @new(xArgs args) { argsValue = args; }
+        public void RegisterXppILImplementation(string name) { }
+        public Args args() => argsValue as Args;
+        public string name() => formValue?.Name ?? GetType().Name;
+
+        public virtual void __InitMember() { }
+        public virtual void __InitDataMethods() { }
+        public virtual int kernelhandle() => 0;
+        public virtual void init() { foreach (var ds in formValue.DataSources) ds.init(); }
+        public virtual void run() { foreach (var ds in formValue.DataSources) ds.executeQuery(); }
+        public virtual void close() { }
+
+        public Form form() => formValue ??= Form.FromMetadata(GetType().Name, this);
+        public object dataSource(string name) => form().DataSources.FirstOrDefault(d => d.Name == name);
+        public object dataSource(int index) => index >= 1 && index <= form().DataSources.Count ? form().DataSources[index - 1] : null;
+        public object dataSource() => dataSource(1);
+        public int controlId(string name) => form().Controls.FindIndex(c => c.Name == name) + 1;
+        public override FormDesign design() => new FormDesign(form());
+        public object control(int id) => id >= 1 && id <= form().Controls.Count ? form().Controls[id - 1] : null;
+        public readonly List<string> DisplayMethods = new();
+        public void addDisplayMethod(string name, int a, int b, int c, int d, string dataSource, bool e) => DisplayMethods.Add(dataSource + "." + name);
+
+        /// <summary>The host opening a form: design and data sources from metadata, then init and run.</summary>
+        public static FormRun Open(string formName, Args args)
+        {
+            Type t = Ids.FindType(formName, "Dynamics.AX.Application.Forms") ?? typeof(FormRun);
+            var ctor = t.GetConstructor(new[] { typeof(xArgs) });
+            FormRun formRun = ctor != null ? (FormRun)ctor.Invoke(new object[] { args }) : (FormRun)Activator.CreateInstance(t);
+            formRun.argsValue ??= args;
+            formRun.formValue = Form.FromMetadata(formName, formRun);
+            formRun.__InitMember();
+            formRun.__InitDataMethods();
+            formRun.init();
+            formRun.run();
+            return formRun;
+        }
+    }
+
+    public class Form : XppObjectBase
+    {
+        public string Name;
+        public readonly List<FormDataSource> DataSources = new();
+        public readonly List<FormControl> Controls = new();
+        readonly FormBuildDesign designValue = new FormBuildDesign();
+        public FormBuildDesign design() => designValue;
+        public FormBuildDataSource dataSource(string name) => new FormBuildDataSource { Name = name };
+
+        /// <summary>Lines of metadata/forms.txt: "FormName datasource Table" and "FormName control Name [Type]".</summary>
+        public static Form FromMetadata(string formName, FormRun formRun)
+        {
+            var form = new Form { Name = formName };
+            string file = Path.Combine(Session.MetadataFolder, "forms.txt");
+            if (System.IO.File.Exists(file))
+                foreach (var line in System.IO.File.ReadAllLines(file))
+                {
+                    var p = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                    if (p.Length < 3 || p[0] != formName) continue;
+                    if (p[1] == "datasource") form.DataSources.Add(FormDataSource.Create(formRun, p[2], p.Length > 3 ? p[3] : p[2]));
+                    if (p[1] == "control")
+                    {
+                        var control = p.Length > 3 && p[3] == "button" ? new FormCommandButtonControl() : p.Length > 3 && p[3] == "function" ? new FormFunctionButtonControl() : p.Length > 3 && p[3] == "group" ? new FormReferenceGroupControl() : (FormControl)new FormStringControl();
+                        control.Name = p[2];
+                        form.Controls.Add(control);
+                        form.designValue.Children.Add(new FormBuildControl { Name = p[2] });
+                    }
+                }
+            return form;
+        }
+    }
+
+    public class FormBuildDataSource : XppObjectBase { public string Name; }
+
+    public class FormBuildControl : XppObjectBase
+    {
+        public string Name;
+        public readonly List<FormBuildControl> Children = new();
+        public FormBuildControl control(string name) => Children.FirstOrDefault(c => c.Name == name);
+        public object addControlEx(string className, string name, object before, bool flag)
+        {
+            FormBuildControl c = className == "QuickFilterControl" ? new QuickFilterControlBuild() : new FormBuildControl();
+            c.Name = name;
+            Children.Add(c);
+            return c;
+        }
+        public string name(string value) => Name = value;
+    }
+
+    public class FormBuildDesign : FormBuildControl { }
+
+    /// <summary>Quick filters are no-ops here.</summary>
+    public class QuickFilterControlBuild : FormBuildControl
+    {
+        public void width(int value, int mode) { }
+        public void targetControlName(string value) { }
+    }
+
+    public class FormControl : XppObjectBase
+    {
+        public string Name;
+        public bool Visible = true;
+        public bool visible(bool value) => Visible = value;
+        public bool visible() => Visible;
+        public string name() => Name;
+    }
+    public class FormStringControl : FormControl { public string Text = ""; public string text(string value) => Text = value; public string text() => Text; }
+    public class FormCommandButtonControl : FormControl { }
+    public class FormFunctionButtonControl : FormControl { }
+    public class FormReferenceGroupControl : FormControl { public virtual Common lookupReference() => null; }
+
+    /// <summary>A form data source over one table: its rows from the store, the current record.</summary>
+    public class FormDataSource : XppObjectBase
+    {
+        public string Name = "";
+        public string TableName = "";
+        public FormRun FormRunValue;
+        public List<Common> Rows = new();
+        Common current;
+        public FormDataSource() { }
+        public FormDataSource(IntPtr formRunHandle, object form) { }
+
+        internal static FormDataSource Create(FormRun formRun, string name, string table)
+        {
+            Type own = formRun.GetType().GetNestedTypes(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public)
+                .FirstOrDefault(t => t.IsSubclassOf(typeof(FormDataSource)) && t.Name == name + "DataSource");
+            FormDataSource ds = own != null ? (FormDataSource)Activator.CreateInstance(own, true) ?? new FormDataSource() : new FormDataSource();
+            ds.Name = name; ds.TableName = table; ds.FormRunValue = formRun;
+            return ds;
+        }
+        public virtual void init() { }
+        public virtual void executeQuery()
+        {
+            Rows = Client.List(TableName).ToList();
+            current = Rows.FirstOrDefault() ?? Client.NewRecord(TableName);
+        }
+        public void research(bool retainPosition = false) => executeQuery();
+        public void refresh() { }
+        public Common cursor() => current ?? (current = Client.NewRecord(TableName));
+        public void positionToRecord(Common record)
+        {
+            current = Rows.FirstOrDefault(r => r.RecId == record.RecId) ?? current;
+        }
+        public FormRun formRun() => FormRunValue;
+        public string name() => Name;
+        public virtual void write() { var c = cursor(); if (c.RecId == 0) c.Insert(); else c.Update(); }
+        public virtual bool validateWrite() => cursor().Validatewrite();
     }
 }

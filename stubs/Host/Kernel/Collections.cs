@@ -53,6 +53,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
         readonly List<object> items = new();
         public Set(Types type) { }
         public bool add(object value) { if (@in(value)) return false; items.Add(value); return true; }
+        public bool In(object value) => @in(value);
         public bool @in(object value) => items.Any(i => EqualHelper.Equal(i, value));
         public bool remove(object value) => items.RemoveAll(i => EqualHelper.Equal(i, value)) > 0;
         public int elements() => items.Count;

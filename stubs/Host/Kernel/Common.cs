@@ -150,6 +150,8 @@ namespace Microsoft.Dynamics.Ax.Xpp
     public class TableSystemFields { public TableSystemFields(Common record) { } }
     public class TableExtensionFields { public TableExtensionFields(Common record) { } }
 
+    public enum __ExpressionType { @__And = 13, @__Or = 14, @__Equal = 18, @__NotEqual = 19 }
+
     public enum binaryOperation { @and = 13, @or = 14, @__OperatorEquals = 18, @__OperatorNotEqualTo = 19 }
 
     public abstract class exprNode
@@ -200,6 +202,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
     {
         public static binNode newBinNode(exprNode left, exprNode right, int op) => new binNode(left, right, op);
         public static binNode newBinNode(exprNode left, exprNode right, binaryOperation op) => new binNode(left, right, (int)op);
+        public static binNode newBinNode(exprNode left, exprNode right, __ExpressionType op) => new binNode(left, right, (int)op);
         public static fieldExpr newFieldExpr(Common record, int fieldId) => new fieldExpr(record, fieldId);
         public static notNode newNotNode(exprNode inner) => new notNode(inner);
         public static void Where(exprNode expr, Common buffer) => buffer.SetWhere(expr);
@@ -212,7 +215,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public void Add(int fieldId, int code) => Items.Add((fieldId, code));
     }
 
-    public class Common : XppObjectBase
+    public partial class Common : XppObjectBase
     {
         public static readonly int __k_CommonId = Ids.Get("table:Common");
         [ThreadStatic] static bool pendingCrossCompany;
@@ -246,7 +249,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public bool isFieldSet(int fieldId) => values.ContainsKey(fieldId);
         public object GetDebuggerDisplay(string name) => getFieldValue(name);
         public void SetNullableFieldValue(string name, object value) => setFieldValue(name, value);
-        public void SetInt64FieldValue(string name, long value) => setFieldValue(name, value);
+        public void SetInt64FieldValue(string name, object value) => setFieldValue(name, value);
         public long RecId { get => (long)Field(SysField("RecId")); set => FieldSet(value, SysField("RecId")); }
         public string dataAreaId { get => (string)Field(SysField("DataAreaId")); set => FieldSet(value, SysField("DataAreaId")); }
         public string DataAreaId => dataAreaId;
@@ -316,6 +319,8 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public void Find(int tableId) => StartSelect();
         public void Search(int tableId) => StartSelect();
         public void FirstOnly() => firstOnly = true;
+        public void Index(int indexId) { }
+        public bool isTmp() => false;
         public void Order(FieldList list) => order = list;
         public void AggregationList(FieldList list) => aggregation = list;
         internal void SetWhere(exprNode expr)

@@ -9,3 +9,6 @@ namespace Microsoft.Dynamics.Ax.Xpp.DAT { internal static class NamespaceMarker 
 namespace Microsoft.Dynamics.Ax.Xpp.MetaModel { internal static class NamespaceMarker { } }
 namespace Microsoft.Dynamics.Ax.Xpp.TypeHandle { internal static class NamespaceMarker { } }
 namespace Microsoft.Dynamics.AX.Xpp.Support { internal static class NamespaceMarker { } }
+namespace SysExtension_IL { internal static class NamespaceMarker { } }
+namespace Microsoft.Dynamics365.LocalizationFramework { internal static class NamespaceMarker { } }
+namespace Microsoft.Dynamics.ElectronicReporting.ProcessCore { internal static class NamespaceMarker { } }

@@ -29,7 +29,8 @@ namespace Microsoft.Dynamics.Ax.Xpp
         protected virtual bool __shouldCallNew(Type constructedType) => true;
         public object VerifyKernelClass() => this;
         public static object GetClassFactoryVar() => ClassFactory.Instance;
-        public virtual void new_() { }
+        /// <summary>X++ super() in new: the base class's own new.</summary>
+        public void newmethod() { }
     }
 
     /// <summary>Ids handed out by name on first use, stable for the process.</summary>
@@ -52,7 +53,9 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public static void SetFieldTable(int fieldId, int tableId) { lock (ids) FieldTable[fieldId] = tableId; }
         /// <summary>The host loads the package's assembly by name.</summary>
         public static string PackageAssembly = "Dynamics.AX.BRALERIXIsabelConnector";
-        public static Type FindType(string name)
+        public static Type FindType(string name) => FindType(name, "Dynamics.AX.Application") ?? FindType(name, null);
+        /// <summary>The package's or the host's type of that name, in the given namespace (any Dynamics.AX.Application one when null).</summary>
+        public static Type FindType(string name, string ns)
         {
             try { Assembly.Load(PackageAssembly); } catch (System.IO.IOException) { }
             foreach (var asm in AppDomain.CurrentDomain.GetAssemblies())
@@ -60,10 +63,15 @@ namespace Microsoft.Dynamics.Ax.Xpp
                 Type[] types;
                 try { types = asm.GetTypes(); } catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
                 foreach (var t in types)
-                    if (t.Name == name && t.Namespace != null && t.Namespace.StartsWith("Dynamics.AX.Application") && !t.IsNested) return t;
+                    if (t.Name == name && t.Namespace != null && (ns == null ? t.Namespace.StartsWith("Dynamics.AX.Application") : t.Namespace == ns) && !t.IsNested) return t;
             }
             return null;
         }
+    }
+
+    namespace Extensibility
+    {
+        public static class Chaining { public const int CallRecursion = 2; }
     }
 
     public static class ReflectionCallHelper
