@@ -38,8 +38,47 @@ foreach (string raw in System.IO.File.ReadAllLines(args[0]))
             Client.ParmValues = named.Where(n => n.Key.StartsWith("parm")).ToDictionary(n => n.Key, n => n.Value);
             Client.Run(words[1], runArgs);
             break;
+        case "open":
+            Open(words[1]);
+            break;
+        case "consent":
+            Open(Ibanity.Apis.Client.Bank.Consent(Browser.Navigated.Last()));
+            break;
+        case "form":
+            var formArgs = new Args(words[1]);
+            if (Value("record") is string formRecord)
+                formArgs.record(Client.Find(formRecord.Split(':')[0], long.Parse(formRecord.Split(':')[1])));
+            PrintForm(Client.OpenForm(words[1], formArgs));
+            break;
         default:
             Console.WriteLine("Unknown line: " + line);
             break;
     }
+}
+
+// A host URL: the menu item named by mi= opens in the company named by cmp=.
+static void Open(string url)
+{
+    Console.WriteLine("  open " + url);
+    var uri = new Uri(url);
+    Microsoft.Dynamics.Client.ServerForm.Contexts.SessionContext.Current.RequestUrl = uri;
+    var query = System.Web.HttpUtility.ParseQueryString(uri.Query);
+    if (query.Get("cmp") is string company) Session.Company = company;
+    string menuItem = query.Get("mi");
+    if (Ids.FindType(menuItem, "Dynamics.AX.Application.Forms") != null) PrintForm(Client.OpenForm(menuItem, new Args(menuItem)));
+    else Client.Run(menuItem, new Args(menuItem));
+}
+
+static void PrintForm(FormRun formRun)
+{
+    if (formRun == null) return;
+    foreach (FormDataSource ds in formRun.form().DataSources)
+    {
+        Console.WriteLine("  data source " + ds.Name);
+        foreach (Common record in ds.Rows)
+            Console.WriteLine("    " + string.Join(" ", record.FieldValues().Select(f => f.Key + "=" + PredefinedFunctions.Format(f.Value))
+                .Concat(Client.DisplayValues(formRun, ds, record).Select(d => d.Key + "=" + d.Value))));
+    }
+    foreach (FormControl control in formRun.form().Controls)
+        Console.WriteLine("  control " + control.Name + (control.Visible ? " shown" : " hidden"));
 }

@@ -5,6 +5,7 @@ namespace Dynamics.AX.Application
     /// <summary>
     /// Iban Ibanitity Isabel connector
     /// </summary>
+    [Attributes.WELROTECBankConnectorType("WELROTECBankConnectorTypes.IbanityIsabel")]
     public sealed partial class WELROTECIbanityIsabelConnector : WELROTECAbstractBankConnector
     {
         /// <summary>

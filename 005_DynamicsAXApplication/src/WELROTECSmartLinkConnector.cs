@@ -12,6 +12,7 @@ namespace Dynamics.AX.Application
     /// actionMethod, contentType and the bearer settings, so these must be set before doRequest is
     /// called.
     /// </summary>
+    [Attributes.WELROTECBankConnectorType("WELROTECBankConnectorTypes.Smartlink")]
     public sealed class WELROTECSmartLinkConnector : WELROTECAbstractBankConnector
     {
         private const string subscriptionKeyHeader = "Ocp-Apim-Subscription-Key";

@@ -54,9 +54,9 @@ namespace Dynamics.AX.Application
         public static Common Insert(string table, IEnumerable<KeyValuePair<string, string>> fields)
         {
             Common record = NewRecord(table);
-            record.Initvalue();
+            record.initValue();
             foreach (var f in fields) SetField(record, f.Key, f.Value);
-            if (record.Validatewrite()) record.Insert();
+            if (record.validateWrite()) record.Insert();
             return record;
         }
 
@@ -64,7 +64,7 @@ namespace Dynamics.AX.Application
         {
             Common record = Find(table, recId);
             foreach (var f in fields) SetField(record, f.Key, f.Value);
-            if (record.Validatewrite()) record.Update();
+            if (record.validateWrite()) record.Update();
             return record;
         }
 
@@ -73,6 +73,28 @@ namespace Dynamics.AX.Application
             Common record = NewRecord(table);
             record.Search(record.__tablehandle());
             while (record.NextRec()) yield return record.data();
+        }
+
+        /// <summary>The host opening a form; an exception ends in the info log.</summary>
+        public static FormRun OpenForm(string formName, Args args)
+        {
+            try { return FormRun.Open(formName, args); }
+            catch (Exception e) when (e is XppException || e is TargetInvocationException)
+            {
+                if (Tts.Level > 0) Tts.Abort();
+                return null;
+            }
+        }
+
+        /// <summary>The values of the form's display methods on a data source's record.</summary>
+        public static IEnumerable<KeyValuePair<string, string>> DisplayValues(FormRun formRun, FormDataSource ds, Common record)
+        {
+            foreach (string display in formRun.DisplayMethods.Where(d => d.StartsWith(ds.Name + ".")))
+            {
+                string method = display.Substring(ds.Name.Length + 1);
+                MethodInfo m = ds.GetType().GetMethod(method, new[] { typeof(Common) });
+                if (m != null) yield return new KeyValuePair<string, string>(method, Convert.ToString(m.Invoke(ds, new object[] { record })));
+            }
         }
 
         /// <summary>A menu item: Class::main(args); an exception ends in the info log and aborts the transaction.</summary>

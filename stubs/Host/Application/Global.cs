@@ -57,7 +57,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
             {
                 if (files.TryGetValue(file ?? "", out var map)) return map;
                 map = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-                foreach (var path in new[] { Path.Combine(Session.MetadataFolder, file + ".en-US.label.txt"), Path.Combine(AppContext.BaseDirectory, "hostlabels", file + ".en-US.label.txt") })
+                foreach (var path in new[] { Path.Combine(Session.MetadataFolder, file + ".en-US.label.txt"), Path.Combine(AppContext.BaseDirectory, "labels", file + ".en-US.label.txt") })
                     if (System.IO.File.Exists(path))
                         foreach (var line in System.IO.File.ReadAllLines(path))
                         {

@@ -61,7 +61,7 @@ namespace Dynamics.AX.Application
         public static void createParameter(Common parameters)
         {
             PredefinedFunctions.ttsbegin();
-            parameters.Initvalue();
+            parameters.initValue();
             parameters.Insert();
             PredefinedFunctions.ttscommit();
         }

@@ -268,10 +268,12 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public virtual bool shouldThrowExceptionOnZeroDelete() => false;
 
         // the record's own methods, overridden by tables
-        public virtual void initValue() { }
-        public void Initvalue() => initValue();
-        public virtual bool validateWrite() => true;
-        public bool Validatewrite() => validateWrite();
+        // The capitalised kernel methods are the base behaviour (X++ super()); callers that act as
+        // the host (a form's save) call the overridable lower-case ones.
+        public virtual void initValue() => Initvalue();
+        public void Initvalue() { }
+        public virtual bool validateWrite() => Validatewrite();
+        public bool Validatewrite() => true;
         public virtual bool validateDelete() => true;
         public virtual void insert() => doInsert();
         public void Insert() => insert();
