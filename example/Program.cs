@@ -41,6 +41,9 @@ foreach (string raw in System.IO.File.ReadAllLines(args[0]))
         case "open":
             Open(words[1]);
             break;
+        case "reopen":
+            Open(Microsoft.Dynamics.Client.ServerForm.Contexts.SessionContext.Current.RequestUrl.ToString());
+            break;
         case "consent":
             Open(Ibanity.Apis.Client.Bank.Consent(Browser.Navigated.Last()));
             break;
