@@ -50,6 +50,12 @@ foreach (string raw in System.IO.File.ReadAllLines(args[0]))
                 formArgs.record(Client.Find(formRecord.Split(':')[0], long.Parse(formRecord.Split(':')[1])));
             PrintForm(Client.OpenForm(words[1], formArgs));
             break;
+        case "entity":
+            DataEntityImport.Import(words[1], named);
+            break;
+        case "entity-delete":
+            DataEntityImport.Delete(words[1], named);
+            break;
         default:
             Console.WriteLine("Unknown line: " + line);
             break;

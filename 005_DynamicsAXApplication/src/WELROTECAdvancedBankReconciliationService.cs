@@ -162,7 +162,7 @@ namespace Dynamics.AX.Application
                 {
                     // Runs whether or not the import succeeded, so every fetched report ends
                     // either processed or failed with the current infolog messages attached.
-                    accountReport.setStatus(ReportError, !ReportError, ReportError ? Global.infolog().infologData() : ContainerHelper.connull);
+                    accountReport.setStatus(ReportError ? NoYes.Yes : NoYes.No, ReportError ? NoYes.No : NoYes.Yes, ReportError ? Global.infolog().infologData() : ContainerHelper.connull);
                 }
             }
         }

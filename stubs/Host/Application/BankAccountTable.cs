@@ -21,7 +21,7 @@ namespace Dynamics.AX.Application
         public string AccountID { get => (string)Field(__k_AccountID_ID); set => FieldSet(value, __k_AccountID_ID); }
         public string IBAN { get => (string)Field(__k_IBAN_ID); set => FieldSet(value, __k_IBAN_ID); }
         public string CurrencyCode { get => (string)Field(__k_CurrencyCode_ID); set => FieldSet(value, __k_CurrencyCode_ID); }
-        public string BankStatementFormat { get => (string)Field(__k_BankStatementFormat_ID); set => FieldSet(value, __k_BankStatementFormat_ID); }
+        public long BankStatementFormat { get => (long)Field(__k_BankStatementFormat_ID); set => FieldSet(value, __k_BankStatementFormat_ID); }
 
         public static class BankAccountTableCoCHelper
         {

@@ -113,5 +113,12 @@ namespace Dynamics.AX.Application
         public static string strReplace(string s, string from, string to) => string.IsNullOrEmpty(from) ? s ?? "" : (s ?? "").Replace(from, to ?? "");
         public static bool strEndsWith(string s, string end) => (s ?? "").EndsWith(end ?? "", StringComparison.OrdinalIgnoreCase);
         public static object[] infologData() => Infolog.Lines.Select(l => (object)new object[] { l.kind, l.text }).ToArray();
+        public static Info infolog() => new Info();
+    }
+
+    /// <summary>The info log object of the session.</summary>
+    public class Info : XppObjectBase
+    {
+        public object[] infologData() => Global.infologData();
     }
 }

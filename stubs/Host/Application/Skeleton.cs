@@ -7,9 +7,4 @@ namespace Dynamics.AX.Application
     public partial class CustVendSumForPaym : XppObjectBase { }
     public partial class LedgerJournalTrans : Common { }
     public partial interface ERIFileDestination { }
-    public partial class DataEntityRuntimeContext : XppObjectBase { }
-    public partial class DataEntityDataSourceRuntimeContext : XppObjectBase { }
-    public partial class SysDataEntityPersister : Common { }
-    public enum DMFTransferStatus { NotStarted, Completed, Error }
-    public partial class BankStatementImportBatch : XppObjectBase { }
 }

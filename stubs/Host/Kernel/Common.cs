@@ -275,12 +275,18 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public virtual bool validateWrite() => Validatewrite();
         public bool Validatewrite() => true;
         public virtual bool validateDelete() => true;
-        public virtual void insert() => doInsert();
+        public virtual void insert() => __doInsert();
         public void Insert() => insert();
-        public virtual void update() => doUpdate();
+        public virtual void update() => __doUpdate();
         public void Update() => update();
-        public virtual void delete() => doDelete();
+        public virtual void delete() => __doDelete();
         public void Delete() => delete();
+        // The kernel's write of a record; a data entity overrides them to write through its persister.
+        public virtual void __doInsert() => doInsert();
+        public virtual void __doUpdate() => doUpdate();
+        public virtual void __doDelete() => doDelete();
+        protected virtual string getDataEntityWritableDataSourceIds() => "";
+        internal string WritableDataSourceIds() => getDataEntityWritableDataSourceIds();
 
         string CompanyOf() => Meta.Shared ? "" : Session.Company;
         public void doInsert()
