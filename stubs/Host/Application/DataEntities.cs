@@ -44,7 +44,7 @@ namespace Dynamics.AX.Application
     public enum DataEntityDatabaseOperation { None, Insert, Update, Delete }
 
     /// <summary>The transfer status of a data management staging row.</summary>
-    public enum DMFTransferStatus { NotStarted, Completed, Error, Validated, Duplicate }
+    public enum DMFTransferStatus { NotStarted, Completed, Error }
 
     public class DataEntityRuntimeContext : XppObjectBase
     {

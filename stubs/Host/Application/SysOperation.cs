@@ -29,6 +29,8 @@ namespace Dynamics.AX.Application
         public bool parmLoadFromSysLastValue(bool value) => loadFromSysLastValue = value;
         public bool parmShowDialog(bool value) => showDialog = value;
         public bool parmShowProgressForm(bool value) => showProgressForm = value;
+        /// <summary>The UI builder of the last (headless) dialog built.</summary>
+        public SysOperationAutomaticUIBuilder UIBuilder { get; private set; }
         protected virtual string defaultCaption() => "";
         public string caption() => defaultCaption();
 
@@ -61,6 +63,7 @@ namespace Dynamics.AX.Application
                 var builderName = data.GetType().GetCustomAttribute<SysOperationContractProcessingAttribute>()?.UIBuilder;
                 var builder = builderName == null ? new SysOperationAutomaticUIBuilder(this, this, caption())
                     : (SysOperationAutomaticUIBuilder)Activator.CreateInstance(Ids.FindType(builderName), new object[] { this, this, caption() });
+                UIBuilder = builder;
                 builder.build();
                 if (data is SysOperationValidatable validatable && !validatable.validate()) return;
             }
