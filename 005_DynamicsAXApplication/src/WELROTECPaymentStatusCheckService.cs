@@ -158,6 +158,27 @@ namespace Dynamics.AX.Application
             }
         }
 
+        void updateStatus()
+        {
+            try
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/DLWIsabelConnector\AxClass_WELROTECPaymentStatusCheckService.xpp", @"Dynamics.AX.Application.WELROTECPaymentStatusCheckService::updateStatus", 66);
+                this.initConnector();
+                string newStatus = this.isabelConnector.getPaymentStatus(this.isabelPaymentRequest.PaymentRequestId);
+                PredefinedFunctions.ttsbegin();
+                this.isabelPaymentRequest.selectForUpdate(true);
+                this.isabelPaymentRequest.Status = EdtHelper.GetEdtStringTruncated(newStatus, "WELROTECPaymentRequestStatus");
+                this.isabelPaymentRequest.DateTimeStatus = DateTimeUtil.utcNow();
+                this.isabelPaymentRequest.update();
+                this.updateLedgerJournalTrans();
+                PredefinedFunctions.ttscommit();
+            }
+            finally
+            {
+                Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/DLWIsabelConnector\AxClass_WELROTECPaymentStatusCheckService.xpp", @"Dynamics.AX.Application.WELROTECPaymentStatusCheckService::updateStatus", 66);
+            }
+        }
+
         void updateLedgerJournalTrans()
         {
             Dynamics.AX.Application.LedgerJournalTrans tmpVariable0 = null;

@@ -5,7 +5,11 @@ using Microsoft.Dynamics.Ax.Xpp;
 
 namespace Dynamics.AX.Application
 {
-    public class xArgs : XppObjectBase { }
+    public class xArgs : XppObjectBase
+    {
+        public virtual string name(string value) => value;
+        public virtual object @object() => null;
+    }
 
     public partial class Args : xArgs
     {
@@ -23,7 +27,7 @@ namespace Dynamics.AX.Application
         public int parmEnum() => parmEnumValue;
         public int parmEnum(int value) => parmEnumValue = value;
         public string name() => nameValue;
-        public string name(string value) => nameValue = value ?? "";
+        public override string name(string value) => nameValue = value ?? "";
         public int dataset() => recordValue?.__tablehandle() ?? 0;
     }
 

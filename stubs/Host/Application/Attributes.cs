@@ -32,5 +32,5 @@ namespace Dynamics.AX.Application.Attributes
     public class SysOperationContractProcessingAttribute : Attribute { public SysOperationContractProcessingAttribute(string uiBuilder) { UIBuilder = uiBuilder; } public string UIBuilder { get; } }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
-    public class AifQueryTypeAttribute : Attribute { public AifQueryTypeAttribute(string name, string query) { } }
+    public class AifQueryTypeAttribute : Attribute { public AifQueryTypeAttribute(string name, string query) { Query = query; } public string Query { get; } }
 }

@@ -41,7 +41,7 @@ namespace Dynamics.AX.Application
         public virtual void close() { }
 
         public Form form() => formValue ??= Form.FromMetadata(GetType().Name, this);
-        public object dataSource(string name) => form().DataSources.FirstOrDefault(d => d.Name == name);
+        public FormDataSource dataSource(string name) => form().DataSources.FirstOrDefault(d => d.Name == name);
         public object dataSource(int index) => index >= 1 && index <= form().DataSources.Count ? form().DataSources[index - 1] : null;
         public object dataSource() => dataSource(1);
         public int controlId(string name) => form().Controls.FindIndex(c => c.Name == name) + 1;
@@ -116,6 +116,12 @@ namespace Dynamics.AX.Application
     }
 
     public class FormBuildDesign : FormBuildControl { }
+    public class FormBuildActionPaneControl : FormBuildControl { }
+    public class FormBuildTabControl : FormBuildControl { }
+    public class FormBuildTabPageControl : FormBuildControl { }
+    public class FormBuildGridControl : FormBuildControl { }
+    public class FormBuildStringControl : FormBuildControl { }
+    public class FormBuildDateTimeControl : FormBuildControl { }
 
     /// <summary>Quick filters are no-ops here.</summary>
     public class QuickFilterControlBuild : FormBuildControl
@@ -171,7 +177,29 @@ namespace Dynamics.AX.Application
         }
         public FormRun formRun() => FormRunValue;
         public string name() => Name;
-        public virtual void write() { var c = cursor(); if (c.RecId == 0) c.Insert(); else c.Update(); }
-        public virtual bool validateWrite() => cursor().Validatewrite();
+        public virtual void write()
+        {
+            if (FormNestedElementsCoCSubscriptionsManager.Find(this, "write") is { } m) { m.Invoke(null, new object[] { this }); return; }
+            var c = cursor(); if (c.RecId == 0) c.Insert(); else c.Update();
+        }
+        public virtual bool validateWrite()
+            => FormNestedElementsCoCSubscriptionsManager.Find(this, "validateWrite") is { } m ? (bool)m.Invoke(null, new object[] { this }) : cursor().Validatewrite();
+        public Query query() { var q = new Query { Name = Name }; q.addDataSource(PredefinedFunctions.Tablename2id(TableName)); return q; }
+        public QueryRun queryRun() => new QueryRun(query());
+    }
+}
+
+namespace Microsoft.Dynamics.Ax.Xpp
+{
+    /// <summary>Form initialisation bookkeeping and extension data methods: none here.</summary>
+    public static partial class ReflectionCallHelper
+    {
+        public static void TrackFormInitializationMethodStarted(string method, global::Dynamics.AX.Application.xFormRun formRun) { }
+        public static void TrackFormInitializationMethodEnded(string method, global::Dynamics.AX.Application.xFormRun formRun) { }
+        public static IDisposable DisposableInitExtDesignETWEvent() => null;
+    }
+    public static class FormExtensionDataMethodResolver
+    {
+        public static Action<global::Dynamics.AX.Application.xFormRun> CreateFunctionForRegisteringExtensionDataMethodsUsedByFormExtensions(string form) => formRun => { };
     }
 }

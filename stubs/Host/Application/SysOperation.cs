@@ -41,6 +41,9 @@ namespace Dynamics.AX.Application
             var parameter = ServiceMethod().GetParameters().FirstOrDefault();
             if (parameter == null) return null;
             contract = Activator.CreateInstance(parameter.ParameterType, true);
+            // A query data member starts as its query (AifQueryType), packed.
+            foreach (var m in contract.GetType().GetMethods().Where(m => m.GetCustomAttribute<AifQueryTypeAttribute>() != null))
+                m.Invoke(contract, m.GetParameters().Select((p, i) => i == 0 ? SysOperationHelper.base64Encode(new Query(m.GetCustomAttribute<AifQueryTypeAttribute>().Query).pack()) : (object)false).ToArray());
             foreach (var parm in Client.ParmValues)
             {
                 var method = contract.GetType().GetMethods().Where(m => m.Name.Equals(parm.Key, StringComparison.OrdinalIgnoreCase) && m.GetParameters().Length >= 1)

@@ -219,7 +219,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
     {
         public static readonly int __k_CommonId = Ids.Get("table:Common");
         [ThreadStatic] static bool pendingCrossCompany;
-        readonly int tableId;
+        int tableId;
         Dictionary<int, object> values = new();
         Dictionary<int, object> origValues;
         // select state
@@ -234,6 +234,8 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public Common(ICursor cursor) : this(__k_CommonId) { }
 
         public virtual int __tablehandle() => tableId;
+        /// <summary>A map buffer becomes a buffer of the table given.</summary>
+        public int TableId { get => __tablehandle(); set => tableId = value; }
         public virtual Common makeRecord() => new Common(__tablehandle());
         public Common GetMapTable() => this;
         TableMeta Meta => TableMeta.Get(__tablehandle());
@@ -402,7 +404,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
             foreach (var row in Query())
             {
                 var stored = Session.Rows(__tablehandle()).First(r => (long)ValueOf(r, SysField("RecId")) == (long)ValueOf(row, SysField("RecId")));
-                foreach (var (field, value) in updates) stored[field] = value;
+                foreach (var (field, value) in updates) stored[field] = Meta.FieldType(field).IsEnum && value is int n ? Enum.ToObject(Meta.FieldType(field), n) : value;
             }
             updateMode = false; selecting = false;
         }

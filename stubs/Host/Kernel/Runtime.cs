@@ -12,6 +12,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
     public enum ClassPropertyType { SessionStaticVariable }
     public enum XppEventHandlerCalledWhen { Pre = 0, Post = 1, POST = 1, post = 1 }
     public enum NoYes { No = 0, Yes = 1 }
+    public enum XppScopeKind { Method = 1 }
     public enum Types { Void = 0, String = 0, Integer = 1, Real = 2, Date = 3, Enum = 4, Container = 7, Record = 6, Class = 8, Int64 = 49 }
 
     [AttributeUsage(AttributeTargets.All)]
@@ -74,7 +75,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public static class Chaining { public const int CallRecursion = 2; }
     }
 
-    public static class ReflectionCallHelper
+    public static partial class ReflectionCallHelper
     {
         public static void InitializeXppType(string name) { }
     }

@@ -114,7 +114,8 @@ namespace Microsoft.Dynamics.Ax.Xpp
 
     public static class CastHelper
     {
-        public static string ObjectToString(object o) => o == null ? "" : o as string ?? o.ToString();
+        // A value the compiler wrapped with ContainerPack reads as the value itself.
+        public static string ObjectToString(object o) => o == null ? "" : o is object[] c && c.Length == 1 ? ObjectToString(c[0]) : o as string ?? o.ToString();
         public static int ObjectToInt(object o) => o == null ? 0 : Convert.ToInt32(o, CultureInfo.InvariantCulture);
         public static int ToInt(object o) => ObjectToInt(o);
         public static long ObjectToInt64(object o) => o == null ? 0 : Convert.ToInt64(o, CultureInfo.InvariantCulture);
@@ -143,6 +144,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
     public static class PlusHelper
     {
         public static string Plus(string a, string b) => (a ?? "") + (b ?? "");
+        public static string Plus(string a, object b) => (a ?? "") + CastHelper.ObjectToString(b);
         public static int Plus(int a, int b) => a + b;
         public static long Plus(long a, long b) => a + b;
         public static decimal Plus(decimal a, decimal b) => a + b;
