@@ -50,6 +50,19 @@ foreach (string raw in System.IO.File.ReadAllLines(args[0]))
                 formArgs.record(Client.Find(formRecord.Split(':')[0], long.Parse(formRecord.Split(':')[1])));
             PrintForm(Client.OpenForm(words[1], formArgs));
             break;
+        case "generate":
+            CustVendSumForPaym.generatePayments(words[1]);
+            break;
+        case "mailbox":
+            // The bank's side of payment requests: each request's files and status; a status given is written into pending ones.
+            string requests = Path.Combine(words[1], "payment-requests");
+            foreach (string dir in Directory.Exists(requests) ? Directory.GetDirectories(requests) : new string[0])
+            {
+                string status = Path.Combine(dir, "status");
+                if (words.Length > 2 && System.IO.File.ReadAllText(status).Trim() == "pending") System.IO.File.WriteAllText(status, words[2]);
+                Console.WriteLine("  " + Path.GetFileName(dir) + ": " + string.Join(" ", Directory.GetFiles(dir).Select(Path.GetFileName).Where(f => f != "status")) + " status=" + System.IO.File.ReadAllText(status).Trim());
+            }
+            break;
         default:
             Console.WriteLine("Unknown line: " + line);
             break;

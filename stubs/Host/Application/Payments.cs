@@ -160,16 +160,24 @@ namespace Dynamics.AX.Application
         public static List<CustVendPaymERExport> generatePayments(string journalNum, long eRFormatMappingID = 1)
         {
             var journal = LedgerJournalTable.find(journalNum);
-            if (journal.RecId == 0) throw XppExceptions.Throw(Global.error(Error.missingRecord("LedgerJournalTable")));
+            var exports = new List<CustVendPaymERExport>();
+            if (journal.RecId == 0) { Global.error(Error.missingRecord("LedgerJournalTable")); return exports; }
             var modes = Client.List("LedgerJournalTrans").Cast<LedgerJournalTrans>()
                 .Where(t => EqualHelper.Equal(t.JournalNum, journalNum) && t.PaymentStatus == CustVendPaymStatus.None).Select(t => t.PaymMode).Distinct(StringComparer.OrdinalIgnoreCase).ToList();
-            var exports = new List<CustVendPaymERExport>();
-            foreach (string mode in modes)
+            try
             {
-                var sum = new VendSumForPaym { paymMode = mode, ledgerJournalId = journalNum, bankAccountId = journal.BankAccountId };
-                var export = sum.initERPaymentExport(eRFormatMappingID);
-                export.run();
-                exports.Add(export);
+                foreach (string mode in modes)
+                {
+                    var sum = new VendSumForPaym { paymMode = mode, ledgerJournalId = journalNum, bankAccountId = journal.BankAccountId };
+                    var export = sum.initERPaymentExport(eRFormatMappingID);
+                    export.run();
+                    exports.Add(export);
+                }
+            }
+            catch (Exception e)
+            {
+                if (Tts.Level > 0) Tts.Abort();
+                if (!(e is XppException)) Global.error(e.Message);
             }
             return exports;
         }

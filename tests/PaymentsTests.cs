@@ -1,0 +1,225 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Text;
+using Dynamics.AX.Application;
+using Microsoft.Dynamics.Ax.Xpp;
+using Microsoft.Dynamics.Ax.Xpp.AxShared;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Payments to Isabel Connect: generate payments, status check, the journal forms' data
+    /// source, the payment request form. The CoC entries are registered as 003 does and removed after.</summary>
+    public class PaymentsTests : HostTest, IDisposable
+    {
+        readonly string mailbox = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "mailbox-" + Guid.NewGuid().ToString("N"))).FullName;
+
+        public PaymentsTests()
+        {
+            // As 003 ChainOfCommandInitializeClass.InitMethod registers them.
+            CustVendPaymERExport.CustVendPaymERExportCoCHelper.executeList.Add(new CustVendPaymERExport.__n16201dff1b21f9ccf6034d59(WELROTECCustVendPaymERExportClass_Extension.execute));
+            CustVendPaymERExport.CustVendPaymERExportCoCHelper.executeTypeList.Add(typeof(CustVendPaymERExport));
+            CustVendPaymERExport.CustVendPaymERExportCoCHelper.updateLedgerJournalTransPaymentStatusToSentList.Add(new CustVendPaymERExport.__n7c27a7240e9e417049216f10(WELROTECCustVendPaymERExportClass_Extension.updateLedgerJournalTransPaymentStatusToSent));
+            CustVendPaymERExport.CustVendPaymERExportCoCHelper.updateLedgerJournalTransPaymentStatusToSentTypeList.Add(typeof(CustVendPaymERExport));
+            CustVendPaymERExport.CustVendPaymERExportCoCHelper.packList.Add(new CustVendPaymERExport.__n19f8bab284df16637b5fce4e(WELROTECCustVendPaymERExportClass_Extension.pack));
+            CustVendPaymERExport.CustVendPaymERExportCoCHelper.packTypeList.Add(typeof(CustVendPaymERExport));
+            CustVendPaymERExport.CustVendPaymERExportCoCHelper.unpackList.Add(new CustVendPaymERExport.__n11be63a6bc4ed581d3ad6d88(WELROTECCustVendPaymERExportClass_Extension.unpack));
+            CustVendPaymERExport.CustVendPaymERExportCoCHelper.unpackTypeList.Add(typeof(CustVendPaymERExport));
+            CustVendSumForPaym.CustVendSumForPaymCoCHelper.initERPaymentExportList.Add(new CustVendSumForPaym.__na7bd1f3335d0644bac566cb0(WELROTECCustVendSumForPaymClass_Extension.initERPaymentExport));
+            CustVendSumForPaym.CustVendSumForPaymCoCHelper.initERPaymentExportTypeList.Add(typeof(CustVendSumForPaym));
+            Microsoft.Dynamics.Ax.Xpp.FormNestedElementsCoCSubscriptionsManager.Register("LedgerJournalTransVendPaym", "WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension,Dynamics.AX.BRALERIXIsabelConnector", "WELROTECPaymentRequest", 117, "write");
+            Microsoft.Dynamics.Ax.Xpp.FormNestedElementsCoCSubscriptionsManager.Register("LedgerJournalTransVendPaym", "WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension,Dynamics.AX.BRALERIXIsabelConnector", "WELROTECPaymentRequest", 117, "validateWrite");
+            Microsoft.Dynamics.Ax.Xpp.FormNestedElementsCoCSubscriptionsManager.Register("LedgerJournalTransCustPaym", "WELROTECLedgerJournalTransCustPaymWELROTECPaymentRequestDataSource_Extension,Dynamics.AX.BRALERIXIsabelConnector", "WELROTECPaymentRequest", 117, "write");
+            Microsoft.Dynamics.Ax.Xpp.FormNestedElementsCoCSubscriptionsManager.Register("LedgerJournalTransCustPaym", "WELROTECLedgerJournalTransCustPaymWELROTECPaymentRequestDataSource_Extension,Dynamics.AX.BRALERIXIsabelConnector", "WELROTECPaymentRequest", 117, "validateWrite");
+        }
+
+        public void Dispose()
+        {
+            CustVendPaymERExport.CustVendPaymERExportCoCHelper.executeList.Clear(); CustVendPaymERExport.CustVendPaymERExportCoCHelper.executeTypeList.Clear();
+            CustVendPaymERExport.CustVendPaymERExportCoCHelper.updateLedgerJournalTransPaymentStatusToSentList.Clear(); CustVendPaymERExport.CustVendPaymERExportCoCHelper.updateLedgerJournalTransPaymentStatusToSentTypeList.Clear();
+            CustVendPaymERExport.CustVendPaymERExportCoCHelper.packList.Clear(); CustVendPaymERExport.CustVendPaymERExportCoCHelper.packTypeList.Clear();
+            CustVendPaymERExport.CustVendPaymERExportCoCHelper.unpackList.Clear(); CustVendPaymERExport.CustVendPaymERExportCoCHelper.unpackTypeList.Clear();
+            CustVendSumForPaym.CustVendSumForPaymCoCHelper.initERPaymentExportList.Clear(); CustVendSumForPaym.CustVendSumForPaymCoCHelper.initERPaymentExportTypeList.Clear();
+            FormNestedElementsCoCSubscriptionsManager.Unregister("LedgerJournalTransVendPaym");
+            FormNestedElementsCoCSubscriptionsManager.Unregister("LedgerJournalTransCustPaym");
+            Directory.Delete(mailbox, true);
+        }
+
+        static Common Insert(string table, string fields)
+            => Client.Insert(table, fields.Split(' ').Select(f => new KeyValuePair<string, string>(f.Substring(0, f.IndexOf('=')), f.Substring(f.IndexOf('=') + 1))));
+
+        /// <summary>The company's connection to the mailbox, linked and consented as through the start.</summary>
+        void Connect()
+        {
+            Insert("KeyVaultCertificateTable", "Name=isabel-secret SecretValue=s3cr3t");
+            var connection = Insert("WELROTECConnection", $"ConnectionId=ISABEL ConnectorType=IbanityIsabel ClientId=client-1 ApiUrl={mailbox} UserLinkingUrl={mailbox}/authorize UserLinkingScope=ais KeyVaultDataAreaId=DAT ClientSecretKeyVaultName=isabel-secret");
+            Insert("CompanyInfo", "WELROTECConnectionId=ISABEL");
+            var args = new Args("WELROTECUserLinking");
+            args.record(connection);
+            Client.Run("WELROTECUserLinking", args);
+            Microsoft.Dynamics.Client.ServerForm.Contexts.SessionContext.Current.RequestUrl = new Uri(Ibanity.Apis.Client.Bank.Consent(Browser.Navigated.Last()));
+            Assert.NotNull(Client.OpenForm("WELROTECConnection", new Args("WELROTECConnection")));
+        }
+
+        /// <summary>A vendor payment journal with two lines of the payment method given.</summary>
+        static void Journal(bool integration)
+        {
+            Insert("VendPaymModeTable", "PaymMode=SEPA WELROTECEnableIntegration=" + (integration ? "Yes" : "No"));
+            Insert("BankAccountTable", "AccountID=KBC IBAN=BE68539007547034 CurrencyCode=EUR");
+            Insert("VendTable", "AccountNum=V001 Name=Acme");
+            Insert("VendBankAccount", "VendAccount=V001 AccountID=MAIN IBAN=BE71096123456769");
+            Insert("LedgerJournalTable", "JournalNum=PAY-1 BankAccountId=KBC");
+            Insert("LedgerJournalTrans", "JournalNum=PAY-1 Voucher=PV-1 AccountNum=V001 CustVendBankAccountId=MAIN AmountCurDebit=100.00 CurrencyCode=EUR PaymMode=SEPA");
+            Insert("LedgerJournalTrans", "JournalNum=PAY-1 Voucher=PV-2 AccountNum=V001 CustVendBankAccountId=MAIN AmountCurDebit=25.50 CurrencyCode=EUR PaymMode=SEPA");
+        }
+
+        static List<LedgerJournalTrans> Lines => Client.List("LedgerJournalTrans").Cast<LedgerJournalTrans>().ToList();
+        static List<WELROTECPaymentRequest> Requests => Client.List("WELROTECPaymentRequest").Cast<WELROTECPaymentRequest>().ToList();
+        string RequestFolder(string id) => Path.Combine(mailbox, "payment-requests", id);
+
+        [Fact]
+        public void GeneratePaymentsUploadsThePain001AndStampsTheLines()
+        {
+            Connect();
+            Journal(integration: true);
+            CustVendSumForPaym.generatePayments("PAY-1");
+
+            var request = Assert.Single(Requests);
+            Assert.Equal("pending", request.Status);
+            string folder = RequestFolder(request.PaymentRequestId);
+            Assert.Equal("pending", System.IO.File.ReadAllText(Path.Combine(folder, "status")));
+            string xml = System.IO.File.ReadAllText(Path.Combine(folder, "PAY-1-SEPA.xml"));
+            Assert.Contains("<NbOfTxs>2</NbOfTxs>", xml);
+            Assert.Contains("<CtrlSum>125.50</CtrlSum>", xml);
+            Assert.Contains("<IBAN>BE71096123456769</IBAN>", xml);
+            Assert.All(Lines, l => { Assert.Equal(request.PaymentRequestId, l.getFieldValue("WELROTECPaymentRequestId")); Assert.Equal(CustVendPaymStatus.Sent, l.PaymentStatus); });
+        }
+
+        [Fact]
+        public void StatusCheckStoresTheBanksStatusAndMapsItOntoTheLines()
+        {
+            Connect();
+            Journal(integration: true);
+            CustVendSumForPaym.generatePayments("PAY-1");
+            Insert("WELROTECPaymentRequestStatusMapping", "PaymentRequestStatus=accepted PaymStatus=Confirmed");
+            string id = Requests.Single().PaymentRequestId;
+            System.IO.File.WriteAllText(Path.Combine(RequestFolder(id), "status"), "accepted");
+
+            Client.Run("WELROTECPaymentStatusCheckController", new Args());
+
+            Assert.Contains("Checking the status of payment request " + id, Log);
+            var request = Requests.Single();
+            Assert.Equal("accepted", request.Status);
+            Assert.False(request.DateTimeStatus.Equals(default(utcdatetime)));
+            Assert.All(Lines, l => Assert.Equal(CustVendPaymStatus.Confirmed, l.PaymentStatus));
+        }
+
+        [Fact]
+        public void JournalFormsPaymentRequestDataSourceWritesNothing()
+        {
+            foreach (string form in new[] { "LedgerJournalTransVendPaym", "LedgerJournalTransCustPaym" })
+            {
+                var ds = Client.OpenForm(form, new Args(form)).dataSource("WELROTECPaymentRequest");
+                ((WELROTECPaymentRequest)ds.cursor()).PaymentRequestId = "edited";
+                Assert.True(ds.validateWrite());
+                ds.write();
+            }
+            Assert.Empty(Requests);
+        }
+
+        [Fact]
+        public void PaymentRequestFormListsTheRequests()
+        {
+            Insert("WELROTECPaymentRequest", "PaymentRequestId=R1 Status=pending");
+            Insert("WELROTECPaymentRequest", "PaymentRequestId=R2 Status=accepted");
+            var ds = Client.OpenForm("WELROTECPaymentRequest", new Args("WELROTECPaymentRequest")).dataSource("WELROTECPaymentRequest");
+            Assert.Equal(new[] { "R1", "R2" }, ds.Rows.Cast<WELROTECPaymentRequest>().Select(r => r.PaymentRequestId));
+        }
+
+        [Fact]
+        public void WithoutTheIntegrationFlagTheHostsDestinationIsKeptAndNoRequestMade()
+        {
+            Connect();
+            Journal(integration: false);
+            var export = Assert.Single(CustVendSumForPaym.generatePayments("PAY-1"));
+            Assert.IsType<ERFileDestinationBrowser>(export.fileDestination);
+            Assert.Empty(Requests);
+            Assert.False(Directory.Exists(Path.Combine(mailbox, "payment-requests")));
+            Assert.All(Lines, l => { Assert.Equal("", l.getFieldValue("WELROTECPaymentRequestId")); Assert.Equal(CustVendPaymStatus.Sent, l.PaymentStatus); });
+        }
+
+        [Fact]
+        public void WithoutAConnectionTheUploadFailsAndNothingIsStamped()
+        {
+            Journal(integration: true);
+            CustVendSumForPaym.generatePayments("PAY-1");
+            Assert.Contains("No Isabel Connect connection is set on this legal entity.", Log);
+            Assert.Empty(Requests);
+            Assert.All(Lines, l => Assert.Equal(CustVendPaymStatus.None, l.PaymentStatus));
+        }
+
+        [Fact]
+        public void StatusesMappedToNoneOrSentOrNotMappedChangeNoLine()
+        {
+            Connect();
+            Journal(integration: true);
+            CustVendSumForPaym.generatePayments("PAY-1");
+            Insert("WELROTECPaymentRequestStatusMapping", "PaymentRequestStatus=pending PaymStatus=None");
+            Insert("WELROTECPaymentRequestStatusMapping", "PaymentRequestStatus=processing PaymStatus=Sent");
+            string id = Requests.Single().PaymentRequestId;
+            foreach (var line in Lines) Client.Update("LedgerJournalTrans", line.RecId, new[] { new KeyValuePair<string, string>("PaymentStatus", "Received") });
+            foreach (string status in new[] { "pending", "processing", "unknown" })
+            {
+                System.IO.File.WriteAllText(Path.Combine(RequestFolder(id), "status"), status);
+                Client.Run("WELROTECPaymentStatusCheckController", new Args());
+                Assert.Equal(status, Requests.Single().Status);
+                Assert.All(Lines, l => Assert.Equal(CustVendPaymStatus.Received, l.PaymentStatus));
+            }
+        }
+
+        [Fact]
+        public void AZipUploadsItsXmlEntry()
+        {
+            Connect();
+            var zip = new MemoryStream();
+            using (var archive = new ZipArchive(zip, ZipArchiveMode.Create, true))
+            {
+                using (var w = new StreamWriter(archive.CreateEntry("readme.txt").Open())) w.Write("not this");
+                using (var w = new StreamWriter(archive.CreateEntry("payments.xml").Open())) w.Write("<Document/>");
+            }
+            var destination = new WELROTECFileDestinationIsabelConnect();
+            destination.saveFile(zip, "payments.zip");
+
+            Assert.True(destination.parmUploadSucceeded());
+            Assert.Equal("pending", destination.parmPaymentRequestStatus());
+            Assert.Equal("<Document/>", System.IO.File.ReadAllText(Path.Combine(RequestFolder(destination.parmPaymentRequestId()), "payments.zip")));
+        }
+
+        [Fact]
+        public void PackAndUnpackCarryTheHostsValuesAndTheUpload()
+        {
+            Connect();
+            var destination = new WELROTECFileDestinationIsabelConnect();
+            destination.saveFile(new MemoryStream(Encoding.UTF8.GetBytes("<Document/>")), "p.xml");
+            var export = new CustVendPaymERExport { erBinding = 7, ledgerJournalId = "PAY-1", bankAccountID = "KBC", postERExportDataUpdateRequiredForCustomerRemittance = true };
+            export.custVendPaymModeTable = new VendPaymModeTable { PaymMode = "SEPA" };
+            export.query.addDataSource(LedgerJournalTrans.__k_LedgerJournalTransId).addRange(PredefinedFunctions.Fieldname2id(LedgerJournalTrans.__k_LedgerJournalTransId, "JournalNum")).value("PAY-1");
+            export.parmFileDestination(destination);
+            WELROTECCustVendPaymERExportClass_Extension.WELROTECParmIsIsabelExport(export, true);
+
+            var server = new CustVendPaymERExport();
+            Assert.True(server.unpack(export.pack()));
+
+            Assert.Equal((7L, "PAY-1", "KBC", true), (server.erBinding, server.ledgerJournalId, server.bankAccountID, server.postERExportDataUpdateRequiredForCustomerRemittance));
+            Assert.Equal((new VendPaymModeTable().TableId, "SEPA"), (server.custVendPaymModeTable.TableId, server.custVendPaymModeTable.PaymMode));
+            Assert.Equal(export.query.pack(), server.query.pack());
+            Assert.True(WELROTECCustVendPaymERExportClass_Extension.WELROTECParmIsIsabelExport(server));
+            var extension = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(server);
+            string Field(string name) => Convert.ToString(typeof(WELROTECCustVendPaymERExportClass_Extension).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(extension));
+            Assert.Equal((destination.parmPaymentRequestId(), "pending", "True"), (Field("paymentRequestId"), Field("paymentRequestStatus"), Field("uploadSucceeded")));
+        }
+    }
+}
