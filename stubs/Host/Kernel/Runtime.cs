@@ -75,7 +75,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public static class Chaining { public const int CallRecursion = 2; }
     }
 
-    public static class ReflectionCallHelper
+    public static partial class ReflectionCallHelper
     {
         public static void InitializeXppType(string name) { }
     }
