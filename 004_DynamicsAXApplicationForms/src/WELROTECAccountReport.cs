@@ -10,6 +10,7 @@ namespace Dynamics.AX.Application.Forms
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private System.Collections.Generic.Dictionary<string, System.Collections.Generic.Stack<int>> methodExecutionStates;
         public FormStringControl ShowErrorMessage;
+        public FormDataSource WELROTECAccountReport_ds;
         public Form form;
         public WELROTECAccountReport element;
         private xArgs xArgs;

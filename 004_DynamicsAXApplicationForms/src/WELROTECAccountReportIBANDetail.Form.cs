@@ -119,6 +119,7 @@ namespace Dynamics.AX.Application.Forms
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private QueryRun _WELROTECAccountReportIBANDetail_qr;
         public FormStringControl WELROTECAccountReportIBANDetail_LogText;
+        public FormDataSource WELROTECAccountReportIBANDetail_ds;
         public new Form form;
         public WELROTECAccountReportIBANDetail element;
         private xArgs xArgs;

@@ -152,7 +152,7 @@ namespace Dynamics.AX.Application
 
             // hasErrors is set when any IBAN failed, isImported when at least one succeeded; both
             // together decide the report's consolidated status.
-            accountReport.setConsolidatedStatus(hasErrors, isImported);
+            accountReport.setConsolidatedStatus(hasErrors ? NoYes.Yes : NoYes.No, isImported ? NoYes.Yes : NoYes.No);
 
             PredefinedFunctions.ttscommit();
 

@@ -88,6 +88,28 @@ namespace Dynamics.AX.Application
             }
         }
 
+        /// <summary>
+        /// Marks the account report given in the args processed, without error and keeping its
+        /// log, and refreshes the calling form's data source.
+        /// </summary>
+        public static void runMain([In] Args _args)
+        {
+            WELROTECAccountReport accountReport = _args.record() as WELROTECAccountReport;
+
+            if (!TrueFalseHelper.TrueFalse(accountReport))
+            {
+                throw XppExceptions.Throw((int)Global.error(Error.missingRecord(Global.classId2Name(__k_WELROTECAccountReportSetProcessedId))));
+            }
+
+            accountReport.setStatus(NoYes.No, NoYes.Yes, accountReport.Info);
+
+            FormRun callerForm = _args.caller() as FormRun;
+            if (callerForm != null && callerForm.dataSource() is FormDataSource callerDataSource)
+            {
+                callerDataSource.research(true);
+            }
+        }
+
         private Stack<int> getChainStack(String _k_main_a)
         {
             if (chainStacks == null)

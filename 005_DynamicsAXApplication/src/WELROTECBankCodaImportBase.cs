@@ -71,6 +71,15 @@ namespace Dynamics.AX.Application
             }
         }
 
+        /// <summary>
+        /// The menu item behind WELROTECCodaImports: uploads a consolidated CODA file and imports
+        /// each statement in its bank account's company.
+        /// </summary>
+        public static void mainOriginal([System.Runtime.InteropServices.In] Args _args)
+        {
+            WELROTECProcessCodaFile.main(_args);
+        }
+
         private System.Collections.Generic.Stack<int> getCallIndexes(string _funcName)
         {
             if (this.callIndexesByMethod == null)

@@ -357,7 +357,7 @@ namespace Dynamics.AX.Application
                                 // The first argument marks the report as failed and the second
                                 // marks it as processed, so exactly one of the two is set. The
                                 // current infolog contents are stored with the report as its log.
-                                accountReport.setStatus(exceptionOccured, !exceptionOccured, Global.infolog().infologData() as object[]);
+                                accountReport.setStatus(exceptionOccured ? NoYes.Yes : NoYes.No, exceptionOccured ? NoYes.No : NoYes.Yes, Global.infolog().infologData() as object[]);
                                 PredefinedFunctions.ttscommit();
                             }
                             finally
@@ -436,9 +436,9 @@ namespace Dynamics.AX.Application
                     PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(searchBankCodaAccountStatement, BankCodaAccountStatement.__k_AccountId_ID), new valueNode(_bankAccountTable.AccountID), 18), bankCodaAccountStatement);
                     FieldList tmpFieldList_1 = new FieldList();
                     
-                    // A sort direction of 0 orders by creation time ascending, so with FirstOnly
-                    // this picks the oldest CODA statement for the account by AccountID, not
-                    // necessarily the one just imported.
+                    // A sort direction of 0 orders by creation time descending, so with FirstOnly
+                    // this picks the newest CODA statement for the account by AccountID, the one
+                    // just imported.
                     tmpFieldList_1.Add(PredefinedFunctions.Fieldname2id(bankCodaAccountStatement.__tablehandle(), "CreatedDateTime"), ((int) 0));
                     bankCodaAccountStatement.Order(tmpFieldList_1);
                     bankCodaAccountStatement.EndFind();

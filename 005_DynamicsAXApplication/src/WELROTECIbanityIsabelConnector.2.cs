@@ -151,18 +151,19 @@ namespace Dynamics.AX.Application
                 return new object[] { PredefinedFunctions.ContainerPack(ContainerHelper.connull), PredefinedFunctions.ContainerPack(ContainerHelper.connull) };
             }
 
-            object[] ret = ContainerHelper.connull;
+            object[] ret = ContainerHelper.connull, currencies = ContainerHelper.connull;
             while (items.MoveNext())
             {
                 AccountReferencesAndCurrencies accountReferenceAndCurrency = (AccountReferencesAndCurrencies)items.Current;
                 // The currency code is stripped from the account reference, so a reference that
                 // ends in its currency keeps only the account part.
                 string account = Global.strReplace(accountReferenceAndCurrency.AccountReference, accountReferenceAndCurrency.Currency, "");
-                // Pairs are appended flat, account then currency, so two accounts give four
-                // elements.
-                ret = PlusHelper.Plus(ret, new object[] { account, accountReferenceAndCurrency.Currency });
+                // Accounts and currencies are gathered in two parallel containers, returned packed
+                // as [accounts, currencies] like the empty case above.
+                ret = PlusHelper.Plus(ret, new object[] { account });
+                currencies = PlusHelper.Plus(currencies, new object[] { accountReferenceAndCurrency.Currency });
             }
-            return ret;
+            return new object[] { PredefinedFunctions.ContainerPack(ret), PredefinedFunctions.ContainerPack(currencies) };
         }
 
         public Set getFormatsToImportSet()

@@ -432,6 +432,21 @@ namespace Dynamics.AX.Application
 		}
 	}
 
+	/// <summary>
+	/// Imports one statement for the bank account, as the consolidated service does: rewinds the
+	/// stream and imports it with the parameters' CODA mapping in one transaction.
+	/// </summary>
+	private static void codaImportStatement([In] BankAccountTable _bankAccountTable, [In] Stream _stream)
+	{
+		if (_stream.CanSeek)
+		{
+			_stream.Seek(0L, SeekOrigin.Begin);
+		}
+		PredefinedFunctions.ttsbegin();
+		WELROTECImportCodaFileWithERFormatConfiguration.import(_bankAccountTable, WELROTECParameters.find().CodaModelMappingId, _stream);
+		PredefinedFunctions.ttscommit();
+	}
+
 	private static System.String createFileName([In] BankAccountTable _bankAccountTable, [In] System.String _statementNum)
 	{
 		System.String result;

@@ -5,7 +5,7 @@ using Microsoft.Dynamics.Ax.Xpp;
 
 namespace Dynamics.AX.Application
 {
-    public class xArgs : XppObjectBase { }
+    public partial class xArgs : XppObjectBase { }
 
     public partial class Args : xArgs
     {

@@ -12,6 +12,7 @@ namespace Dynamics.AX.Application
     {
         public virtual int task(int taskId) => 0;
         public virtual FormDesign design() => null;
+        public virtual Form form() => null;
     }
 
     /// <summary>The running form's design: its controls by name.</summary>
@@ -40,10 +41,10 @@ namespace Dynamics.AX.Application
         public virtual void run() { foreach (var ds in formValue.DataSources) ds.executeQuery(); }
         public virtual void close() { }
 
-        public Form form() => formValue ??= Form.FromMetadata(GetType().Name, this);
-        public object dataSource(string name) => form().DataSources.FirstOrDefault(d => d.Name == name);
-        public object dataSource(int index) => index >= 1 && index <= form().DataSources.Count ? form().DataSources[index - 1] : null;
-        public object dataSource() => dataSource(1);
+        public override Form form() => formValue ??= Form.FromMetadata(GetType().Name, this);
+        public FormObjectSet dataSource(string name) => form().DataSources.FirstOrDefault(d => d.Name == name);
+        public FormObjectSet dataSource(int index) => index >= 1 && index <= form().DataSources.Count ? form().DataSources[index - 1] : null;
+        public FormObjectSet dataSource() => dataSource(1);
         public int controlId(string name) => form().Controls.FindIndex(c => c.Name == name) + 1;
         public override FormDesign design() => new FormDesign(form());
         public object control(int id) => id >= 1 && id <= form().Controls.Count ? form().Controls[id - 1] : null;
@@ -75,7 +76,7 @@ namespace Dynamics.AX.Application
         public FormBuildDesign design() => designValue;
         public FormBuildDataSource dataSource(string name) => new FormBuildDataSource { Name = name };
 
-        /// <summary>Lines of metadata/forms.txt: "FormName datasource Table" and "FormName control Name [Type]".</summary>
+        /// <summary>Lines of metadata/forms.txt: "FormName datasource Table" and "FormName control Name [Type] [hidden]".</summary>
         public static Form FromMetadata(string formName, FormRun formRun)
         {
             var form = new Form { Name = formName };
@@ -90,6 +91,7 @@ namespace Dynamics.AX.Application
                     {
                         var control = p.Length > 3 && p[3] == "button" ? new FormCommandButtonControl() : p.Length > 3 && p[3] == "function" ? new FormFunctionButtonControl() : p.Length > 3 && p[3] == "group" ? new FormReferenceGroupControl() : (FormControl)new FormStringControl();
                         control.Name = p[2];
+                        control.Visible = !p.Contains("hidden");
                         form.Controls.Add(control);
                         form.designValue.Children.Add(new FormBuildControl { Name = p[2] });
                     }
@@ -122,6 +124,7 @@ namespace Dynamics.AX.Application
     {
         public void width(int value, int mode) { }
         public void targetControlName(string value) { }
+        public void defaultColumnName(string value) { }
     }
 
     public class FormControl : XppObjectBase
@@ -135,10 +138,18 @@ namespace Dynamics.AX.Application
     public class FormStringControl : FormControl { public string Text = ""; public string text(string value) => Text = value; public string text() => Text; }
     public class FormCommandButtonControl : FormControl { }
     public class FormFunctionButtonControl : FormControl { }
-    public class FormReferenceGroupControl : FormControl { public virtual Common lookupReference() => null; }
+    public class FormReferenceGroupControl : FormControl
+    {
+        public FormReferenceGroupControl() { }
+        public FormReferenceGroupControl(IntPtr handle) { }
+        public virtual Common lookupReference() => null;
+    }
 
     /// <summary>A form data source over one table: its rows from the store, the current record.</summary>
-    public class FormDataSource : XppObjectBase
+    /// <summary>What a form's dataSource() returns: a set of records with a current one.</summary>
+    public class FormObjectSet : XppObjectBase { public virtual Common cursor() => null; }
+
+    public class FormDataSource : FormObjectSet
     {
         public string Name = "";
         public string TableName = "";
@@ -147,6 +158,9 @@ namespace Dynamics.AX.Application
         Common current;
         public FormDataSource() { }
         public FormDataSource(IntPtr formRunHandle, object form) { }
+        public FormDataSource(IntPtr formRunHandle) { }
+        public object query() => null;
+        public object queryRun() => null;
 
         internal static FormDataSource Create(FormRun formRun, string name, string table)
         {
@@ -164,7 +178,7 @@ namespace Dynamics.AX.Application
         }
         public void research(bool retainPosition = false) => executeQuery();
         public void refresh() { }
-        public Common cursor() => current ?? (current = Client.NewRecord(TableName));
+        public override Common cursor() => current ?? (current = Client.NewRecord(TableName));
         public void positionToRecord(Common record)
         {
             current = Rows.FirstOrDefault(r => r.RecId == record.RecId) ?? current;

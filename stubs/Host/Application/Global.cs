@@ -12,7 +12,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
     /// <summary>X++ exception kinds as the host numbers them (Info 0, Warning 1, Deadlock 2, Error 3).</summary>
     public static class XppExceptions
     {
-        public static XppException Throw(int kind) => new XppException(kind, Infolog.LastError);
+        public static XppException Throw(int kind) => new XppException(kind, kind == 1 ? Infolog.LastWarning : Infolog.LastError);
     }
 
     public class XppException : System.Exception
@@ -27,13 +27,14 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public static readonly List<(int kind, string text)> Lines = new();
         public static readonly Stack<string> Prefixes = new();
         public static Action<string> Writer = Console.WriteLine;
-        public static string LastError = "";
+        public static string LastError = "", LastWarning = "";
         public static int Add(int kind, string text)
         {
             string prefix = string.Join("\t", Prefixes.Reverse());
             string full = prefix.Length > 0 ? prefix + "\t" + text : text;
             Lines.Add((kind, full));
             if (kind == 3) LastError = text;
+            if (kind == 1) LastWarning = text;
             Writer?.Invoke((kind == 3 ? "Error: " : kind == 1 ? "Warning: " : "Info: ") + full);
             return kind;
         }

@@ -25,7 +25,7 @@ namespace Dynamics.AX.Application
         public static string missingRecord(string name) => PredefinedFunctions.strfmt(LabelHelper.GetLabel("SYS", "SYS22828"), name);
     }
 
-    public static class CLRInterop
+    public static partial class CLRInterop
     {
         public static System.Exception LastException;
         public static void setCLRException(System.Exception e) => LastException = e;

@@ -414,6 +414,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
         readonly int tableId;
         readonly List<Common> records = new();
         public RecordInsertList(int tableId) { this.tableId = tableId; }
+        public RecordInsertList(int tableId, bool skipDataMethods, bool skipDatabaseLog) : this(tableId) { }
         public void add(Common record) => records.Add(record.data());
         public int insertDatabase()
         {

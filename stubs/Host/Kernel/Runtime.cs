@@ -23,7 +23,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
 
     public delegate void XppPrePostDelegate(XppPrePostArgs args);
 
-    public class XppObjectBase
+    public partial class XppObjectBase
     {
         public virtual int handle() => 0;
         protected virtual bool __shouldCallNew(Type constructedType) => true;
@@ -74,7 +74,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public static class Chaining { public const int CallRecursion = 2; }
     }
 
-    public static class ReflectionCallHelper
+    public static partial class ReflectionCallHelper
     {
         public static void InitializeXppType(string name) { }
     }

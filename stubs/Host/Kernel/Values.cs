@@ -219,12 +219,9 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public static string getcurrenttenant() => Session.TenantId;
 
         // containers
+        /// <summary>A container of the values; one container given is copied, its nested containers kept.</summary>
         public static object[] ContainerPack(params object[] values)
-        {
-            var list = new List<object>();
-            foreach (var v in values) { if (v is object[] c) list.AddRange(c); else list.Add(v); }
-            return list.ToArray();
-        }
+            => values.Length == 1 && values[0] is object[] c ? (object[])c.Clone() : (object[])values.Clone();
         public static object[] AddToContainer(object value, int position, object[] target)
         {
             target[position] = value is object[] c && c.Length == 1 ? c[0] : value;
@@ -272,6 +269,11 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public static Date Str2Date(string text, int sequence)
         {
             var parts = System.Text.RegularExpressions.Regex.Split(text ?? "", "[^0-9]+").Where(p => p.Length > 0).ToArray();
+            if (parts.Length == 1 && (parts[0].Length == 6 || parts[0].Length == 8))
+            {
+                string digits = parts[0]; int yearLength = digits.Length - 4, at = 0;
+                parts = sequence.ToString(CultureInfo.InvariantCulture).Select(k => { int n = k == '3' ? yearLength : 2; string p = digits.Substring(at, n); at += n; return p; }).ToArray();
+            }
             string seq = sequence.ToString(CultureInfo.InvariantCulture);
             if (parts.Length != 3 || seq.Length != 3) return default;
             int d = 0, m = 0, y = 0;
