@@ -2,6 +2,7 @@
 // the chain-of-command hook on init that the package extends. Not the host itself.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Microsoft.Dynamics.Ax.Xpp;
 
 namespace Dynamics.AX.Application.Forms
@@ -26,6 +27,23 @@ namespace Dynamics.AX.Application.Forms
             => CoC.Start(BankCodaAccountStatementCoCHelper.initList, BankCodaAccountStatementCoCHelper.initStack, d => { d(this); return 0; }, () => { initBody(); return 0; });
 
         void initBody() => base.init();
+
+        /// <summary>The host form's own design: the CODA import button and the statements of the bank account.</summary>
+        public override void __InitMember()
+        {
+            form().Controls.Insert(0, new FormFunctionButtonControl { Name = "CodaImports" });
+            form().DataSources.Insert(0, new StatementsDataSource { Name = "BankCodaAccountStatement", TableName = "BankCodaAccountStatement", FormRunValue = this });
+        }
+
+        class StatementsDataSource : FormDataSource
+        {
+            public override void executeQuery()
+            {
+                base.executeQuery();
+                string account = ((BankCodaAccountStatement)FormRunValue).bankaccountTable().AccountID;
+                Rows = Rows.Where(r => string.Equals((string)r.getFieldValue("AccountId"), account, StringComparison.OrdinalIgnoreCase)).ToList();
+            }
+        }
 
         /// <summary>The bank account the form was opened for.</summary>
         public BankAccountTable bankaccountTable() => args()?.record() as BankAccountTable ?? new BankAccountTable();
