@@ -282,13 +282,15 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public virtual void delete() => doDelete();
         public void Delete() => delete();
 
+        static DateTime lastCreated;
         string CompanyOf() => Meta.Shared ? "" : Session.Company;
         public void doInsert()
         {
             var rows = Session.Rows(__tablehandle());
             RecId = ++Session.NextRecId;
             dataAreaId = CompanyOf();
-            FieldSet(new utcdatetime(DateTime.UtcNow.AddTicks(Session.NextRecId % 10000)), SysField("CreatedDateTime"));
+            lastCreated = DateTime.UtcNow > lastCreated ? DateTime.UtcNow : lastCreated.AddTicks(1);
+            FieldSet(new utcdatetime(lastCreated), SysField("CreatedDateTime"));
             rows.Add(new Dictionary<int, object>(values));
             origValues = new(values);
         }

@@ -9,7 +9,7 @@ using Dynamics.AX.Application;
 namespace Microsoft.Dynamics.Ax.Xpp.AxShared
 {
     /// <summary>An X++ date: days since 1900-01-01, which is dateNull (the default value).</summary>
-    public struct Date : IComparable<Date>
+    public struct Date : IComparable<Date>, IComparable
     {
         static readonly DateTime Base = new DateTime(1900, 1, 1);
         readonly int days;
@@ -20,6 +20,7 @@ namespace Microsoft.Dynamics.Ax.Xpp.AxShared
         public int Days => days;
         public bool IsNull => days <= 0;
         public int CompareTo(Date other) => days.CompareTo(other.days);
+        public int CompareTo(object other) => other is Date d ? CompareTo(d) : 1;
         public override bool Equals(object obj) => obj is Date d && d.days == days;
         public override int GetHashCode() => days;
         public static bool operator ==(Date a, Date b) => a.days == b.days;
@@ -34,13 +35,14 @@ namespace Microsoft.Dynamics.Ax.Xpp.AxShared
     }
 
     /// <summary>An X++ utcdatetime; the default value is the null datetime.</summary>
-    public struct utcdatetime : IComparable<utcdatetime>
+    public struct utcdatetime : IComparable<utcdatetime>, IComparable
     {
         readonly long ticks;
         public utcdatetime(DateTime value) { ticks = value.Ticks; }
         public DateTime ToDateTime() => ticks == 0 ? new DateTime(1900, 1, 1) : new DateTime(ticks, DateTimeKind.Utc);
         public bool IsNull => ticks == 0;
         public int CompareTo(utcdatetime other) => ticks.CompareTo(other.ticks);
+        public int CompareTo(object other) => other is utcdatetime d ? CompareTo(d) : 1;
         public override bool Equals(object obj) => obj is utcdatetime d && d.ticks == ticks;
         public override int GetHashCode() => ticks.GetHashCode();
         public static bool operator ==(utcdatetime a, utcdatetime b) => a.ticks == b.ticks;
