@@ -16,7 +16,9 @@ namespace Tests
             Session.TenantId = "tenant-test";
             Infolog.Lines.Clear();
             Infolog.Prefixes.Clear();
+            Infolog.Last.Clear();
             Infolog.Writer = null;
+            Dynamics.AX.Application.Client.ParmValues.Clear();
         }
 
         protected static string Log => string.Join("\n", Infolog.Lines.Select(l => l.text));

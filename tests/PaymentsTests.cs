@@ -122,7 +122,7 @@ namespace Tests
         {
             foreach (string form in new[] { "LedgerJournalTransVendPaym", "LedgerJournalTransCustPaym" })
             {
-                var ds = Client.OpenForm(form, new Args(form)).dataSource("WELROTECPaymentRequest");
+                var ds = (FormDataSource)Client.OpenForm(form, new Args(form)).dataSource("WELROTECPaymentRequest");
                 ((WELROTECPaymentRequest)ds.cursor()).PaymentRequestId = "edited";
                 Assert.True(ds.validateWrite());
                 ds.write();
@@ -135,7 +135,7 @@ namespace Tests
         {
             Insert("WELROTECPaymentRequest", "PaymentRequestId=R1 Status=pending");
             Insert("WELROTECPaymentRequest", "PaymentRequestId=R2 Status=accepted");
-            var ds = Client.OpenForm("WELROTECPaymentRequest", new Args("WELROTECPaymentRequest")).dataSource("WELROTECPaymentRequest");
+            var ds = (FormDataSource)Client.OpenForm("WELROTECPaymentRequest", new Args("WELROTECPaymentRequest")).dataSource("WELROTECPaymentRequest");
             Assert.Equal(new[] { "R1", "R2" }, ds.Rows.Cast<WELROTECPaymentRequest>().Select(r => r.PaymentRequestId));
         }
 

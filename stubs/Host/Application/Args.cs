@@ -5,11 +5,7 @@ using Microsoft.Dynamics.Ax.Xpp;
 
 namespace Dynamics.AX.Application
 {
-    public class xArgs : XppObjectBase
-    {
-        public virtual string name(string value) => value;
-        public virtual object @object() => null;
-    }
+    public partial class xArgs : XppObjectBase { }
 
     public partial class Args : xArgs
     {
@@ -27,7 +23,7 @@ namespace Dynamics.AX.Application
         public int parmEnum() => parmEnumValue;
         public int parmEnum(int value) => parmEnumValue = value;
         public string name() => nameValue;
-        public override string name(string value) => nameValue = value ?? "";
+        public new string name(string value) => nameValue = value ?? "";
         public int dataset() => recordValue?.__tablehandle() ?? 0;
     }
 

@@ -12,7 +12,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
     /// <summary>X++ exception kinds as the host numbers them (Info 0, Warning 1, Deadlock 2, Error 3).</summary>
     public static class XppExceptions
     {
-        public static XppException Throw(int kind) => new XppException(kind, Infolog.Lines.LastOrDefault(l => l.kind == kind).text ?? "");
+        public static XppException Throw(int kind) => new XppException(kind, Infolog.Last.TryGetValue(kind, out var text) ? text : "");
     }
 
     public class XppException : System.Exception
@@ -27,11 +27,15 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public static readonly List<(int kind, string text)> Lines = new();
         public static readonly Stack<string> Prefixes = new();
         public static Action<string> Writer = Console.WriteLine;
+        /// <summary>The last text logged of each kind, without its prefix.</summary>
+        public static readonly Dictionary<int, string> Last = new();
+        public static string LastError => Last.TryGetValue(3, out var text) ? text : "";
         public static int Add(int kind, string text)
         {
             string prefix = string.Join("\t", Prefixes.Reverse());
             string full = prefix.Length > 0 ? prefix + "\t" + text : text;
             Lines.Add((kind, full));
+            Last[kind] = text;
             Writer?.Invoke((kind == 3 ? "Error: " : kind == 1 ? "Warning: " : "Info: ") + full);
             return kind;
         }
@@ -111,12 +115,5 @@ namespace Dynamics.AX.Application
         public static string strReplace(string s, string from, string to) => string.IsNullOrEmpty(from) ? s ?? "" : (s ?? "").Replace(from, to ?? "");
         public static bool strEndsWith(string s, string end) => (s ?? "").EndsWith(end ?? "", StringComparison.OrdinalIgnoreCase);
         public static object[] infologData() => Infolog.Lines.Select(l => (object)new object[] { l.kind, l.text }).ToArray();
-        public static Info infolog() => new Info();
-    }
-
-    /// <summary>The info log object of the session.</summary>
-    public class Info : XppObjectBase
-    {
-        public object[] infologData() => Global.infologData();
     }
 }

@@ -329,7 +329,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
 {
     /// <summary>Form data source methods of a package's form extension, registered by name: when the
     /// host calls that method of that data source on that form, the registered method runs.</summary>
-    public static class FormNestedElementsCoCSubscriptionsManager
+    public static partial class FormNestedElementsCoCSubscriptionsManager
     {
         static readonly Dictionary<string, MethodInfo> methods = new(StringComparer.OrdinalIgnoreCase);
         public static void Register(string form, string typeAndAssembly, string dataSource, int kind, string method)

@@ -29,7 +29,6 @@ namespace Dynamics.AX.Application
     {
         public static System.Exception LastException;
         public static void setCLRException(System.Exception e) => LastException = e;
-        public static object MakeReflectionCall(object target, string method, object[] args) => target.GetType().GetMethod(method, System.Type.EmptyTypes).Invoke(target, args);
     }
 
     public static partial class Global

@@ -290,13 +290,15 @@ namespace Microsoft.Dynamics.Ax.Xpp
         protected virtual string getDataEntityWritableDataSourceIds() => "";
         internal string WritableDataSourceIds() => getDataEntityWritableDataSourceIds();
 
+        static DateTime lastCreated;
         string CompanyOf() => Meta.Shared ? "" : Session.Company;
         public void doInsert()
         {
             var rows = Session.Rows(__tablehandle());
             RecId = ++Session.NextRecId;
             dataAreaId = CompanyOf();
-            FieldSet(new utcdatetime(DateTime.UtcNow.AddTicks(Session.NextRecId % 10000)), SysField("CreatedDateTime"));
+            lastCreated = DateTime.UtcNow > lastCreated ? DateTime.UtcNow : lastCreated.AddTicks(1);
+            FieldSet(new utcdatetime(lastCreated), SysField("CreatedDateTime"));
             rows.Add(new Dictionary<int, object>(values));
             origValues = new(values);
         }
@@ -422,6 +424,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
         readonly int tableId;
         readonly List<Common> records = new();
         public RecordInsertList(int tableId) { this.tableId = tableId; }
+        public RecordInsertList(int tableId, bool skipDataMethods, bool skipDatabaseLog) : this(tableId) { }
         public void add(Common record) => records.Add(record.data());
         public int insertDatabase()
         {

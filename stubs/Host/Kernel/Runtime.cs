@@ -24,7 +24,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
 
     public delegate void XppPrePostDelegate(XppPrePostArgs args);
 
-    public class XppObjectBase
+    public partial class XppObjectBase
     {
         public virtual int handle() => 0;
         protected virtual bool __shouldCallNew(Type constructedType) => true;

@@ -9,7 +9,7 @@ using Dynamics.AX.Application;
 namespace Microsoft.Dynamics.Ax.Xpp.AxShared
 {
     /// <summary>An X++ date: days since 1900-01-01, which is dateNull (the default value).</summary>
-    public struct Date : IComparable<Date>
+    public struct Date : IComparable<Date>, IComparable
     {
         static readonly DateTime Base = new DateTime(1900, 1, 1);
         readonly int days;
@@ -20,6 +20,7 @@ namespace Microsoft.Dynamics.Ax.Xpp.AxShared
         public int Days => days;
         public bool IsNull => days <= 0;
         public int CompareTo(Date other) => days.CompareTo(other.days);
+        public int CompareTo(object other) => other is Date d ? CompareTo(d) : 1;
         public override bool Equals(object obj) => obj is Date d && d.days == days;
         public override int GetHashCode() => days;
         public static bool operator ==(Date a, Date b) => a.days == b.days;
@@ -34,13 +35,14 @@ namespace Microsoft.Dynamics.Ax.Xpp.AxShared
     }
 
     /// <summary>An X++ utcdatetime; the default value is the null datetime.</summary>
-    public struct utcdatetime : IComparable<utcdatetime>
+    public struct utcdatetime : IComparable<utcdatetime>, IComparable
     {
         readonly long ticks;
         public utcdatetime(DateTime value) { ticks = value.Ticks; }
         public DateTime ToDateTime() => ticks == 0 ? new DateTime(1900, 1, 1) : new DateTime(ticks, DateTimeKind.Utc);
         public bool IsNull => ticks == 0;
         public int CompareTo(utcdatetime other) => ticks.CompareTo(other.ticks);
+        public int CompareTo(object other) => other is utcdatetime d ? CompareTo(d) : 1;
         public override bool Equals(object obj) => obj is utcdatetime d && d.ticks == ticks;
         public override int GetHashCode() => ticks.GetHashCode();
         public static bool operator ==(utcdatetime a, utcdatetime b) => a.ticks == b.ticks;
@@ -221,12 +223,9 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public static string getcurrenttenant() => Session.TenantId;
 
         // containers
+        /// <summary>A container of the values; one container given is copied, its nested containers kept.</summary>
         public static object[] ContainerPack(params object[] values)
-        {
-            var list = new List<object>();
-            foreach (var v in values) { if (v is object[] c) list.AddRange(c); else list.Add(v); }
-            return list.ToArray();
-        }
+            => values.Length == 1 && values[0] is object[] c ? (object[])c.Clone() : (object[])values.Clone();
         public static object[] AddToContainer(object value, int position, object[] target)
         {
             target[position] = value is object[] c && c.Length == 1 ? c[0] : value;
@@ -274,6 +273,11 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public static Date Str2Date(string text, int sequence)
         {
             var parts = System.Text.RegularExpressions.Regex.Split(text ?? "", "[^0-9]+").Where(p => p.Length > 0).ToArray();
+            if (parts.Length == 1 && (parts[0].Length == 6 || parts[0].Length == 8))
+            {
+                string digits = parts[0]; int yearLength = digits.Length - 4, at = 0;
+                parts = sequence.ToString(CultureInfo.InvariantCulture).Select(k => { int n = k == '3' ? yearLength : 2; string p = digits.Substring(at, n); at += n; return p; }).ToArray();
+            }
             string seq = sequence.ToString(CultureInfo.InvariantCulture);
             if (parts.Length != 3 || seq.Length != 3) return default;
             int d = 0, m = 0, y = 0;
