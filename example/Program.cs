@@ -7,6 +7,8 @@ using Dynamics.AX.Application;
 using Microsoft.Dynamics.Ax.Xpp;
 
 Session.TenantId = Environment.GetEnvironmentVariable("HOST_TENANT_ID") ?? "";
+// The host registers the package's chain-of-command extensions once, when it loads the package.
+Dynamics.AX.Application.ChainOfCommand.ChainOfCommandInitializeClass.InitMethod();
 foreach (string raw in System.IO.File.ReadAllLines(args[0]))
 {
     string line = raw.Trim();
@@ -63,14 +65,8 @@ foreach (string raw in System.IO.File.ReadAllLines(args[0]))
             CustVendSumForPaym.generatePayments(words[1]);
             break;
         case "mailbox":
-            // The bank's side of payment requests: each request's files and status; a status given is written into pending ones.
-            string requests = Path.Combine(words[1], "payment-requests");
-            foreach (string dir in Directory.Exists(requests) ? Directory.GetDirectories(requests) : new string[0])
-            {
-                string status = Path.Combine(dir, "status");
-                if (words.Length > 2 && System.IO.File.ReadAllText(status).Trim() == "pending") System.IO.File.WriteAllText(status, words[2]);
-                Console.WriteLine("  " + Path.GetFileName(dir) + ": " + string.Join(" ", Directory.GetFiles(dir).Select(Path.GetFileName).Where(f => f != "status")) + " status=" + System.IO.File.ReadAllText(status).Trim());
-            }
+            foreach (string request in Ibanity.Apis.Client.Bank.PaymentRequests(words[1], words.Length > 2 ? words[2] : null))
+                Console.WriteLine("  " + request);
             break;
         default:
             Console.WriteLine("Unknown line: " + line);

@@ -71,6 +71,21 @@ namespace Ibanity.Apis.Client
     public static class Bank
     {
         /// <summary>
+        /// The bank's side of the payment requests in a mailbox: a line per request with its files and
+        /// status; a status given is written into the pending ones first.
+        /// </summary>
+        public static System.Collections.Generic.IEnumerable<string> PaymentRequests(string mailboxFolder, string newStatus = null)
+        {
+            string requests = Path.Combine(mailboxFolder, "payment-requests");
+            foreach (string dir in Directory.Exists(requests) ? Directory.GetDirectories(requests) : new string[0])
+            {
+                string status = Path.Combine(dir, "status");
+                if (newStatus != null && File.ReadAllText(status).Trim() == "pending") File.WriteAllText(status, newStatus);
+                yield return Path.GetFileName(dir) + ": " + string.Join(" ", System.Linq.Enumerable.Where(System.Linq.Enumerable.Select(Directory.GetFiles(dir), Path.GetFileName), f => f != "status")) + " status=" + File.ReadAllText(status).Trim();
+            }
+        }
+
+        /// <summary>
         /// Consent for the authorize URL the host navigated to (the connection's UserLinkingUrl
         /// followed by ?client_id=..&amp;response_type=code&amp;redirect_uri=..). The mailbox is the
         /// folder the URL's base (before '?') names, a path or file URI; when the base is not a
