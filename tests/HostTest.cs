@@ -10,6 +10,9 @@ namespace Tests
     /// <summary>Each test starts a fresh host session: company DAT, empty store, empty info log.</summary>
     public abstract class HostTest
     {
+        /// <summary>As the host does when it loads the package: the chain-of-command extensions, once.</summary>
+        static HostTest() => Dynamics.AX.Application.ChainOfCommand.ChainOfCommandInitializeClass.InitMethod();
+
         protected HostTest()
         {
             Session.Reset();

@@ -12,41 +12,12 @@ using Xunit;
 namespace Tests
 {
     /// <summary>Payments to Isabel Connect: generate payments, status check, the journal forms' data
-    /// source, the payment request form. The CoC entries are registered as 003 does and removed after.</summary>
+    /// source, the payment request form.</summary>
     public class PaymentsTests : HostTest, IDisposable
     {
         readonly string mailbox = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "mailbox-" + Guid.NewGuid().ToString("N"))).FullName;
 
-        public PaymentsTests()
-        {
-            // As 003 ChainOfCommandInitializeClass.InitMethod registers them.
-            CustVendPaymERExport.CustVendPaymERExportCoCHelper.executeList.Add(new CustVendPaymERExport.__n16201dff1b21f9ccf6034d59(WELROTECCustVendPaymERExportClass_Extension.execute));
-            CustVendPaymERExport.CustVendPaymERExportCoCHelper.executeTypeList.Add(typeof(CustVendPaymERExport));
-            CustVendPaymERExport.CustVendPaymERExportCoCHelper.updateLedgerJournalTransPaymentStatusToSentList.Add(new CustVendPaymERExport.__n7c27a7240e9e417049216f10(WELROTECCustVendPaymERExportClass_Extension.updateLedgerJournalTransPaymentStatusToSent));
-            CustVendPaymERExport.CustVendPaymERExportCoCHelper.updateLedgerJournalTransPaymentStatusToSentTypeList.Add(typeof(CustVendPaymERExport));
-            CustVendPaymERExport.CustVendPaymERExportCoCHelper.packList.Add(new CustVendPaymERExport.__n19f8bab284df16637b5fce4e(WELROTECCustVendPaymERExportClass_Extension.pack));
-            CustVendPaymERExport.CustVendPaymERExportCoCHelper.packTypeList.Add(typeof(CustVendPaymERExport));
-            CustVendPaymERExport.CustVendPaymERExportCoCHelper.unpackList.Add(new CustVendPaymERExport.__n11be63a6bc4ed581d3ad6d88(WELROTECCustVendPaymERExportClass_Extension.unpack));
-            CustVendPaymERExport.CustVendPaymERExportCoCHelper.unpackTypeList.Add(typeof(CustVendPaymERExport));
-            CustVendSumForPaym.CustVendSumForPaymCoCHelper.initERPaymentExportList.Add(new CustVendSumForPaym.__na7bd1f3335d0644bac566cb0(WELROTECCustVendSumForPaymClass_Extension.initERPaymentExport));
-            CustVendSumForPaym.CustVendSumForPaymCoCHelper.initERPaymentExportTypeList.Add(typeof(CustVendSumForPaym));
-            Microsoft.Dynamics.Ax.Xpp.FormNestedElementsCoCSubscriptionsManager.Register("LedgerJournalTransVendPaym", "WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension,Dynamics.AX.BRALERIXIsabelConnector", "WELROTECPaymentRequest", 117, "write");
-            Microsoft.Dynamics.Ax.Xpp.FormNestedElementsCoCSubscriptionsManager.Register("LedgerJournalTransVendPaym", "WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension,Dynamics.AX.BRALERIXIsabelConnector", "WELROTECPaymentRequest", 117, "validateWrite");
-            Microsoft.Dynamics.Ax.Xpp.FormNestedElementsCoCSubscriptionsManager.Register("LedgerJournalTransCustPaym", "WELROTECLedgerJournalTransCustPaymWELROTECPaymentRequestDataSource_Extension,Dynamics.AX.BRALERIXIsabelConnector", "WELROTECPaymentRequest", 117, "write");
-            Microsoft.Dynamics.Ax.Xpp.FormNestedElementsCoCSubscriptionsManager.Register("LedgerJournalTransCustPaym", "WELROTECLedgerJournalTransCustPaymWELROTECPaymentRequestDataSource_Extension,Dynamics.AX.BRALERIXIsabelConnector", "WELROTECPaymentRequest", 117, "validateWrite");
-        }
-
-        public void Dispose()
-        {
-            CustVendPaymERExport.CustVendPaymERExportCoCHelper.executeList.Clear(); CustVendPaymERExport.CustVendPaymERExportCoCHelper.executeTypeList.Clear();
-            CustVendPaymERExport.CustVendPaymERExportCoCHelper.updateLedgerJournalTransPaymentStatusToSentList.Clear(); CustVendPaymERExport.CustVendPaymERExportCoCHelper.updateLedgerJournalTransPaymentStatusToSentTypeList.Clear();
-            CustVendPaymERExport.CustVendPaymERExportCoCHelper.packList.Clear(); CustVendPaymERExport.CustVendPaymERExportCoCHelper.packTypeList.Clear();
-            CustVendPaymERExport.CustVendPaymERExportCoCHelper.unpackList.Clear(); CustVendPaymERExport.CustVendPaymERExportCoCHelper.unpackTypeList.Clear();
-            CustVendSumForPaym.CustVendSumForPaymCoCHelper.initERPaymentExportList.Clear(); CustVendSumForPaym.CustVendSumForPaymCoCHelper.initERPaymentExportTypeList.Clear();
-            FormNestedElementsCoCSubscriptionsManager.Unregister("LedgerJournalTransVendPaym");
-            FormNestedElementsCoCSubscriptionsManager.Unregister("LedgerJournalTransCustPaym");
-            Directory.Delete(mailbox, true);
-        }
+        public void Dispose() => Directory.Delete(mailbox, true);
 
         static Common Insert(string table, string fields)
             => Client.Insert(table, fields.Split(' ').Select(f => new KeyValuePair<string, string>(f.Substring(0, f.IndexOf('=')), f.Substring(f.IndexOf('=') + 1))));

@@ -85,7 +85,6 @@ namespace Tests
             using (PredefinedFunctions.changecompany(company))
                 return (BankAccountTable)Insert("BankAccountTable", "AccountID=" + id, "IBAN=" + iban, "CurrencyCode=" + currency, "WELROTECEnableBankStatementIntegration=" + integration);
         }
-        static void Pop<T>(List<T> list) => list.RemoveAt(list.Count - 1);
         static void Fetch() => Call(new WELROTECAccountReportService(), "getAccountReports");
 
         [Fact]
@@ -308,34 +307,19 @@ namespace Tests
             Assert.Equal(LabelHelper.GetLabel("WELROTEC", "WELROTEC00095"), Infolog.LastError);
         }
 
-        // The package's CoC, registered exactly as 003/ChainOfCommandInitializeClass.cs does, removed after.
         [Fact]
         public void BankAccountWithBothFlagsIsRefusedAndCodaFormShowsThePackageButton()
         {
-            BankAccountTable.BankAccountTableCoCHelper.validateWriteList.Add(new BankAccountTable.__n842d714b8ab406aa412b94a8(WELROTECBankAccountTableTable_Extension.validateWrite));
-            BankAccountTable.BankAccountTableCoCHelper.validateWriteTypeList.Add(typeof(BankAccountTable));
-            Dynamics.AX.Application.Forms.BankCodaAccountStatement.BankCodaAccountStatementCoCHelper.initList.Add(new Dynamics.AX.Application.Forms.BankCodaAccountStatement.__nae808e9a855daeedbeec113b(WELROTECBankCodaAccountStatementForm_Extension.init));
-            Dynamics.AX.Application.Forms.BankCodaAccountStatement.BankCodaAccountStatementCoCHelper.initTypeList.Add(typeof(Dynamics.AX.Application.Forms.BankCodaAccountStatement));
-            try
-            {
-                Assert.Equal(0, Insert("BankAccountTable", "AccountID=BNP", "IBAN=" + Iban1, "WELROTECEnableBankStatementIntegration=Yes", "WELROTECEnableAdvBankReconciliation=Yes").RecId);
-                Assert.Equal(LabelHelper.GetLabel("WELROTEC", "WELROTEC00087"), Infolog.LastError);
-                Assert.NotEqual(0, Insert("BankAccountTable", "AccountID=BNP", "IBAN=" + Iban1, "WELROTECEnableAdvBankReconciliation=Yes").RecId);
+            Assert.Equal(0, Insert("BankAccountTable", "AccountID=BNP", "IBAN=" + Iban1, "WELROTECEnableBankStatementIntegration=Yes", "WELROTECEnableAdvBankReconciliation=Yes").RecId);
+            Assert.Equal(LabelHelper.GetLabel("WELROTEC", "WELROTEC00087"), Infolog.LastError);
+            Assert.NotEqual(0, Insert("BankAccountTable", "AccountID=BNP", "IBAN=" + Iban1, "WELROTECEnableAdvBankReconciliation=Yes").RecId);
 
-                foreach (var (integration, shown) in new[] { ("Yes", "WELROTECCodaImports"), ("No", "CodaImports") })
-                {
-                    var args = new Args();
-                    args.record(Account("DAT", "A" + integration, Iban2, integration: integration));
-                    var form = Client.OpenForm("BankCodaAccountStatement", args);
-                    Assert.Equal(new[] { shown }, form.form().Controls.Where(c => c.Visible).Select(c => c.Name));
-                }
-            }
-            finally
+            foreach (var (integration, shown) in new[] { ("Yes", "WELROTECCodaImports"), ("No", "CodaImports") })
             {
-                Pop(BankAccountTable.BankAccountTableCoCHelper.validateWriteList);
-                Pop(BankAccountTable.BankAccountTableCoCHelper.validateWriteTypeList);
-                Pop(Dynamics.AX.Application.Forms.BankCodaAccountStatement.BankCodaAccountStatementCoCHelper.initList);
-                Pop(Dynamics.AX.Application.Forms.BankCodaAccountStatement.BankCodaAccountStatementCoCHelper.initTypeList);
+                var args = new Args();
+                args.record(Account("DAT", "A" + integration, Iban2, integration: integration));
+                var form = Client.OpenForm("BankCodaAccountStatement", args);
+                Assert.Equal(new[] { shown }, form.form().Controls.Where(c => c.Visible).Select(c => c.Name));
             }
         }
     }

@@ -234,9 +234,10 @@ namespace Dynamics.AX.Application
         /// Chain delegates take no _parmOptimized. The flag is resolved before the chain runs and
         /// is forwarded only to the base method.
         /// </summary>
+        public delegate string XppCoCChainDelegate_parmQuery1(WELROTECPaymentStatusCheckDataContract _this, string _packedQuery);
+
         public virtual string parmQuery() { return parmQuery(packedQuery, true); }
         public virtual string parmQuery(string _packedQuery) { return parmQuery(_packedQuery, false); }
-        public delegate string XppCoCChainDelegate_parmQuery1(WELROTECPaymentStatusCheckDataContract _this, string _packedQuery);
 
         [DebuggerHidden]
         public virtual void setQuery([In] Query _query)

@@ -338,7 +338,6 @@ namespace Microsoft.Dynamics.Ax.Xpp
             Type type = Assembly.Load(parts[1].Trim()).GetTypes().First(t => t.Name == parts[0].Trim());
             methods[form + "." + dataSource + "." + method] = type.GetMethod(method, BindingFlags.Public | BindingFlags.Static);
         }
-        public static void Unregister(string form) { foreach (var k in methods.Keys.Where(k => k.StartsWith(form + ".")).ToList()) methods.Remove(k); }
         /// <summary>The registered method for this data source's method, or null.</summary>
         public static MethodInfo Find(global::Dynamics.AX.Application.FormDataSource ds, string method)
             => methods.TryGetValue(ds.formRun()?.name() + "." + ds.name() + "." + method, out var m) ? m : null;
