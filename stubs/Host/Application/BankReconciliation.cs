@@ -16,17 +16,8 @@ namespace Dynamics.AX.Application
         public BankStatementFormat() : base(__k_BankStatementFormatId) { }
         public override Common makeRecord() => new BankStatementFormat();
         public string FormatId { get => (string)Field(__k_FormatId_ID); set => FieldSet(value, __k_FormatId_ID); }
-        public static BankStatementFormat findByFormatId(string formatId) => FindBy(__k_FormatId_ID, formatId);
-        public static BankStatementFormat findRecId(long recId) => FindBy(PredefinedFunctions.Fieldname2id(__k_BankStatementFormatId, "RecId"), recId);
-        static BankStatementFormat FindBy(int field, object value)
-        {
-            var format = new BankStatementFormat();
-            format.Find(__k_BankStatementFormatId);
-            format.FirstOnly();
-            PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(format, field), new valueNode(value), 18), format);
-            format.EndFind();
-            return format;
-        }
+        public static BankStatementFormat findByFormatId(string formatId) => Client.FindBy(new BankStatementFormat(), "FormatId", formatId);
+        public static BankStatementFormat findRecId(long recId) => Client.FindBy(new BankStatementFormat(), "RecId", recId);
     }
 
     /// <summary>An imported bank statement: the file, the account, the format and whether matching runs after the import.</summary>

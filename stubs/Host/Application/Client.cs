@@ -21,11 +21,14 @@ namespace Dynamics.AX.Application
             return (Common)Activator.CreateInstance(t);
         }
 
-        public static Common Find(string table, long recId)
+        public static Common Find(string table, long recId) => FindBy(NewRecord(table), "RecId", recId);
+
+        /// <summary>select firstonly record where record.field == value: the buffer, found or empty.</summary>
+        public static T FindBy<T>(T record, string field, object value) where T : Common
         {
-            Common record = NewRecord(table);
             record.Find(record.__tablehandle());
-            PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(record, PredefinedFunctions.Fieldname2id(record.__tablehandle(), "RecId")), new valueNode(recId), 18), record);
+            record.FirstOnly();
+            PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(record, PredefinedFunctions.Fieldname2id(record.__tablehandle(), field)), new valueNode(value), 18), record);
             record.EndFind();
             return record;
         }

@@ -58,12 +58,8 @@ namespace Dynamics.AX.Application
         public string Name { get => (string)Field(nameField); set => FieldSet(value, nameField); }
         public static ERModelMappingTable find(long recId)
         {
-            var mapping = new ERModelMappingTable();
             Common.CrossCompany(null, 1);
-            mapping.Find(__k_ERModelMappingTableId);
-            PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(mapping, PredefinedFunctions.Fieldname2id(__k_ERModelMappingTableId, "RecId")), new valueNode(recId), 18), mapping);
-            mapping.EndFind();
-            return mapping;
+            return Client.FindBy(new ERModelMappingTable(), "RecId", recId);
         }
         /// <summary>The lookup of a reference control; headless it selects the first mapping.</summary>
         public static Common lookup(FormReferenceGroupControl control, string destination)

@@ -32,14 +32,7 @@ namespace Dynamics.AX.Application
         public string Name { get => (string)Field(__k_Name_ID); set => FieldSet(value, __k_Name_ID); }
         public string SecretValue { get => (string)Field(__k_SecretValue_ID); set => FieldSet(value, __k_SecretValue_ID); }
         public string CertificateFile { get => (string)Field(__k_CertificateFile_ID); set => FieldSet(value, __k_CertificateFile_ID); }
-        public static KeyVaultCertificateTable findRecId(long recId)
-        {
-            var table = new KeyVaultCertificateTable();
-            table.Find(__k_KeyVaultCertificateTableId);
-            PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(table, PredefinedFunctions.Fieldname2id(__k_KeyVaultCertificateTableId, "RecId")), new valueNode(recId), 18), table);
-            table.EndFind();
-            return table;
-        }
+        public static KeyVaultCertificateTable findRecId(long recId) => Client.FindBy(new KeyVaultCertificateTable(), "RecId", recId);
     }
 
     public static class KeyVaultCertificateHelper

@@ -20,17 +20,9 @@ namespace Dynamics.AX.Application
     public abstract class HostRecord : Common
     {
         protected HostRecord(int tableId) : base(tableId) { }
-        protected T Get<T>(string name) => (T)Field(PredefinedFunctions.Fieldname2id(__tablehandle(), name));
-        protected void Set(string name, object value) => FieldSet(value, PredefinedFunctions.Fieldname2id(__tablehandle(), name));
-        protected static T FindBy<T>(string field, string value) where T : Common, new()
-        {
-            var r = new T();
-            r.Find(r.__tablehandle());
-            r.FirstOnly();
-            PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(r, PredefinedFunctions.Fieldname2id(r.__tablehandle(), field)), new valueNode(value), 18), r);
-            r.EndFind();
-            return r;
-        }
+        protected T Get<T>(string name) => (T)getFieldValue(name);
+        protected void Set(string name, object value) => setFieldValue(name, value);
+        protected static T FindBy<T>(string field, string value) where T : Common, new() => Client.FindBy(new T(), field, value);
     }
 
     public class LedgerJournalTable : HostRecord
