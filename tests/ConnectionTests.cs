@@ -11,39 +11,6 @@ namespace Tests
 {
     public class ConnectionTests : HostTest
     {
-        protected readonly string Mailbox = Directory.CreateTempSubdirectory("mailbox").FullName;
-
-        static System.Collections.Generic.KeyValuePair<string, string> F(string k, string v) => new(k, v);
-
-        /// <summary>A company with an Isabel connection whose mailbox is a temp folder, as a user sets it up.</summary>
-        protected Dynamics.AX.Application.WELROTECConnection SetUpConnection(string clientId = "client-1")
-        {
-            Client.Insert("KeyVaultCertificateTable", new[] { F("Name", "isabel-secret"), F("SecretValue", "s3cr3t") });
-            var connection = (Dynamics.AX.Application.WELROTECConnection)Client.Insert("WELROTECConnection", new[] {
-                F("ConnectionId", "ISABEL"), F("ConnectorType", "IbanityIsabel"), F("ClientId", clientId), F("ApiUrl", Mailbox),
-                F("UserLinkingUrl", Path.Combine(Mailbox, "authorize")), F("UserLinkingScope", "ais"),
-                F("KeyVaultDataAreaId", "DAT"), F("ClientSecretKeyVaultName", "isabel-secret") });
-            Client.Insert("CompanyInfo", new[] { F("WELROTECConnectionId", "ISABEL") });
-            return connection;
-        }
-
-        protected static string LinkUser(Common connection)
-        {
-            var args = new Args();
-            args.record(connection);
-            Client.Run("WELROTECUserLinking", args);
-            return Browser.Navigated.Last();
-        }
-
-        /// <summary>The bank redirects to the host: form WELROTECConnection opens with ?code=.</summary>
-        protected static void Redirect(string url)
-        {
-            Microsoft.Dynamics.Client.ServerForm.Contexts.SessionContext.Current.RequestUrl = new Uri(url);
-            Client.OpenForm("WELROTECConnection", new Args());
-        }
-
-        protected void Link() => Redirect(Bank.Consent(LinkUser(SetUpConnection())));
-
         [Fact]
         public void UserLinkingNavigatesToTheBanksAuthorizeUrl()
         {
@@ -62,7 +29,7 @@ namespace Tests
         [Fact]
         public void ConsentStoresTheEncryptedRefreshToken()
         {
-            Link();
+            Connect();
             var connection = Dynamics.AX.Application.WELROTECConnection.find("ISABEL");
             string token = connection.RefreshTokenEdit(false, "");
             Assert.NotEqual("", token);
@@ -89,7 +56,7 @@ namespace Tests
         [Fact]
         public void AnAbortedTransactionLeavesTheConnectionAsItWas()
         {
-            Link();
+            Connect();
             var connection = Dynamics.AX.Application.WELROTECConnection.findByClientId("CLIENT-1", true);
             Assert.Equal("ISABEL", connection.ConnectionId);
             var stored = connection.RefreshToken;
@@ -107,18 +74,18 @@ namespace Tests
             SetUpConnection();
             Assert.IsType<WELROTECIbanityIsabelConnector>(WELROTECAbstractBankConnector.construct());
 
-            Client.Update("WELROTECConnection", Dynamics.AX.Application.WELROTECConnection.find("ISABEL").RecId, new[] { F("ConnectorType", "Smartlink") });
+            Client.Update("WELROTECConnection", Dynamics.AX.Application.WELROTECConnection.find("ISABEL").RecId, Fields("ConnectorType=Smartlink"));
             Assert.IsType<WELROTECSmartLinkConnector>(WELROTECAbstractBankConnector.construct());
 
             Session.Company = "BE01";
-            Client.Insert("CompanyInfo", new[] { F("WELROTECConnectionId", "NONE") });
+            Insert("CompanyInfo", "WELROTECConnectionId=NONE");
             Assert.Equal(PredefinedFunctions.strfmt(LabelHelper.GetLabel("WELROTEC", "WELROTEC00104"), "BE01"), Assert.Throws<XppException>(() => WELROTECAbstractBankConnector.construct()).Message);
         }
 
         [Fact]
         public void ConnectorUploadsPaymentsAndReadsReports()
         {
-            Link();
+            Connect();
             var connector = WELROTECAbstractBankConnector.construct();
             object[] upload = connector.uploadPayment(new MemoryStream(Encoding.UTF8.GetBytes("<Document/>")), "pain.xml");
             string id = (string)upload[0];
@@ -127,7 +94,6 @@ namespace Tests
             System.IO.File.WriteAllText(Path.Combine(Mailbox, "payment-requests", id, "status"), "accepted");
             Assert.Equal("accepted", connector.getPaymentStatus(id));
 
-            Directory.CreateDirectory(Path.Combine(Mailbox, "account-reports"));
             System.IO.File.WriteAllText(Path.Combine(Mailbox, "account-reports", "r1.xml"), "<statement/>");
             var target = new MemoryStream();
             Assert.True(connector.getAccountReport("r1.xml", target));

@@ -13,28 +13,8 @@ namespace Tests
 {
     /// <summary>Payments to Isabel Connect: generate payments, status check, the journal forms' data
     /// source, the payment request form.</summary>
-    public class PaymentsTests : HostTest, IDisposable
+    public class PaymentsTests : HostTest
     {
-        readonly string mailbox = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "mailbox-" + Guid.NewGuid().ToString("N"))).FullName;
-
-        public void Dispose() => Directory.Delete(mailbox, true);
-
-        static Common Insert(string table, string fields)
-            => Client.Insert(table, fields.Split(' ').Select(f => new KeyValuePair<string, string>(f.Substring(0, f.IndexOf('=')), f.Substring(f.IndexOf('=') + 1))));
-
-        /// <summary>The company's connection to the mailbox, linked and consented as through the start.</summary>
-        void Connect()
-        {
-            Insert("KeyVaultCertificateTable", "Name=isabel-secret SecretValue=s3cr3t");
-            var connection = Insert("WELROTECConnection", $"ConnectionId=ISABEL ConnectorType=IbanityIsabel ClientId=client-1 ApiUrl={mailbox} UserLinkingUrl={mailbox}/authorize UserLinkingScope=ais KeyVaultDataAreaId=DAT ClientSecretKeyVaultName=isabel-secret");
-            Insert("CompanyInfo", "WELROTECConnectionId=ISABEL");
-            var args = new Args("WELROTECUserLinking");
-            args.record(connection);
-            Client.Run("WELROTECUserLinking", args);
-            Microsoft.Dynamics.Client.ServerForm.Contexts.SessionContext.Current.RequestUrl = new Uri(Ibanity.Apis.Client.Bank.Consent(Browser.Navigated.Last()));
-            Assert.NotNull(Client.OpenForm("WELROTECConnection", new Args("WELROTECConnection")));
-        }
-
         /// <summary>A vendor payment journal with two lines of the payment method given.</summary>
         static void Journal(bool integration)
         {
@@ -49,7 +29,7 @@ namespace Tests
 
         static List<LedgerJournalTrans> Lines => Client.List("LedgerJournalTrans").Cast<LedgerJournalTrans>().ToList();
         static List<WELROTECPaymentRequest> Requests => Client.List("WELROTECPaymentRequest").Cast<WELROTECPaymentRequest>().ToList();
-        string RequestFolder(string id) => Path.Combine(mailbox, "payment-requests", id);
+        string RequestFolder(string id) => Path.Combine(Mailbox, "payment-requests", id);
 
         [Fact]
         public void GeneratePaymentsUploadsThePain001AndStampsTheLines()
@@ -118,7 +98,7 @@ namespace Tests
             var export = Assert.Single(CustVendSumForPaym.generatePayments("PAY-1"));
             Assert.IsType<ERFileDestinationBrowser>(export.fileDestination);
             Assert.Empty(Requests);
-            Assert.False(Directory.Exists(Path.Combine(mailbox, "payment-requests")));
+            Assert.False(Directory.Exists(Path.Combine(Mailbox, "payment-requests")));
             Assert.All(Lines, l => { Assert.Equal("", l.getFieldValue("WELROTECPaymentRequestId")); Assert.Equal(CustVendPaymStatus.Sent, l.PaymentStatus); });
         }
 

@@ -10,39 +10,17 @@ using Xunit;
 namespace Tests
 {
     /// <summary>Advanced bank reconciliation import (behind the licence check) and the reconciliation format entity.</summary>
-    public class ReconTests : HostTest, IDisposable
+    public class ReconTests : HostTest
     {
-        readonly string mailbox = Path.Combine(Path.GetTempPath(), "recon-mailbox-" + Guid.NewGuid().ToString("N"));
-
-        public void Dispose() { if (Directory.Exists(mailbox)) Directory.Delete(mailbox, true); }
-
-        static List<KeyValuePair<string, string>> F(params string[] pairs)
-            => Enumerable.Range(0, pairs.Length / 2).Select(i => new KeyValuePair<string, string>(pairs[2 * i], pairs[2 * i + 1])).ToList();
-
-        /// <summary>A connection whose bank mailbox is a temp folder, linked by the user's consent (refresh token stored).</summary>
-        void Connect()
-        {
-            Directory.CreateDirectory(Path.Combine(mailbox, "account-reports"));
-            Client.Insert("KeyVaultCertificateTable", F("Name", "isabel-secret", "SecretValue", "s3cr3t"));
-            Common connection = Client.Insert("WELROTECConnection", F("ConnectionId", "ISABEL", "ConnectorType", "IbanityIsabel", "ClientId", "client-1",
-                "ApiUrl", mailbox, "UserLinkingUrl", mailbox + "/authorize", "UserLinkingScope", "ais", "KeyVaultDataAreaId", "DAT", "ClientSecretKeyVaultName", "isabel-secret"));
-            Client.Insert("CompanyInfo", F("WELROTECConnectionId", "ISABEL"));
-            var args = new Args("WELROTECUserLinking");
-            args.record(connection);
-            Client.Run("WELROTECUserLinking", args);
-            Microsoft.Dynamics.Client.ServerForm.Contexts.SessionContext.Current.RequestUrl = new Uri(Ibanity.Apis.Client.Bank.Consent(Browser.Navigated.Last()));
-            Client.OpenForm("WELROTECConnection", new Args("WELROTECConnection"));
-        }
-
-        void Mailbox(string file, params string[] lines) => System.IO.File.WriteAllLines(Path.Combine(mailbox, "account-reports", file), lines);
+        void Mail(string file, params string[] lines) => System.IO.File.WriteAllLines(Path.Combine(Mailbox, "account-reports", file), lines);
 
         static BankAccountTable Account(string id, string iban, long formatRecId)
-            => (BankAccountTable)Client.Insert("BankAccountTable", F("AccountID", id, "IBAN", iban, "CurrencyCode", "EUR",
-                "WELROTECEnableAdvBankReconciliation", "Yes", "BankStatementFormat", formatRecId.ToString()));
+            => (BankAccountTable)Insert("BankAccountTable", "AccountID=" + id, "IBAN=" + iban, "CurrencyCode=EUR WELROTECEnableAdvBankReconciliation=Yes",
+                "BankStatementFormat=" + formatRecId);
 
         static void Report(string file, string iban, string currency, long sequence, string processed = "No")
-            => Client.Insert("WELROTECAccountReport", F("ReportId", file, "Filename", file, "BankAccount", iban, "Currency", currency,
-                "Sequence", sequence.ToString(), "Processed", processed));
+            => Insert("WELROTECAccountReport", "ReportId=" + file, "Filename=" + file, "BankAccount=" + iban, "Currency=" + currency,
+                "Sequence=" + sequence, "Processed=" + processed);
 
         static WELROTECAccountReport Find(string reportId) => WELROTECAccountReport.find(reportId);
 
@@ -54,8 +32,7 @@ namespace Tests
             contract.parmMatchAutoAfterImport(NoYes.Yes);
             contract.parmEnableCurrencyLookup(currencyLookup);
             var service = new WELROTECAdvancedBankReconciliationService { contract = contract };
-            try { typeof(WELROTECAdvancedBankReconciliationService).GetMethod("processBankAccount", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(service, new object[] { account }); }
-            catch (TargetInvocationException e) { throw e.InnerException; }
+            Call(service, "processBankAccount", account);
         }
 
         static List<BankStmtISOAccountStatement> Statements() => Client.List("BankStmtISOAccountStatement").Cast<BankStmtISOAccountStatement>().ToList();
@@ -64,9 +41,9 @@ namespace Tests
         public void ImportBehindTheCheckImportsTheAccountsUnprocessedReportsAndMarksThemProcessed()
         {
             Connect();
-            long camt = Client.Insert("BankStatementFormat", F("FormatId", "CAMT")).RecId;
+            long camt = Insert("BankStatementFormat", "FormatId=CAMT").RecId;
             var account = Account("ACC1", "BE68539007547034", camt);
-            Mailbox("r1.camt", "<Document>", "<Stmt/>", "</Document>");
+            Mail("r1.camt", "<Document>", "<Stmt/>", "</Document>");
             Report("r1.camt", "BE68539007547034", "USD", 1);
             Report("r0.camt", "BE68539007547034", "EUR", 0, processed: "Yes");
             Report("other.camt", "BE71096123456769", "EUR", 2);
@@ -83,8 +60,8 @@ namespace Tests
         public void CurrencyLookupTakesOnlyReportsInTheAccountCurrency()
         {
             Connect();
-            var account = Account("ACC1", "BE68539007547034", Client.Insert("BankStatementFormat", F("FormatId", "CAMT")).RecId);
-            Mailbox("eur.camt", "<Document/>");
+            var account = Account("ACC1", "BE68539007547034", Insert("BankStatementFormat", "FormatId=CAMT").RecId);
+            Mail("eur.camt", "<Document/>");
             Report("eur.camt", "BE68539007547034", "EUR", 1);
             Report("usd.camt", "BE68539007547034", "USD", 2);
             Report("none.camt", "BE68539007547034", "", 3);
@@ -99,10 +76,10 @@ namespace Tests
         public void AFailedReportIsMarkedWithItsErrorAndStopsTheAccount()
         {
             Connect();
-            var account = Account("ACC1", "BE68539007547034", Client.Insert("BankStatementFormat", F("FormatId", "CAMT")).RecId);
-            Mailbox("r1.camt", "<Document/>");
-            Mailbox("r2.camt", "");
-            Mailbox("r3.camt", "<Document/>");
+            var account = Account("ACC1", "BE68539007547034", Insert("BankStatementFormat", "FormatId=CAMT").RecId);
+            Mail("r1.camt", "<Document/>");
+            Mail("r2.camt", "");
+            Mail("r3.camt", "<Document/>");
             Report("r1.camt", "BE68539007547034", "EUR", 1);
             Report("r2.camt", "BE68539007547034", "EUR", 2);
             Report("r3.camt", "BE68539007547034", "EUR", 3);
@@ -145,18 +122,18 @@ namespace Tests
         public void FormatEntityImportsUpdatesAndDeletesFormatsThatTheConnectorThenKeeps()
         {
             Connect();
-            DataEntityImport.Import("WELROTECAdvBankReconciliationFormatEntity", F("StatementFormatId", "CAMT", "IsabelConnectFormat", "XML"));
-            DataEntityImport.Import("WELROTECAdvBankReconciliationFormatEntity", F("StatementFormatId", "MT", "IsabelConnectFormat", "MT940"));
-            DataEntityImport.Import("WELROTECAdvBankReconciliationFormatEntity", F("StatementFormatId", "CAMT", "IsabelConnectFormat", "CAMT"));
-            DataEntityImport.Import("WELROTECAdvBankReconciliationFormatEntity", F("StatementFormatId", "OLD", "IsabelConnectFormat", "OLD"));
-            DataEntityImport.Delete("WELROTECAdvBankReconciliationFormatEntity", F("StatementFormatId", "OLD"));
+            DataEntityImport.Import("WELROTECAdvBankReconciliationFormatEntity", Fields("StatementFormatId=CAMT", "IsabelConnectFormat=XML"));
+            DataEntityImport.Import("WELROTECAdvBankReconciliationFormatEntity", Fields("StatementFormatId=MT", "IsabelConnectFormat=MT940"));
+            DataEntityImport.Import("WELROTECAdvBankReconciliationFormatEntity", Fields("StatementFormatId=CAMT", "IsabelConnectFormat=CAMT"));
+            DataEntityImport.Import("WELROTECAdvBankReconciliationFormatEntity", Fields("StatementFormatId=OLD", "IsabelConnectFormat=OLD"));
+            DataEntityImport.Delete("WELROTECAdvBankReconciliationFormatEntity", Fields("StatementFormatId=OLD"));
 
             var rows = Client.List("WELROTECAdvBankReconciliationFormat").Cast<WELROTECAdvBankReconciliationFormat>().Select(r => r.StatementFormatId + "=" + r.IsabelConnectFormat);
             Assert.Equal(new[] { "CAMT=CAMT", "MT=MT940" }, rows);
 
-            Mailbox("a.camt", "<Document/>");
-            Mailbox("b.mt940", ":20:X");
-            Mailbox("c.xml", "<x/>");
+            Mail("a.camt", "<Document/>");
+            Mail("b.mt940", ":20:X");
+            Mail("c.xml", "<x/>");
             var connector = (WELROTECIbanityIsabelConnector)WELROTECAbstractBankConnector.construct();
             var list = connector.getAccountReportList("");
             var kept = new List<string>();
@@ -168,19 +145,19 @@ namespace Tests
         [Fact]
         public void FormatEntityRefusesAMissingKeyADuplicateInsertAMissingRowAndADisabledConfigurationKey()
         {
-            DataEntityImport.Import("WELROTECAdvBankReconciliationFormatEntity", F("IsabelConnectFormat", "CAMT"));
+            DataEntityImport.Import("WELROTECAdvBankReconciliationFormatEntity", Fields("IsabelConnectFormat=CAMT"));
             Assert.Contains("StatementFormatId' must be filled in", Log);
 
-            DataEntityImport.Import("WELROTECAdvBankReconciliationFormatEntity", F("StatementFormatId", "CAMT", "IsabelConnectFormat", "CAMT"));
-            Assert.Throws<XppException>(() => Client.Insert("WELROTECAdvBankReconciliationFormatEntity", F("StatementFormatId", "CAMT", "IsabelConnectFormat", "XML")));
+            DataEntityImport.Import("WELROTECAdvBankReconciliationFormatEntity", Fields("StatementFormatId=CAMT", "IsabelConnectFormat=CAMT"));
+            Assert.Throws<XppException>(() => Client.Insert("WELROTECAdvBankReconciliationFormatEntity", Fields("StatementFormatId=CAMT", "IsabelConnectFormat=XML")));
             Assert.Contains("already exists", Log);
 
             Infolog.Lines.Clear();
-            DataEntityImport.Delete("WELROTECAdvBankReconciliationFormatEntity", F("StatementFormatId", "NONE"));
+            DataEntityImport.Delete("WELROTECAdvBankReconciliationFormatEntity", Fields("StatementFormatId=NONE"));
             Assert.Contains("was not found", Log);
 
             Global.DisabledConfigurationKeys.Add("WELROTEC");
-            try { DataEntityImport.Import("WELROTECAdvBankReconciliationFormatEntity", F("StatementFormatId", "MT", "IsabelConnectFormat", "MT940")); }
+            try { DataEntityImport.Import("WELROTECAdvBankReconciliationFormatEntity", Fields("StatementFormatId=MT", "IsabelConnectFormat=MT940")); }
             finally { Global.DisabledConfigurationKeys.Clear(); }
             Assert.Contains("configuration key WELROTEC", Log);
 

@@ -14,41 +14,23 @@ using IbanDetail = Dynamics.AX.Application.WELROTECAccountReportIBANDetail;
 namespace Tests
 {
     /// <summary>Account reports (fetch, consolidated import, download, set processed, forms) and CODA.</summary>
-    public class ReportsTests : HostTest, IDisposable
+    public class ReportsTests : HostTest
     {
         const string Iban1 = "BE68539007547034", Iban2 = "BE71096123456769";
-        readonly string mailbox = Path.Combine(Path.GetTempPath(), "reports-mailbox-" + Guid.NewGuid().ToString("N"));
         long mappingId;
 
         public ReportsTests()
         {
-            Directory.CreateDirectory(Path.Combine(mailbox, "account-reports"));
-            Insert("KeyVaultCertificateTable", "Name=isabel-secret", "SecretValue=s3cr3t");
-            Connect("DAT");
+            Connect();
             mappingId = Insert("ERModelMappingTable", "Name=CODA").RecId;
             Parameters("DAT");
         }
 
-        /// <summary>The company's connection on the mailbox, linked by the user (consent at the bank).</summary>
+        /// <summary>Another company's connection on the same mailbox, linked by the user (consent at the bank).</summary>
         void Connect(string company)
         {
-            using (PredefinedFunctions.changecompany(company))
-            {
-                Common connection = Insert("WELROTECConnection", "ConnectionId=ISABEL", "ConnectorType=IbanityIsabel", "ClientId=client-1", "ApiUrl=" + mailbox,
-                    "UserLinkingUrl=" + mailbox + "/authorize", "UserLinkingScope=ais", "KeyVaultDataAreaId=DAT", "ClientSecretKeyVaultName=isabel-secret");
-                Insert("CompanyInfo", "WELROTECConnectionId=ISABEL");
-                var args = new Args("WELROTECUserLinking");
-                args.record(connection);
-                Client.Run("WELROTECUserLinking", args);
-                SessionContext.Current.RequestUrl = new Uri(Ibanity.Apis.Client.Bank.Consent(Browser.Navigated.Last()));
-                Client.OpenForm("WELROTECConnection", new Args("WELROTECConnection"));
-            }
+            using (PredefinedFunctions.changecompany(company)) Connect();
         }
-
-        public void Dispose() => Directory.Delete(mailbox, true);
-
-        static Common Insert(string table, params string[] fields)
-            => Client.Insert(table, fields.Select(f => new KeyValuePair<string, string>(f.Substring(0, f.IndexOf('=')), f.Substring(f.IndexOf('=') + 1))));
 
         void Parameters(string company)
         {
@@ -68,14 +50,9 @@ namespace Tests
             yield return ("9" + new string(' ', 15) + (moves.Length + 2).ToString("D6")).PadRight(127) + "2";
         }
         static string Coda(params IEnumerable<string>[] statements) => string.Join("\n", statements.SelectMany(s => s)) + "\n";
-        void Mail(string name, string content) => System.IO.File.WriteAllText(Path.Combine(mailbox, "account-reports", name), content);
+        void Mail(string name, string content) => System.IO.File.WriteAllText(Path.Combine(Mailbox, "account-reports", name), content);
         static string TempFile(string content) { string p = Path.GetTempFileName(); System.IO.File.WriteAllText(p, content); return p; }
 
-        static object Call(object target, string method, params object[] args)
-        {
-            try { return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(target, args); }
-            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
-        }
         static List<T> Rows<T>(string table, string company = "DAT") where T : Common
         {
             using (PredefinedFunctions.changecompany(company)) return Client.List(table).Cast<T>().ToList();
@@ -265,7 +242,7 @@ namespace Tests
             Assert.Contains("1.cod", Global.con2Str(reports["1.cod"].Info));
             Assert.Equal(NoYes.No, reports["3.cod"].Processed);
 
-            System.IO.File.Delete(Path.Combine(mailbox, "account-reports", "3.cod"));
+            System.IO.File.Delete(Path.Combine(Mailbox, "account-reports", "3.cod"));
             var other = Account("DAT", "ING", Iban2);
             Assert.ThrowsAny<Exception>(() => Call(service, "processBankAccount", other));
             Assert.Equal((NoYes.Yes, NoYes.No), (Rows<AccountReport>("WELROTECAccountReport").Single(r => r.ReportId == "3.cod").HasError, Rows<AccountReport>("WELROTECAccountReport").Single(r => r.ReportId == "3.cod").Processed));
