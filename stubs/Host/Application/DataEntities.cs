@@ -52,15 +52,14 @@ namespace Dynamics.AX.Application
         readonly Common entity;
         internal readonly DataEntityPersister Persister;
         internal readonly List<DataEntityDataSourceRuntimeContext> DataSources = new();
-        readonly Dictionary<string, object> properties = new();
         public DataEntityRuntimeContext(DataEntityDatabaseOperation operation, Common entity, DataEntityPersister persister)
         {
             this.operation = operation; this.entity = entity; Persister = persister;
         }
         public DataEntityDatabaseOperation getDatabaseOperation() => operation;
         public Common getEntityRecord() => entity;
-        public void setCustomProperty(string name, object value) => properties[name] = value;
-        public object getCustomProperty(string name) => properties.TryGetValue(name, out var v) ? v : null;
+        /// <summary>Custom properties (dimension and country/region handling): nothing here reads them.</summary>
+        public void setCustomProperty(string name, object value) { }
         public DataEntityDataSourceRuntimeContext getRuntimeContextByName(string name) => DataSources.FirstOrDefault(d => d.Name == name);
     }
 
@@ -70,7 +69,6 @@ namespace Dynamics.AX.Application
         public int id() => Id;
         public Common getBuffer() => Buffer;
         public DataEntityDatabaseOperation getDatabaseOperation() => Operation;
-        public void setDatabaseOperation(DataEntityDatabaseOperation value) => Operation = value;
         public string getCompany() => Session.Company;
     }
 

@@ -39,7 +39,6 @@ namespace Dynamics.AX.Application
         public virtual int kernelhandle() => 0;
         public virtual void init() { foreach (var ds in formValue.DataSources) ds.init(); }
         public virtual void run() { foreach (var ds in formValue.DataSources) ds.executeQuery(); }
-        public virtual void close() { }
 
         public override Form form() => formValue ??= Form.FromMetadata(GetType().Name, this);
         public FormObjectSet dataSource(string name) => form().DataSources.FirstOrDefault(d => d.Name == name);

@@ -73,7 +73,6 @@ namespace Dynamics.AX.Application
             DataSources.Add(ds);
             return ds;
         }
-        public QueryBuildDataSource dataSourceTable(int tableId) => DataSources.FirstOrDefault(d => d.table() == tableId);
         public string name() => Name;
     }
 

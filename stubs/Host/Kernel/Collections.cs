@@ -9,7 +9,6 @@ namespace Microsoft.Dynamics.Ax.Xpp
         readonly List<object> items = new();
         public List(Types type) { }
         public void addEnd(object value) => items.Add(value);
-        public void addStart(object value) => items.Insert(0, value);
         public int elements() => items.Count;
         public ListEnumerator getEnumerator() => new ListEnumerator(items);
         public IReadOnlyList<object> Items => items;
@@ -35,17 +34,6 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public bool exists(object key) => items.ContainsKey(key);
         public bool remove(object key) => items.Remove(key);
         public int elements() => items.Count;
-        public MapEnumerator getEnumerator() => new MapEnumerator(items.ToList());
-    }
-
-    public class MapEnumerator : XppObjectBase
-    {
-        readonly List<KeyValuePair<object, object>> items; int index = -1;
-        public MapEnumerator(List<KeyValuePair<object, object>> items) { this.items = items; }
-        public bool moveNext() => ++index < items.Count;
-        public bool Movenext() => moveNext();
-        public object currentKey() => items[index].Key;
-        public object currentValue() => items[index].Value;
     }
 
     public class Set : XppObjectBase

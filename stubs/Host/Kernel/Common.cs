@@ -95,7 +95,6 @@ namespace Microsoft.Dynamics.Ax.Xpp
                 {
                     id = Ids.Get("field:" + m.Name + ":" + name);
                     m.Fields[name] = id; m.FieldNames[id] = name;
-                    Ids.SetFieldTable(id, tableId);
                 }
                 return id;
             }

@@ -39,7 +39,6 @@ namespace Microsoft.Dynamics.Ax.Xpp
     {
         static readonly Dictionary<string, int> ids = new(StringComparer.OrdinalIgnoreCase);
         static readonly Dictionary<int, string> names = new();
-        public static readonly Dictionary<int, int> FieldTable = new();
         static int next = 50000;
         public static int Get(string key)
         {
@@ -50,8 +49,6 @@ namespace Microsoft.Dynamics.Ax.Xpp
             }
         }
         public static string Name(int id) { lock (ids) return names.TryGetValue(id, out var n) ? n.Substring(n.IndexOf(':') + 1) : ""; }
-        public static int TableOfField(int fieldId) { lock (ids) return FieldTable.TryGetValue(fieldId, out var t) ? t : 0; }
-        public static void SetFieldTable(int fieldId, int tableId) { lock (ids) FieldTable[fieldId] = tableId; }
         /// <summary>The host loads the package's assembly by name.</summary>
         public static string PackageAssembly = "Dynamics.AX.BRALERIXIsabelConnector";
         public static Type FindType(string name) => FindType(name, "Dynamics.AX.Application") ?? FindType(name, null);
@@ -104,16 +101,14 @@ namespace Microsoft.Dynamics.Ax.Xpp
     {
         readonly Dictionary<string, object> args = new();
         object returnValue;
-        public XppPrePostArgs(object instance) { Instance = instance; }
-        public object Instance { get; }
-        public XppEventHandlerCalledWhen CalledWhen { get; private set; }
+        /// <summary>Pre/post event arguments; no handler here reads the instance or when it was called.</summary>
+        public XppPrePostArgs(object instance) { }
         public void addArg(string name, object value) => args[name] = value;
         public void setArg(string name, object value) => args[name] = value;
         public object getArg(string name) => args.TryGetValue(name, out var v) ? v : null;
-        public void setCalledWhen(XppEventHandlerCalledWhen when) => CalledWhen = when;
+        public void setCalledWhen(XppEventHandlerCalledWhen when) { }
         public void setReturnValue(object value) => returnValue = value;
         public object getReturnValue() => returnValue;
-        public object getThis() => Instance;
     }
 }
 
