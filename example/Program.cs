@@ -17,6 +17,14 @@ foreach (string raw in System.IO.File.ReadAllLines(args[0]))
     string[] words = line.Split(' ', StringSplitOptions.RemoveEmptyEntries);
     var named = words.Skip(1).Where(w => w.Contains('=')).Select(w => new KeyValuePair<string, string>(w.Substring(0, w.IndexOf('=')), w.Substring(w.IndexOf('=') + 1))).ToList();
     string Value(string key) => named.FirstOrDefault(n => n.Key == key).Value;
+    // A menu item's or form's args, with the record given as record=<Table>:<RecId>.
+    Args MenuArgs()
+    {
+        var menuArgs = new Args(words[1]);
+        if (Value("record") is string rec)
+            menuArgs.record(Client.Find(rec.Split(':')[0], long.Parse(rec.Split(':')[1])));
+        return menuArgs;
+    }
     switch (words[0])
     {
         case "company":
@@ -30,12 +38,10 @@ foreach (string raw in System.IO.File.ReadAllLines(args[0]))
             break;
         case "list":
             foreach (Common record in Client.List(words[1]))
-                Console.WriteLine("  " + string.Join(" ", record.FieldValues().Select(f => f.Key + "=" + PredefinedFunctions.Format(f.Value))));
+                Console.WriteLine("  " + string.Join(" ", FieldTexts(record)));
             break;
         case "run":
-            var runArgs = new Args(words[1]);
-            if (Value("record") is string rec)
-                runArgs.record(Client.Find(rec.Split(':')[0], long.Parse(rec.Split(':')[1])));
+            var runArgs = MenuArgs();
             Dynamics.AX.Application.File.UploadPath = Value("file");
             Client.ParmValues = named.Where(n => n.Key.StartsWith("parm")).ToDictionary(n => n.Key, n => n.Value);
             Client.Run(words[1], runArgs);
@@ -50,10 +56,7 @@ foreach (string raw in System.IO.File.ReadAllLines(args[0]))
             Open(Ibanity.Apis.Client.Bank.Consent(Browser.Navigated.Last()));
             break;
         case "form":
-            var formArgs = new Args(words[1]);
-            if (Value("record") is string formRecord)
-                formArgs.record(Client.Find(formRecord.Split(':')[0], long.Parse(formRecord.Split(':')[1])));
-            PrintForm(Client.OpenForm(words[1], formArgs));
+            PrintForm(Client.OpenForm(words[1], MenuArgs()));
             break;
         case "entity":
             DataEntityImport.Import(words[1], named);
@@ -94,9 +97,10 @@ static void PrintForm(FormRun formRun)
     {
         Console.WriteLine("  data source " + ds.Name);
         foreach (Common record in ds.Rows)
-            Console.WriteLine("    " + string.Join(" ", record.FieldValues().Select(f => f.Key + "=" + PredefinedFunctions.Format(f.Value))
-                .Concat(Client.DisplayValues(formRun, ds, record).Select(d => d.Key + "=" + d.Value))));
+            Console.WriteLine("    " + string.Join(" ", FieldTexts(record).Concat(Client.DisplayValues(formRun, ds, record).Select(d => d.Key + "=" + d.Value))));
     }
     foreach (FormControl control in formRun.form().Controls)
         Console.WriteLine("  control " + control.Name + (control.Visible ? " shown" : " hidden"));
 }
+
+static IEnumerable<string> FieldTexts(Common record) => record.FieldValues().Select(f => f.Key + "=" + PredefinedFunctions.Format(f.Value));
