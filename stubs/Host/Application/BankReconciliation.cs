@@ -79,14 +79,13 @@ namespace Dynamics.AX.Application
         }
     }
 
-    /// <summary>A table lookup on a form control: the table's rows of the query, the lookup field returned into the control.</summary>
+    /// <summary>A table lookup on a form control: a dialog the headless client never shows.</summary>
     public class SysTableLookup : XppObjectBase
     {
-        int tableId, returnField; FormStringControl control; Query query;
-        public static SysTableLookup newParameters(int tableId, FormStringControl control) => new SysTableLookup { tableId = tableId, control = control };
-        public void addLookupfield(int fieldId) { if (returnField == 0) returnField = fieldId; }
+        public static SysTableLookup newParameters(int tableId, FormStringControl control) => new SysTableLookup();
+        public void addLookupfield(int fieldId) { }
         public void addSelectionField(int fieldId) { }
-        public Query parmQuery(Query value) => query = value;
+        public Query parmQuery(Query value) => value;
         public void performFormLookup() { }
     }
 }

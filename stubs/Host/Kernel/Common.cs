@@ -222,7 +222,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
         Dictionary<int, object> values = new();
         Dictionary<int, object> origValues;
         // select state
-        bool selecting, firstOnly, crossCompany, updateMode;
+        bool firstOnly, crossCompany, updateMode;
         exprNode where;
         FieldList order, aggregation;
         List<Dictionary<int, object>> results; int position;
@@ -323,7 +323,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public static void CrossCompany(object companies, int flag) => pendingCrossCompany = true;
         void StartSelect()
         {
-            selecting = true; firstOnly = false; where = null; order = null; aggregation = null; results = null; position = 0; updateMode = false;
+            firstOnly = false; where = null; order = null; aggregation = null; results = null; position = 0; updateMode = false;
             updates.Clear(); pendingUpdateValue = null;
             crossCompany = pendingCrossCompany; pendingCrossCompany = false;
         }
@@ -386,14 +386,13 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public void EndFind()
         {
             var list = Query();
-            selecting = false;
             Load(list.FirstOrDefault());
         }
         /// <summary>while select: runs the select on the first call, then moves to the next row.</summary>
         public bool NextRec()
         {
             if (results == null) { results = Query(); position = 0; }
-            if (position >= results.Count) { Load(null); results = null; selecting = false; return false; }
+            if (position >= results.Count) { Load(null); results = null; return false; }
             Load(results[position++]);
             return true;
         }
@@ -404,7 +403,6 @@ namespace Microsoft.Dynamics.Ax.Xpp
             var rows = Session.Rows(__tablehandle());
             var ids = new HashSet<long>(list.Select(r => (long)ValueOf(r, SysField("RecId"))));
             rows.RemoveAll(r => ids.Contains((long)ValueOf(r, SysField("RecId"))));
-            selecting = false;
         }
         public void UpdateAll()
         {
@@ -413,7 +411,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
                 var stored = Session.Rows(__tablehandle()).First(r => (long)ValueOf(r, SysField("RecId")) == (long)ValueOf(row, SysField("RecId")));
                 foreach (var (field, value) in updates) stored[field] = Meta.FieldType(field).IsEnum && value is int n ? Enum.ToObject(Meta.FieldType(field), n) : value;
             }
-            updateMode = false; selecting = false;
+            updateMode = false;
         }
     }
 
