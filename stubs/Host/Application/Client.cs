@@ -111,10 +111,16 @@ namespace Dynamics.AX.Application
             }
             catch (TargetInvocationException e)
             {
-                Exception inner = e.InnerException;
-                if (Tts.Level > 0) Tts.Abort();
-                if (!(inner is XppException)) Global.error(inner.Message);
+                EndInInfolog(e.InnerException);
             }
+        }
+
+        /// <summary>An exception that leaves a host action: the transaction rolls back, and a CLR
+        /// exception's message is shown in the info log (an X++ error is there already).</summary>
+        public static void EndInInfolog(Exception e)
+        {
+            if (Tts.Level > 0) Tts.Abort();
+            if (!(e is XppException)) Global.error(e.Message);
         }
     }
 }

@@ -102,17 +102,13 @@ namespace Dynamics.AX.Application
         Stream saveFile(Stream stream, string filePath);
     }
 
-    /// <summary>The host's own destination: the file is downloaded (written to the download folder and logged).</summary>
+    /// <summary>The host's own destination: the file is downloaded to the user.</summary>
     public class ERFileDestinationBrowser : XppObjectBase, ERIFileDestination
     {
         public Stream newFileStream(string filePath) => new MemoryStream();
         public Stream saveFile(Stream stream, string filePath)
         {
-            Directory.CreateDirectory(File.DownloadFolder);
-            string path = Path.Combine(File.DownloadFolder, Path.GetFileName(filePath));
-            stream.Position = 0;
-            using (var file = System.IO.File.Create(path)) stream.CopyTo(file);
-            Global.info("Download " + path);
+            File.SendFileToUser(stream, filePath);
             return stream;
         }
     }
@@ -168,8 +164,7 @@ namespace Dynamics.AX.Application
             }
             catch (Exception e)
             {
-                if (Tts.Level > 0) Tts.Abort();
-                if (!(e is XppException)) Global.error(e.Message);
+                Client.EndInInfolog(e);
             }
             return exports;
         }
