@@ -57,7 +57,7 @@ namespace Dynamics.AX.Application
             var ctor = t.GetConstructor(new[] { typeof(xArgs) });
             FormRun formRun = ctor != null ? (FormRun)ctor.Invoke(new object[] { args }) : (FormRun)Activator.CreateInstance(t);
             formRun.argsValue ??= args;
-            formRun.formValue = Form.FromMetadata(formName, formRun);
+            formRun.formValue ??= Form.FromMetadata(formName, formRun);
             formRun.__InitMember();
             formRun.__InitDataMethods();
             formRun.init();
@@ -79,22 +79,19 @@ namespace Dynamics.AX.Application
         public static Form FromMetadata(string formName, FormRun formRun)
         {
             var form = new Form { Name = formName };
-            string file = Path.Combine(Session.MetadataFolder, "forms.txt");
-            if (System.IO.File.Exists(file))
-                foreach (var line in System.IO.File.ReadAllLines(file))
+            foreach (var p in Session.MetadataLines("forms.txt"))
+            {
+                if (p.Length < 3 || p[0] != formName) continue;
+                if (p[1] == "datasource") form.DataSources.Add(FormDataSource.Create(formRun, p[2], p.Length > 3 ? p[3] : p[2]));
+                if (p[1] == "control")
                 {
-                    var p = line.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-                    if (p.Length < 3 || p[0] != formName) continue;
-                    if (p[1] == "datasource") form.DataSources.Add(FormDataSource.Create(formRun, p[2], p.Length > 3 ? p[3] : p[2]));
-                    if (p[1] == "control")
-                    {
-                        var control = p.Length > 3 && p[3] == "button" ? new FormCommandButtonControl() : p.Length > 3 && p[3] == "function" ? new FormFunctionButtonControl() : p.Length > 3 && p[3] == "group" ? new FormReferenceGroupControl() : (FormControl)new FormStringControl();
-                        control.Name = p[2];
-                        control.Visible = !p.Contains("hidden");
-                        form.Controls.Add(control);
-                        form.designValue.Children.Add(new FormBuildControl { Name = p[2] });
-                    }
+                    var control = p.Length > 3 && p[3] == "button" ? new FormCommandButtonControl() : p.Length > 3 && p[3] == "function" ? new FormFunctionButtonControl() : p.Length > 3 && p[3] == "group" ? new FormReferenceGroupControl() : (FormControl)new FormStringControl();
+                    control.Name = p[2];
+                    control.Visible = !p.Contains("hidden");
+                    form.Controls.Add(control);
+                    form.designValue.Children.Add(new FormBuildControl { Name = p[2] });
                 }
+            }
             return form;
         }
     }

@@ -38,8 +38,7 @@ namespace Dynamics.AX.Application
         public Query(string name)
         {
             Name = name;
-            string file = Path.Combine(Session.MetadataFolder, "queries.txt");
-            foreach (var p in System.IO.File.ReadAllLines(file).Select(l => l.Split((char[])null, StringSplitOptions.RemoveEmptyEntries)))
+            foreach (var p in Session.MetadataLines("queries.txt"))
                 if (p.Length >= 3 && p[0] == name && p[1] == "datasource") DataSources.Add(new QueryBuildDataSource { Table = p[2] });
             if (DataSources.Count == 0) throw new ArgumentException("Unknown query " + name);
         }

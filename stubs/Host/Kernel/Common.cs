@@ -24,6 +24,13 @@ namespace Microsoft.Dynamics.Ax.Xpp
         public static Dictionary<int, List<Dictionary<int, object>>> Store = new();
         public static long NextRecId = 5637144576;
         public static string MetadataFolder = Path.Combine(AppContext.BaseDirectory, "metadata");
+        /// <summary>The words of each line of a metadata/ file, comment lines (;) left out.</summary>
+        public static IEnumerable<string[]> MetadataLines(string file)
+        {
+            string path = Path.Combine(MetadataFolder, file);
+            return !System.IO.File.Exists(path) ? Enumerable.Empty<string[]>() : System.IO.File.ReadAllLines(path)
+                .Where(l => !l.StartsWith(";")).Select(l => l.Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
+        }
         public static void Reset()
         {
             Store = new(); Company = "DAT"; Tts.Reset();
@@ -132,15 +139,11 @@ namespace Microsoft.Dynamics.Ax.Xpp
             if (shared != null) return shared;
             var s = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
             var f = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-            string file = Path.Combine(Session.MetadataFolder, "tables.txt");
-            if (System.IO.File.Exists(file))
-                foreach (var raw in System.IO.File.ReadAllLines(file))
-                {
-                    var parts = raw.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-                    if (raw.StartsWith(";")) continue;
-                    if (parts.Length >= 2 && parts[0] == "shared") s.Add(parts[1]);
-                    if (parts.Length >= 3 && parts[0] == "field") f[parts[1]] = parts[2];
-                }
+            foreach (var parts in Session.MetadataLines("tables.txt"))
+            {
+                if (parts.Length >= 2 && parts[0] == "shared") s.Add(parts[1]);
+                if (parts.Length >= 3 && parts[0] == "field") f[parts[1]] = parts[2];
+            }
             extensionFields = f;
             return shared = s;
         }
