@@ -48,6 +48,8 @@ namespace Tests
         [Fact]
         public void CheckRefusesWithoutLicence()
         {
+            Insert("DLWCLicensePackage", "PackageCode=isabel-connector ExpiresOn=2099-12-31");
+            Assert.Empty(Client.List("DLWCLicensePackage"));
             var e = Assert.Throws<XppException>(() => DLWCLicenseChecker.check("isabel-connector"));
             Assert.Equal(PredefinedFunctions.strfmt(LabelHelper.GetLabel("DLWC", "NotLicensedError"), "isabel-connector"), e.Message);
             Assert.False(DLWCLicenseChecker.isLicensed("isabel-connector"));

@@ -59,15 +59,23 @@ namespace Dynamics.AX.Application
             Common record = NewRecord(table);
             record.initValue();
             foreach (var f in fields) SetField(record, f.Key, f.Value);
-            if (record.validateWrite()) record.Insert();
+            if (Writable(table) && record.validateWrite()) record.Insert();
             return record;
+        }
+
+        /// <summary>The licence tables have no form: only the licence import writes them.</summary>
+        static bool Writable(string table)
+        {
+            if (!table.Equals("DLWCLicenseHeader", StringComparison.OrdinalIgnoreCase) && !table.Equals("DLWCLicensePackage", StringComparison.OrdinalIgnoreCase)) return true;
+            Global.error("Only the licence import (DLWCImportLicense) writes " + table + ".");
+            return false;
         }
 
         public static Common Update(string table, long recId, IEnumerable<KeyValuePair<string, string>> fields)
         {
             Common record = Find(table, recId);
             foreach (var f in fields) SetField(record, f.Key, f.Value);
-            if (record.validateWrite()) record.Update();
+            if (Writable(table) && record.validateWrite()) record.Update();
             return record;
         }
 
