@@ -38,22 +38,24 @@ namespace Tests
         static List<BankStmtISOAccountStatement> Statements() => Client.List("BankStmtISOAccountStatement").Cast<BankStmtISOAccountStatement>().ToList();
 
         [Fact]
-        public void ImportBehindTheCheckImportsTheAccountsUnprocessedReportsAndMarksThemProcessed()
+        public void ImportBehindTheCheckImportsTheAccountsFetchedUnprocessedReportsAndMarksThemProcessed()
         {
             Connect();
-            long camt = Insert("BankStatementFormat", "FormatId=CAMT").RecId;
-            var account = Account("ACC1", "BE68539007547034", camt);
-            Mail("r1.camt", "<Document>", "<Stmt/>", "</Document>");
-            Report("r1.camt", "BE68539007547034", "USD", 1);
-            Report("r0.camt", "BE68539007547034", "EUR", 0, processed: "Yes");
-            Report("other.camt", "BE71096123456769", "EUR", 2);
+            Insert("WELROTECAdvBankReconciliationFormat", "StatementFormatId=CAMT IsabelConnectFormat=XML");
+            var account = Account("BNP", "BE62510007547061", Insert("BankStatementFormat", "FormatId=CAMT").RecId);
+            const string statement = "<BkToCstmrStmt><Stmt><Acct><Id><IBAN>{0}</IBAN></Id><Ccy>EUR</Ccy></Acct></Stmt></BkToCstmrStmt>";
+            Mail("t03-bnp.xml", "<Document xmlns=\"urn:iso:std:iso:20022:tech:xsd:camt.053.001.02\">", string.Format(statement, "BE62510007547061"), "</Document>");
+            Mail("t04-other.xml", "<Document>", string.Format(statement, "BE71096123456769"), "</Document>");
+            Report("r0.xml", "BE62510007547061", "EUR", 0, processed: "Yes");
+            Call(new WELROTECAccountReportService(), "getAccountReports");
 
             Process(account);
 
-            var statement = Assert.Single(Statements());
-            Assert.Equal(("ACC1", "r1.camt", "CAMT", NoYes.Yes, 3), (statement.BankAccountTable, statement.ImportFileName, statement.StatementFormat, statement.MatchAutoAfterImport, statement.LineCount));
-            Assert.Equal((NoYes.Yes, NoYes.No), (Find("r1.camt").Processed, Find("r1.camt").HasError));
-            Assert.Equal(NoYes.No, Find("other.camt").Processed);
+            var imported = Assert.Single(Statements());
+            Assert.Equal(("BNP", "t03-bnp.xml", "CAMT", NoYes.Yes, 3), (imported.BankAccountTable, imported.ImportFileName, imported.StatementFormat, imported.MatchAutoAfterImport, imported.LineCount));
+            var report = Find("t03-bnp.xml");
+            Assert.Equal(("BE62510007547061", "EUR", "XML", NoYes.Yes, NoYes.No), (report.BankAccount, report.Currency, report.FileFormat, report.Processed, report.HasError));
+            Assert.Equal(NoYes.No, Find("t04-other.xml").Processed);
         }
 
         [Fact]

@@ -8,6 +8,7 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Xml.Linq;
 using Ibanity.Apis.Client.Http;
 using Ibanity.Apis.Client.Products.IsabelConnect.Models;
 using Ibanity.Apis.Client.Utils;
@@ -80,7 +81,8 @@ namespace Ibanity.Apis.Client.Products.IsabelConnect
         /// CODA (first line a record 0, every line at most 128 characters and starting with a
         /// digit): format "CODA" and one account/currency pair per record 1, read at the positions
         /// the package reads (1-based: account 6 length 16, currency 40 length 3). Anything else:
-        /// the file extension upper-cased, no accounts.
+        /// the file extension upper-cased; for XML one pair per statement (Stmt/Acct/Id/IBAN and
+        /// Stmt/Acct/Ccy, elements matched by local name), for other formats no accounts.
         /// </summary>
         private static AccountReport Read(string file)
         {
@@ -89,7 +91,16 @@ namespace Ibanity.Apis.Client.Products.IsabelConnect
             bool coda = lines.Length > 0 && lines[0][0] == '0' && lines.All(l => l.Length <= 128 && char.IsDigit(l[0]));
             if (!coda)
             {
-                return new AccountReport { Id = id, FileName = id, FileFormat = Path.GetExtension(id).TrimStart('.').ToUpperInvariant() };
+                var report = new AccountReport { Id = id, FileName = id, FileFormat = Path.GetExtension(id).TrimStart('.').ToUpperInvariant() };
+                if (report.FileFormat == "XML")
+                {
+                    report.AccountReferencesAndCurrencies = XDocument.Load(file).Descendants().Where(e => e.Name.LocalName == "Stmt")
+                        .Select(stmt => Child(stmt, "Acct")).Select(acct => new AccountReferencesAndCurrencies
+                        {
+                            AccountReference = Child(Child(acct, "Id"), "IBAN")?.Value.Trim() ?? "", Currency = Child(acct, "Ccy")?.Value.Trim() ?? "",
+                        }).ToList();
+                }
+                return report;
             }
             return new AccountReport
             {
@@ -100,6 +111,9 @@ namespace Ibanity.Apis.Client.Products.IsabelConnect
                 }).ToList(),
             };
         }
+
+        private static XElement Child(XElement element, string localName) =>
+            element?.Elements().FirstOrDefault(e => e.Name.LocalName == localName);
 
         private static string Field(string line, int position, int length) =>
             line.Length < position ? "" : line.Substring(position - 1, Math.Min(length, line.Length - position + 1)).Trim();
