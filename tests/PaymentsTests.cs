@@ -15,14 +15,15 @@ namespace Tests
     /// source, the payment request form.</summary>
     public class PaymentsTests : HostTest
     {
-        /// <summary>A vendor payment journal with two lines of the payment method given.</summary>
-        static void Journal(bool integration)
+        /// <summary>A vendor (or customer) payment journal with two lines of the payment method given.</summary>
+        static void Journal(bool integration, bool customer = false)
         {
-            Insert("VendPaymModeTable", "PaymMode=SEPA WELROTECEnableIntegration=" + (integration ? "Yes" : "No"));
+            string side = customer ? "Cust" : "Vend";
+            Insert(side + "PaymModeTable", "PaymMode=SEPA WELROTECEnableIntegration=" + (integration ? "Yes" : "No"));
             Insert("BankAccountTable", "AccountID=KBC IBAN=BE68539007547034 CurrencyCode=EUR");
-            Insert("VendTable", "AccountNum=V001 Name=Acme");
-            Insert("VendBankAccount", "VendAccount=V001 AccountID=MAIN IBAN=BE71096123456769");
-            Insert("LedgerJournalTable", "JournalNum=PAY-1 BankAccountId=KBC");
+            Insert(side + "Table", "AccountNum=V001 Name=Acme");
+            Insert(side + "BankAccount", side + "Account=V001 AccountID=MAIN IBAN=BE71096123456769");
+            Insert("LedgerJournalTable", "JournalNum=PAY-1 BankAccountId=KBC JournalType=" + (customer ? "CustPayment" : "Payment"));
             Insert("LedgerJournalTrans", "JournalNum=PAY-1 Voucher=PV-1 AccountNum=V001 CustVendBankAccountId=MAIN AmountCurDebit=100.00 CurrencyCode=EUR PaymMode=SEPA");
             Insert("LedgerJournalTrans", "JournalNum=PAY-1 Voucher=PV-2 AccountNum=V001 CustVendBankAccountId=MAIN AmountCurDebit=25.50 CurrencyCode=EUR PaymMode=SEPA");
         }
@@ -31,11 +32,13 @@ namespace Tests
         static List<WELROTECPaymentRequest> Requests => Client.List("WELROTECPaymentRequest").Cast<WELROTECPaymentRequest>().ToList();
         string RequestFolder(string id) => Path.Combine(Mailbox, "payment-requests", id);
 
-        [Fact]
-        public void GeneratePaymentsUploadsThePain001AndStampsTheLines()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void GeneratePaymentsUploadsThePain001AndStampsTheLines(bool customer)
         {
             Connect();
-            Journal(integration: true);
+            Journal(integration: true, customer);
             CustVendSumForPaym.generatePayments("PAY-1");
 
             var request = Assert.Single(Requests);
@@ -46,6 +49,7 @@ namespace Tests
             Assert.Contains("<NbOfTxs>2</NbOfTxs>", xml);
             Assert.Contains("<CtrlSum>125.50</CtrlSum>", xml);
             Assert.Contains("<IBAN>BE71096123456769</IBAN>", xml);
+            Assert.Contains("<Nm>Acme</Nm>", xml);
             Assert.All(Lines, l => { Assert.Equal(request.PaymentRequestId, l.getFieldValue("WELROTECPaymentRequestId")); Assert.Equal(CustVendPaymStatus.Sent, l.PaymentStatus); });
         }
 

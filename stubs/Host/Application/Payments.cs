@@ -1,4 +1,4 @@
-// Stand-in for the host's payment side: payment journals and methods, vendors, the summed payment
+// Stand-in for the host's payment side: payment journals and methods, vendors and customers, the summed payment
 // (CustVendSumForPaym) that starts an Electronic Reporting payment export (CustVendPaymERExport with
 // pack/unpack/execute and the line update, each running its chain-of-command list), file
 // destinations, an ER payment format that writes pain.001 from the journal's lines, and form data
@@ -15,6 +15,8 @@ using Microsoft.Dynamics.Ax.Xpp.AxShared;
 namespace Dynamics.AX.Application
 {
     public enum CustVendPaymStatus { None, Sent, Received, Confirmed, Rejected }
+    /// <summary>Whom a payment journal pays: vendors (Payment) or customers (CustPayment).</summary>
+    public enum LedgerJournalType { Payment, CustPayment }
 
     /// <summary>A record class whose fields are read by name on the record's own table.</summary>
     public abstract class HostRecord : Common
@@ -32,6 +34,7 @@ namespace Dynamics.AX.Application
         public string JournalNum { get => Get<string>("JournalNum"); set => Set("JournalNum", value); }
         /// <summary>The company bank account the journal pays from.</summary>
         public string BankAccountId { get => Get<string>("BankAccountId"); set => Set("BankAccountId", value); }
+        public LedgerJournalType JournalType { get => Get<LedgerJournalType>("JournalType"); set => Set("JournalType", value); }
         public static LedgerJournalTable find(string journalNum) => FindBy<LedgerJournalTable>("JournalNum", journalNum);
     }
 
@@ -72,6 +75,27 @@ namespace Dynamics.AX.Application
         public string SWIFTNo { get => Get<string>("SWIFTNo"); set => Set("SWIFTNo", value); }
         public static VendBankAccount find(string vendAccount, string accountId)
             => Client.List("VendBankAccount").Cast<VendBankAccount>().FirstOrDefault(b => EqualHelper.Equal(b.VendAccount, vendAccount) && EqualHelper.Equal(b.AccountID, accountId)) ?? new VendBankAccount();
+    }
+
+    public class CustTable : HostRecord
+    {
+        public CustTable() : base(PredefinedFunctions.Tablename2id("CustTable")) { }
+        public override Common makeRecord() => new CustTable();
+        public string AccountNum { get => Get<string>("AccountNum"); set => Set("AccountNum", value); }
+        public string Name { get => Get<string>("Name"); set => Set("Name", value); }
+        public static CustTable find(string accountNum) => FindBy<CustTable>("AccountNum", accountNum);
+    }
+
+    public class CustBankAccount : HostRecord
+    {
+        public CustBankAccount() : base(PredefinedFunctions.Tablename2id("CustBankAccount")) { }
+        public override Common makeRecord() => new CustBankAccount();
+        public string CustAccount { get => Get<string>("CustAccount"); set => Set("CustAccount", value); }
+        public string AccountID { get => Get<string>("AccountID"); set => Set("AccountID", value); }
+        public string IBAN { get => Get<string>("IBAN"); set => Set("IBAN", value); }
+        public string SWIFTNo { get => Get<string>("SWIFTNo"); set => Set("SWIFTNo", value); }
+        public static CustBankAccount find(string custAccount, string accountId)
+            => Client.List("CustBankAccount").Cast<CustBankAccount>().FirstOrDefault(b => EqualHelper.Equal(b.CustAccount, custAccount) && EqualHelper.Equal(b.AccountID, accountId)) ?? new CustBankAccount();
     }
 
     /// <summary>The map over the customer and vendor payment method tables.</summary>
@@ -144,7 +168,7 @@ namespace Dynamics.AX.Application
             return export;
         }
 
-        /// <summary>The host's "Generate payments" on a vendor payment journal: one ER export per payment method.</summary>
+        /// <summary>The host's "Generate payments" on a vendor or customer payment journal: one ER export per payment method.</summary>
         public static List<CustVendPaymERExport> generatePayments(string journalNum, long eRFormatMappingID = 1)
         {
             var journal = LedgerJournalTable.find(journalNum);
@@ -156,7 +180,8 @@ namespace Dynamics.AX.Application
             {
                 foreach (string mode in modes)
                 {
-                    var sum = new VendSumForPaym { paymMode = mode, ledgerJournalId = journalNum, bankAccountId = journal.BankAccountId };
+                    var sum = journal.JournalType == LedgerJournalType.CustPayment ? (CustVendSumForPaym)new CustSumForPaym() : new VendSumForPaym();
+                    sum.paymMode = mode; sum.ledgerJournalId = journalNum; sum.bankAccountId = journal.BankAccountId;
                     var export = sum.initERPaymentExport(eRFormatMappingID);
                     export.run();
                     exports.Add(export);
@@ -264,7 +289,8 @@ namespace Dynamics.AX.Application
         }
     }
 
-    /// <summary>The ER format of a SEPA credit transfer: pain.001.001.03 from the export's journal lines.</summary>
+    /// <summary>The ER format of a SEPA credit transfer: pain.001.001.03 from the export's journal lines; the
+    /// creditor is the line's vendor, or its customer for a customer payment method.</summary>
     public static class ERPaymentFormat
     {
         public static void writePain001(CustVendPaymERExport export, Stream stream)
@@ -277,13 +303,14 @@ namespace Dynamics.AX.Application
             string count = lines.Count.ToString(), sum = PredefinedFunctions.Format(lines.Sum(l => l.AmountCurDebit));
             var payments = lines.Select(l =>
             {
-                var vendBank = VendBankAccount.find(l.AccountNum, l.CustVendBankAccountId);
+                bool customer = export.custVendPaymModeTable is CustPaymModeTable;
+                Common creditorBank = customer ? CustBankAccount.find(l.AccountNum, l.CustVendBankAccountId) : VendBankAccount.find(l.AccountNum, l.CustVendBankAccountId);
                 return new XElement(ns + "CdtTrfTxInf",
                     new XElement(ns + "PmtId", new XElement(ns + "EndToEndId", l.Voucher)),
                     new XElement(ns + "Amt", new XElement(ns + "InstdAmt", new XAttribute("Ccy", l.CurrencyCode), PredefinedFunctions.Format(l.AmountCurDebit))),
-                    new XElement(ns + "CdtrAgt", new XElement(ns + "FinInstnId", new XElement(ns + "BIC", vendBank.SWIFTNo))),
-                    new XElement(ns + "Cdtr", new XElement(ns + "Nm", VendTable.find(l.AccountNum).Name)),
-                    new XElement(ns + "CdtrAcct", new XElement(ns + "Id", new XElement(ns + "IBAN", vendBank.IBAN))));
+                    new XElement(ns + "CdtrAgt", new XElement(ns + "FinInstnId", new XElement(ns + "BIC", creditorBank.getFieldValue("SWIFTNo")))),
+                    new XElement(ns + "Cdtr", new XElement(ns + "Nm", customer ? CustTable.find(l.AccountNum).Name : VendTable.find(l.AccountNum).Name)),
+                    new XElement(ns + "CdtrAcct", new XElement(ns + "Id", new XElement(ns + "IBAN", creditorBank.getFieldValue("IBAN")))));
             });
             var doc = new XDocument(new XElement(ns + "Document", new XElement(ns + "CstmrCdtTrfInitn",
                 new XElement(ns + "GrpHdr", new XElement(ns + "MsgId", export.ledgerJournalId + "-" + export.custVendPaymModeTable.PaymMode),
