@@ -64,6 +64,9 @@ foreach (string raw in System.IO.File.ReadAllLines(args[0]))
         case "entity-delete":
             DataEntityImport.Delete(words[1], named);
             break;
+        case "lookup":
+            Client.Lookup(words[1]);
+            break;
         case "generate":
             CustVendSumForPaym.generatePayments(words[1]);
             break;

@@ -121,6 +121,20 @@ namespace Tests
         }
 
         [Fact]
+        public void StatementFormatLookupOfTheDialogListsEachFormat()
+        {
+            Insert("WELROTECAdvBankReconciliationFormat", "StatementFormatId=CAMT IsabelConnectFormat=XML");
+            Insert("WELROTECAdvBankReconciliationFormat", "StatementFormatId=MT IsabelConnectFormat=MT940");
+            Client.Run("WELROTECAdvancedBankReconciliationController", new Args());
+            var output = new StringWriter();
+            var stdout = Console.Out;
+            Console.SetOut(output);
+            try { Client.Lookup("parmBankStatementFormatId"); }
+            finally { Console.SetOut(stdout); }
+            Assert.Equal(new[] { "  lookup StatementFormatId=CAMT", "  lookup StatementFormatId=MT" }, output.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries));
+        }
+
+        [Fact]
         public void FormatEntityImportsUpdatesAndDeletesFormatsThatTheConnectorThenKeeps()
         {
             Connect();

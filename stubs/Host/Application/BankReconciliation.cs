@@ -2,6 +2,7 @@
 // formats, temporary file storage, the statement import batch (records each imported statement in
 // BankStmtISOAccountStatement), and the table lookup of a dialog field. Not the host itself.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Microsoft.Dynamics.Ax.Xpp;
@@ -79,13 +80,25 @@ namespace Dynamics.AX.Application
         }
     }
 
-    /// <summary>A table lookup on a form control: a dialog the headless client never shows.</summary>
+    /// <summary>A table lookup on a form control: the lookup form lists the query's rows over the store,
+    /// a line each with the lookup fields' values.</summary>
     public class SysTableLookup : XppObjectBase
     {
-        public static SysTableLookup newParameters(int tableId, FormStringControl control) => new SysTableLookup();
-        public void addLookupfield(int fieldId) { }
+        int table;
+        readonly List<int> lookupFields = new();
+        Query query;
+        public static SysTableLookup newParameters(int tableId, FormStringControl control) => new SysTableLookup { table = tableId };
+        public void addLookupfield(int fieldId) => lookupFields.Add(fieldId);
         public void addSelectionField(int fieldId) { }
-        public Query parmQuery(Query value) => value;
-        public void performFormLookup() { }
+        public Query parmQuery(Query value) => query = value;
+        public void performFormLookup()
+        {
+            var queryRun = new QueryRun(query);
+            while (queryRun.next())
+            {
+                Common row = queryRun.get(table);
+                Console.WriteLine("  lookup " + string.Join(" ", lookupFields.Select(f => TableMeta.Get(table).FieldName(f) + "=" + PredefinedFunctions.Format(row.Field(f)))));
+            }
+        }
     }
 }

@@ -86,10 +86,20 @@ namespace Dynamics.AX.Application
             while (record.NextRec()) yield return record.data();
         }
 
+        /// <summary>The dialog (its UI builder) or the form the user opened last.</summary>
+        public static object LastOpened;
+
+        /// <summary>The user opens the lookup of a dialog field or form control on the dialog or form opened last.</summary>
+        public static void Lookup(string name)
+        {
+            if (LastOpened is SysOperationAutomaticUIBuilder builder) builder.bindInfo().getDialogField(builder.dataContractObject(), name).lookup();
+            else if (LastOpened is FormRun formRun && formRun.design().controlName(name) is FormReferenceGroupControl control) control.lookup(formRun);
+        }
+
         /// <summary>The host opening a form; an exception ends in the info log.</summary>
         public static FormRun OpenForm(string formName, Args args)
         {
-            try { return FormRun.Open(formName, args); }
+            try { return (FormRun)(LastOpened = FormRun.Open(formName, args)); }
             catch (Exception e) when (e is XppException || e is TargetInvocationException)
             {
                 if (Tts.Level > 0) Tts.Abort();

@@ -61,10 +61,13 @@ namespace Dynamics.AX.Application
             Common.CrossCompany(null, 1);
             return Client.FindBy(new ERModelMappingTable(), "RecId", recId);
         }
-        /// <summary>The lookup of a reference control; headless it selects the first mapping.</summary>
+        /// <summary>The lookup of a reference control: lists the mappings offered; headless it selects the first.</summary>
         public static Common lookup(FormReferenceGroupControl control, string destination)
         {
             var mapping = new ERModelMappingTable();
+            Common.CrossCompany(null, 1);
+            mapping.Search(__k_ERModelMappingTableId);
+            while (mapping.NextRec()) Console.WriteLine("  lookup Name=" + mapping.Name + " RecId=" + mapping.RecId);
             Common.CrossCompany(null, 1);
             mapping.Find(__k_ERModelMappingTableId);
             mapping.FirstOnly();

@@ -75,7 +75,7 @@ namespace Dynamics.AX.Application
         public FormBuildDesign design() => designValue;
         public FormBuildDataSource dataSource(string name) => new FormBuildDataSource { Name = name };
 
-        /// <summary>Lines of metadata/forms.txt: "FormName datasource Table" and "FormName control Name [Type] [hidden]".</summary>
+        /// <summary>Lines of metadata/forms.txt: "FormName datasource Table" and "FormName control Name [Type] [hidden] [DataSource.Field]".</summary>
         public static Form FromMetadata(string formName, FormRun formRun)
         {
             var form = new Form { Name = formName };
@@ -85,7 +85,11 @@ namespace Dynamics.AX.Application
                 if (p[1] == "datasource") form.DataSources.Add(FormDataSource.Create(formRun, p[2], p.Length > 3 ? p[3] : p[2]));
                 if (p[1] == "control")
                 {
-                    var control = p.Length > 3 && p[3] == "button" ? new FormCommandButtonControl() : p.Length > 3 && p[3] == "function" ? new FormFunctionButtonControl() : p.Length > 3 && p[3] == "group" ? new FormReferenceGroupControl() : (FormControl)new FormStringControl();
+                    // The form's own control class of that name, else the host's control of that type.
+                    Type own = formRun?.GetType().GetNestedTypes(System.Reflection.BindingFlags.NonPublic).FirstOrDefault(t => t.Name == p[2] && t.IsSubclassOf(typeof(FormControl)));
+                    var control = own != null ? (FormControl)Activator.CreateInstance(own, IntPtr.Zero, formRun) : p.Length > 3 && p[3] == "button" ? new FormCommandButtonControl() : p.Length > 3 && p[3] == "function" ? new FormFunctionButtonControl() : p.Length > 3 && p[3] == "group" ? new FormReferenceGroupControl() : (FormControl)new FormStringControl();
+                    if (control is FormReferenceGroupControl reference && p.FirstOrDefault(w => w.Contains('.')) is string bound)
+                        (reference.DataSource, reference.DataField) = (bound.Split('.')[0], bound.Split('.')[1]);
                     control.Name = p[2];
                     control.Visible = !p.Contains("hidden");
                     form.Controls.Add(control);
@@ -145,6 +149,16 @@ namespace Dynamics.AX.Application
         public FormReferenceGroupControl() { }
         public FormReferenceGroupControl(IntPtr handle) { }
         public virtual Common lookupReference() => null;
+        /// <summary>The data source field the control is bound to.</summary>
+        public string DataSource = "", DataField = "";
+        /// <summary>The user opens the control's lookup: the chosen record's RecId is set on the bound field and saved.</summary>
+        public void lookup(FormRun formRun)
+        {
+            Common chosen = lookupReference();
+            if (chosen == null || chosen.RecId == 0 || formRun.dataSource(DataSource) is not FormDataSource ds) return;
+            ds.cursor().setFieldValue(DataField, chosen.RecId);
+            ds.write();
+        }
     }
 
     /// <summary>A form data source over one table: its rows from the store, the current record.</summary>

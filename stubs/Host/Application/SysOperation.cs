@@ -67,6 +67,7 @@ namespace Dynamics.AX.Application
                 var builder = builderName == null ? new SysOperationAutomaticUIBuilder(this, this, caption())
                     : (SysOperationAutomaticUIBuilder)Activator.CreateInstance(Ids.FindType(builderName), new object[] { this, this, caption() });
                 UIBuilder = builder;
+                Client.LastOpened = builder;
                 builder.build();
                 if (data is SysOperationValidatable validatable && !validatable.validate()) return;
             }
@@ -107,5 +108,11 @@ namespace Dynamics.AX.Application
         public string Name;
         public readonly Dictionary<string, (string method, object target)> Overrides = new();
         public void registerOverrideMethod(string method, string overrideMethod, object target) => Overrides[method] = (overrideMethod, target);
+        /// <summary>The user opens the field's lookup: its registered override runs on the field's control.</summary>
+        public void lookup()
+        {
+            if (Overrides.TryGetValue("lookup", out var o))
+                o.target.GetType().GetMethod(o.method, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o.target, new object[] { new FormStringControl { Name = Name } });
+        }
     }
 }
