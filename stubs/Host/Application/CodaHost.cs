@@ -67,12 +67,13 @@ namespace Dynamics.AX.Application
             var mapping = new ERModelMappingTable();
             Common.CrossCompany(null, 1);
             mapping.Search(__k_ERModelMappingTableId);
-            while (mapping.NextRec()) Console.WriteLine("  lookup Name=" + mapping.Name + " RecId=" + mapping.RecId);
-            Common.CrossCompany(null, 1);
-            mapping.Find(__k_ERModelMappingTableId);
-            mapping.FirstOnly();
-            mapping.EndFind();
-            return mapping;
+            Common chosen = null;
+            while (mapping.NextRec())
+            {
+                Console.WriteLine("  lookup Name=" + mapping.Name + " RecId=" + mapping.RecId);
+                chosen ??= mapping.data();
+            }
+            return chosen ?? mapping;
         }
     }
 

@@ -301,9 +301,9 @@ namespace Dynamics.AX.Application
             while (queryRun.next()) lines.Add((LedgerJournalTrans)queryRun.get(LedgerJournalTrans.__k_LedgerJournalTransId).data());
             var bank = Client.List("BankAccountTable").Cast<BankAccountTable>().FirstOrDefault(b => EqualHelper.Equal(b.AccountID, export.bankAccountID)) ?? new BankAccountTable();
             string count = lines.Count.ToString(), sum = PredefinedFunctions.Format(lines.Sum(l => l.AmountCurDebit));
+            bool customer = export.custVendPaymModeTable is CustPaymModeTable;
             var payments = lines.Select(l =>
             {
-                bool customer = export.custVendPaymModeTable is CustPaymModeTable;
                 Common creditorBank = customer ? CustBankAccount.find(l.AccountNum, l.CustVendBankAccountId) : VendBankAccount.find(l.AccountNum, l.CustVendBankAccountId);
                 return new XElement(ns + "CdtTrfTxInf",
                     new XElement(ns + "PmtId", new XElement(ns + "EndToEndId", l.Voucher)),
