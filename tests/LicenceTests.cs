@@ -49,6 +49,7 @@ namespace Tests
         public void CheckRefusesWithoutLicence()
         {
             Insert("DLWCLicensePackage", "PackageCode=isabel-connector ExpiresOn=2099-12-31");
+            DataEntityImport.Import("DLWCLicensePackage", Fields("PackageCode=isabel-connector", "ExpiresOn=2099-12-31"));
             Assert.Empty(Client.List("DLWCLicensePackage"));
             var e = Assert.Throws<XppException>(() => DLWCLicenseChecker.check("isabel-connector"));
             Assert.Equal(PredefinedFunctions.strfmt(LabelHelper.GetLabel("DLWC", "NotLicensedError"), "isabel-connector"), e.Message);

@@ -5,6 +5,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using Dynamics.AX.Application;
 
 namespace Microsoft.Dynamics.Ax.Xpp
@@ -182,7 +183,8 @@ namespace Dynamics.AX.Application
         public static bool isConfigurationkeyEnabled(int id) => !DisabledConfigurationKeys.Contains(Ids.Name(id));
     }
 
-    /// <summary>The host's data entity import of one row (data management, insert or update) and delete through the entity.</summary>
+    /// <summary>The host's data entity import of one row (data management, insert or update) and delete through the entity.
+    /// Only a data entity (a record with its own persister) is imported; a plain table is not.</summary>
     public static class DataEntityImport
     {
         [ThreadStatic] internal static bool Running;
@@ -191,6 +193,11 @@ namespace Dynamics.AX.Application
         static Common Write(string entity, IEnumerable<KeyValuePair<string, string>> fields, Action<Common> write)
         {
             Common record = Client.NewRecord(entity);
+            if (!record.GetType().GetNestedTypes(BindingFlags.NonPublic).Any(t => t.IsSubclassOf(typeof(DataEntityPersister))))
+            {
+                Global.error(entity + " is not a data entity.");
+                return record;
+            }
             foreach (var f in fields) Client.SetField(record, f.Key, f.Value);
             Running = true;
             PredefinedFunctions.ttsbegin();
