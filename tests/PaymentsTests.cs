@@ -135,15 +135,17 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void AZipUploadsItsXmlEntry()
+        [Theory]
+        [InlineData(CompressionLevel.Optimal)]
+        [InlineData(CompressionLevel.NoCompression)]
+        public void AZipUploadsItsXmlEntry(CompressionLevel level)
         {
             Connect();
             var zip = new MemoryStream();
             using (var archive = new ZipArchive(zip, ZipArchiveMode.Create, true))
             {
                 using (var w = new StreamWriter(archive.CreateEntry("readme.txt").Open())) w.Write("not this");
-                using (var w = new StreamWriter(archive.CreateEntry("payments.xml").Open())) w.Write("<Document/>");
+                using (var w = new StreamWriter(archive.CreateEntry("payments.xml", level).Open())) w.Write("<Document/>");
             }
             var destination = new WELROTECFileDestinationIsabelConnect();
             destination.saveFile(zip, "payments.zip");

@@ -128,8 +128,10 @@ namespace Dynamics.AX.Application
                 catch (System.Exception exception)
                 {
                     // Aborts any open transaction from the failed import so the outcome can still
-                    // be saved in the finally block below.
+                    // be saved in the finally block below, and reverts its interop assert so the
+                    // next IBAN can assert again.
                     PredefinedFunctions.ttsabort();
+                    CodeAccessPermission.revertAssert();
 
                     Global.warning(exception.Message);
 
@@ -187,7 +189,7 @@ namespace Dynamics.AX.Application
                 // The first character of each line is its record type: "0" starts a new statement,
                 // so earlier lines collected for another account are dropped; "1" carries the IBAN
                 // at positions 6–21 (16 characters).
-                recordType = PredefinedFunctions.Substr(s, 0, 1);
+                recordType = PredefinedFunctions.Substr(s, 1, 1);
 
                 switch (recordType)
                 {

@@ -177,6 +177,10 @@ namespace Dynamics.AX.Application
                 {
                     string newAccountReportId = PredefinedFunctions.GetNullString();
                     {
+                        // The reports and the last id are stored in one transaction, so a report
+                        // that fails rolls back the ones before it and the next run fetches them
+                        // again.
+                        PredefinedFunctions.ttsbegin();
                         ListEnumerator enumerator = _accounts.getEnumerator();
                         while(enumerator.Movenext() )
                         {
@@ -192,8 +196,6 @@ namespace Dynamics.AX.Application
                             fileName = (string)EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(strCon, 2)), @"Filename");
                             ibanDataCon = CastHelper.ObjectToContainer(PredefinedFunctions.qpeek(strCon, 3));
                             fileFormat = (string)EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(strCon, 4)), @"WELROTECFileFormat");
-                            // Each report is inserted on its own, outside the transaction below,
-                            // so reports already saved stay even if a later one fails.
                             this.createAccountReport(newAccountReportId, fileName, ibanDataCon, fileFormat);
                         }
 
@@ -212,12 +214,13 @@ namespace Dynamics.AX.Application
                             if (!welroTecConnection.Validatewrite())
                             {
                                 // A failed validation throws inside the open transaction, rolling
-                                // back only this update and not the reports already inserted.
+                                // back this update and the reports inserted above.
                                 throw XppExceptions.Throw(ExceptionError);
                             } // end block
                             welroTecConnection.Update();
                             PredefinedFunctions.ttscommit();
                         } // end block
+                        PredefinedFunctions.ttscommit();
                     }            
                 }
             }

@@ -71,7 +71,7 @@ namespace Dynamics.AX.Application
         /// Builds a buffer bound to the given user connection, not the default one.
         /// </summary>
         public WELROTECAdvBankReconciliationFormatStaging(int _userConnectionId)
-            : base(_userConnectionId)
+            : base(__k_WELROTECAdvBankReconciliationFormatStagingId, _userConnectionId)
         {
         }
 

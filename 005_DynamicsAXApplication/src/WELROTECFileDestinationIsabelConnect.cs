@@ -247,6 +247,11 @@ namespace Dynamics.AX.Application
                     fileToUpload = _stream;
                 }
 
+                if (fileToUpload == null)
+                {
+                    throw XppExceptions.Throw((int)Global.error(LabelHelper.GetLabel("WELROTEC", "ZipFileWithoutXml")));
+                }
+
                 fileToUpload.Position = 0;
                 int savedLevel = PredefinedFunctions.SwapOutRetryCount();
                 int try_continue = PredefinedFunctions.TryStart(ref retryCount);
@@ -557,9 +562,9 @@ namespace Dynamics.AX.Application
                 }
 
                 ByteMemoryStream entryDataStream = null;
-                DeflateStream deflateStream = null;
+                System.IO.Stream deflateStream = null;
                 Object entryCollection = null;
-                ZipArchive zipArchive = new ZipArchive(_stream);
+                using ZipArchive zipArchive = new ZipArchive(_stream, ZipArchiveMode.Read, true);
                 if (TrueFalseHelper.TrueFalse(zipArchive) && TrueFalseHelper.TrueFalse(zipArchive.Entries))
                 {
                     entryCollection = zipArchive.Entries.GetEnumerator();
@@ -569,7 +574,7 @@ namespace Dynamics.AX.Application
                         ZipArchiveEntry entry = (ZipArchiveEntry)CLRInterop.MakeReflectionCall(entryCollection, "get_Current", new object[0]);
                         if (TrueFalseHelper.TrueFalse(entry.FullName.EndsWith(xmlFileExtension, StringComparison.OrdinalIgnoreCase)))
                         {
-                            deflateStream = (DeflateStream)entry.Open();
+                            deflateStream = entry.Open();
                             entryDataStream = new ByteMemoryStream();
                             deflateStream.CopyTo(entryDataStream);
                             deflateStream.Close();

@@ -299,12 +299,13 @@ namespace Dynamics.AX.Application
 
 	private static void processConsolidatedCoda([In] FileUploadTemporaryStorageResult _file)
 	{
+		StreamReader streamReader = null;
 		try
 		{
 			Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECProcessCodaFile.xpp", "Dynamics.AX.Application.WELROTECProcessCodaFile::processConsolidatedCoda", 79);
 			InteropPermission interopPermission = (InteropPermission)new InteropPermission(InteropKind.ClrInterop).VerifyKernelClass();
 			interopPermission.assert();
-			StreamReader streamReader = new StreamReader(_file.openResult());
+			streamReader = new StreamReader(_file.openResult());
 			System.String nextLine = streamReader.ReadLine();
 			System.String codaLine = PredefinedFunctions.GetNullString();
 			List lines = new List(Types.String);
@@ -321,7 +322,7 @@ namespace Dynamics.AX.Application
 					statementDateText = PredefinedFunctions.Substr(codaLine, 116, 6);
 					readStatementDate = false;
 				}
-				System.String recordType = EdtHelper.GetEdtStringTruncated(PredefinedFunctions.Substr(codaLine, 0, 1), "char");
+				System.String recordType = EdtHelper.GetEdtStringTruncated(PredefinedFunctions.Substr(codaLine, 1, 1), "char");
 				if (EqualHelper.Equal(recordType, "0"))
 				{
 					lines = new List(Types.String);
@@ -340,12 +341,15 @@ namespace Dynamics.AX.Application
 				}
 				nextLine = streamReader.ReadLine();
 			}
-			streamReader.Close();
-			streamReader.Dispose();
-			CodeAccessPermission.revertAssert();
 		}
 		finally
 		{
+			if (streamReader != null)
+			{
+				streamReader.Close();
+				streamReader.Dispose();
+			}
+			CodeAccessPermission.revertAssert();
 			Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECProcessCodaFile.xpp", "Dynamics.AX.Application.WELROTECProcessCodaFile::processConsolidatedCoda", 79);
 		}
 	}

@@ -233,6 +233,8 @@ namespace Microsoft.Dynamics.Ax.Xpp
 
         public Common() : this(__k_CommonId) { }
         public Common(int tableId) { this.tableId = tableId; }
+        /// <summary>The stand-in has one user connection, so the buffer binds to the table alone.</summary>
+        public Common(int tableId, int userConnectionId) : this(tableId) { }
         public Common(ICursor cursor) : this(__k_CommonId) { }
 
         public virtual int __tablehandle() => tableId;
