@@ -623,7 +623,7 @@ namespace Dynamics.AX.Application
                     (Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(
                         (Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(accountReport, __k_ReportId_ID),
                         (Microsoft.Dynamics.Ax.Xpp.exprNode)new Microsoft.Dynamics.Ax.Xpp.valueNode(_reportId),
-                        18),
+                        Microsoft.Dynamics.Ax.Xpp.__ExpressionType.@__Equal),
                     accountReport);
                 accountReport.EndFind();
                 result = accountReport;
@@ -757,7 +757,7 @@ namespace Dynamics.AX.Application
                     (Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(
                         (Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(accountReport, Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Fieldname2id(accountReport.__tablehandle(), "RecId")),
                         (Microsoft.Dynamics.Ax.Xpp.exprNode)new Microsoft.Dynamics.Ax.Xpp.valueNode(_RecId),
-                        18),
+                        Microsoft.Dynamics.Ax.Xpp.__ExpressionType.@__Equal),
                     accountReport);
                 accountReport.EndFind();
                 result = accountReport;

@@ -99,7 +99,7 @@ namespace Dynamics.AX.Application.Forms
                     Dynamics.AX.Application.DLWCLicenseChecker.check(Dynamics.AX.Application.WELROTECConstants.PackageCode);
                     if (Dynamics.AX.Application.Forms.WELROTECAccountReport.initPostHandler != null)
                     {
-                        ___localArgs.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.POST);
+                        ___localArgs.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
                         Dynamics.AX.Application.Forms.WELROTECAccountReport.initPostHandler(___localArgs);
                     }
                 }
