@@ -638,7 +638,7 @@ namespace Dynamics.AX.Application
 
                     // A post handler may swap the result; anything that is not a typed table
                     // record is replaced with an empty buffer so callers never receive null.
-                    Microsoft.Dynamics.Ax.Xpp.Common returnedRecord = ((object)Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToCommon(args.getReturnValue())) as Microsoft.Dynamics.Ax.Xpp.Common;
+                    Microsoft.Dynamics.Ax.Xpp.Common returnedRecord = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToCommon(args.getReturnValue());
                     if (returnedRecord != null && returnedRecord.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
                     {
                         result = (WELROTECAccountReport)returnedRecord.GetMapTable();
@@ -772,7 +772,7 @@ namespace Dynamics.AX.Application
 
                     // A replaced result that is not a typed table record becomes an empty buffer,
                     // keeping the never-null contract.
-                    Microsoft.Dynamics.Ax.Xpp.Common returnedRecord = ((object)Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToCommon(args.getReturnValue())) as Microsoft.Dynamics.Ax.Xpp.Common;
+                    Microsoft.Dynamics.Ax.Xpp.Common returnedRecord = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToCommon(args.getReturnValue());
                     if (returnedRecord != null && returnedRecord.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
                     {
                         result = (WELROTECAccountReport)returnedRecord.GetMapTable();

@@ -225,7 +225,7 @@ namespace Dynamics.AX.Application.Forms
                 if (this._WELROTECAccountReport_q == null)
                 {
                     FormObjectSet ___WELROTECAccountReport = this.dataSource("WELROTECAccountReport");
-                    this._WELROTECAccountReport_q = ((FormDataSource)___WELROTECAccountReport).query() as Query;
+                    this._WELROTECAccountReport_q = ((FormDataSource)___WELROTECAccountReport).query();
                 }
                 return this._WELROTECAccountReport_q;
             }
@@ -241,7 +241,7 @@ namespace Dynamics.AX.Application.Forms
                 if (this._WELROTECAccountReport_qr == null)
                 {
                     FormObjectSet ___WELROTECAccountReport = this.dataSource("WELROTECAccountReport");
-                    this._WELROTECAccountReport_qr = ((FormDataSource)___WELROTECAccountReport).queryRun() as QueryRun;
+                    this._WELROTECAccountReport_qr = ((FormDataSource)___WELROTECAccountReport).queryRun();
                 }
                 return this._WELROTECAccountReport_qr;
             }
@@ -283,7 +283,7 @@ namespace Dynamics.AX.Application.Forms
                 QuickFilterControlBuild quickFilterControl = null;
                 design = _form.design();
                 dataSource = _form.dataSource("WELROTECAccountReport");
-                quickFilterGroup = design.control("QuickFilterGroup") as FormBuildControl;
+                quickFilterGroup = design.control("QuickFilterGroup");
                 quickFilterControl = (QuickFilterControlBuild)quickFilterGroup.addControlEx("QuickFilterControl", "QuickFilterControl", null, true);
                 ((FormBuildControl)quickFilterControl).name("QuickFilterControl");
                 ___RETVAL = _form;
@@ -371,11 +371,11 @@ namespace Dynamics.AX.Application.Forms
                         WELROTECAccountReport = new Dynamics.AX.Application.WELROTECAccountReport();
                         WELROTECAccountReport.SetNullCursor();
                     }
-                    if (!Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal((object[])WELROTECAccountReport.Info, (object[])Microsoft.Dynamics.Ax.Xpp.ContainerHelper.connull))
+                    if (!Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(WELROTECAccountReport.Info, Microsoft.Dynamics.Ax.Xpp.ContainerHelper.connull))
                     {
-                        for (_loglen = 1; _loglen <= Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qlen((object[])WELROTECAccountReport.Info); _loglen++)
+                        for (_loglen = 1; _loglen <= Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qlen(WELROTECAccountReport.Info); _loglen++)
                         {
-                            _logstr = Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus(_logstr, Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringConcatenated(Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus(Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus("[", Global.con2Str((object[])Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToContainer(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qpeek((object[])WELROTECAccountReport.Info, _loglen)))), "]"), "SysInfoLogStr", _logstr));
+                            _logstr = Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus(_logstr, Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringConcatenated(Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus(Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus("[", Global.con2Str(Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToContainer(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qpeek(WELROTECAccountReport.Info, _loglen)))), "]"), "SysInfoLogStr", _logstr));
                         }
                     }
                     ___RETVAL = _logstr;
