@@ -291,16 +291,14 @@ namespace Dynamics.AX.Application
             {
                 get
                 {
-                    Microsoft.Dynamics.Ax.Xpp.TableSystemFields tableSystemFields = new Microsoft.Dynamics.Ax.Xpp.TableSystemFields(this.debuggedObject);
-                    return tableSystemFields;
+                    return new Microsoft.Dynamics.Ax.Xpp.TableSystemFields(this.debuggedObject);
                 }
             }
             public object Extension_Fields
             {
                 get
                 {
-                    Microsoft.Dynamics.Ax.Xpp.TableExtensionFields tableExtensionFields = new Microsoft.Dynamics.Ax.Xpp.TableExtensionFields(this.debuggedObject);
-                    return tableExtensionFields;
+                    return new Microsoft.Dynamics.Ax.Xpp.TableExtensionFields(this.debuggedObject);
                 }
             }
         }

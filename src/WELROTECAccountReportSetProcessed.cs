@@ -172,26 +172,21 @@ namespace Dynamics.AX.Application
                 // first, so a wrapper that calls next reaches the following one. When the list is
                 // exhausted or there is no frame, the base runMain runs.
                 Stack<int> _k_main_stack = null;
-                Stack<int> _k_main_top = null;
-                if ((_k_main_stack = WELROTECAccountReportSetProcessed.getMainStack()) != null && mainList != null && (_k_main_top = _k_main_stack).Count != 0)
+                if ((_k_main_stack = WELROTECAccountReportSetProcessed.getMainStack()) != null && mainList != null && _k_main_stack.Count != 0)
                 {
                     int _k_main_i;
-                    if ((_k_main_i = _k_main_top.Peek()) < mainList.Count)
+                    if ((_k_main_i = _k_main_stack.Peek()) < mainList.Count)
                     {
                         MainDelegate _k_main_f = mainList[_k_main_i];
 
-                        Args _main__args = _args;
-
-                        Stack<int> _k__cse = _k_main_top;
-
-                        _k__cse.Pop();
+                        _k_main_stack.Pop();
 
                         // The index is incremented before the wrapper is invoked. A re-entrant
                         // chainMain from inside the wrapper then sees the next index rather than
                         // the same one.
-                        _k__cse.Push(_k_main_i + 1);
+                        _k_main_stack.Push(_k_main_i + 1);
 
-                        _k_main_f(_main__args);
+                        _k_main_f(_args);
 
                         return;
                     }

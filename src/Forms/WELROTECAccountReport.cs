@@ -125,11 +125,9 @@ namespace Dynamics.AX.Application.Forms
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReport.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReport::__InitMember", 0u);
                 runbase = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReport.__InitMember", 1, "ixsalio");
-                WELROTECAccountReportDataSource dataSourceInstance = (WELROTECAccountReportDataSource)this.dataSource("WELROTECAccountReport");
-                this.WELROTECAccountReport_ds = dataSourceInstance;
+                this.WELROTECAccountReport_ds = (WELROTECAccountReportDataSource)this.dataSource("WELROTECAccountReport");
                 int showErrorMessageId = this.controlId("ShowErrorMessage");
-                FormStringControl showErrorMessageControl = (FormStringControl)this.control(showErrorMessageId);
-                this.ShowErrorMessage = showErrorMessageControl;
+                this.ShowErrorMessage = (FormStringControl)this.control(showErrorMessageId);
             }
             finally
             {
@@ -400,11 +398,10 @@ namespace Dynamics.AX.Application.Forms
             public static void nextInit(Dynamics.AX.Application.Forms.WELROTECAccountReport instance)
             {
                 System.Collections.Generic.Stack<int> ___methodExecutionStateStackRef_1 = instance.getMethodExecutionStateStack("init");
-                System.Collections.Generic.Stack<int> st = ___methodExecutionStateStackRef_1;
-                if (___methodExecutionStateStackRef_1 != null && initList != null && st.Count != 0)
+                if (___methodExecutionStateStackRef_1 != null && initList != null && ___methodExecutionStateStackRef_1.Count != 0)
                 {
                     int i;
-                    if ((i = st.Peek()) < initList.Count)
+                    if ((i = ___methodExecutionStateStackRef_1.Peek()) < initList.Count)
                     {
                         for (; i < initTypeList.Count && !(instance.GetType().Equals(initTypeList[i]) || instance.GetType().IsSubclassOf(initTypeList[i])); i++)
                         {
@@ -412,17 +409,15 @@ namespace Dynamics.AX.Application.Forms
 
                         if (i >= initList.Count)
                         {
-                            st.Pop();
-                            st.Push(i);
+                            ___methodExecutionStateStackRef_1.Pop();
+                            ___methodExecutionStateStackRef_1.Push(i);
                         }
                         else
                         {
                             Dynamics.AX.Application.Forms.WELROTECAccountReport.InitDelegate m = initList[i];
-                            Dynamics.AX.Application.Forms.WELROTECAccountReport p0 = instance;
-                            System.Collections.Generic.Stack<int> stack = st;
-                            stack.Pop();
-                            stack.Push(i + 1);
-                            m.Invoke(p0);
+                            ___methodExecutionStateStackRef_1.Pop();
+                            ___methodExecutionStateStackRef_1.Push(i + 1);
+                            m.Invoke(instance);
                             return;
                         }
                     }
