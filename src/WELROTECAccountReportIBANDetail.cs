@@ -65,8 +65,8 @@ namespace Dynamics.AX.Application
             }
         }
 
-        public WELROTECAccountReportIBANDetail(int _recId) :
-                base(_recId)
+        public WELROTECAccountReportIBANDetail(int _tableId) :
+                base(_tableId)
         {
         }
 
@@ -180,9 +180,9 @@ namespace Dynamics.AX.Application
             }
             else
             {
-                WELROTECAccountReportIBANDetail curTable = new WELROTECAccountReportIBANDetail();
-                curTable.SetNullCursor();
-                return curTable;
+                WELROTECAccountReportIBANDetail emptyBuffer = new WELROTECAccountReportIBANDetail();
+                emptyBuffer.SetNullCursor();
+                return emptyBuffer;
             }
         }
 
@@ -202,9 +202,9 @@ namespace Dynamics.AX.Application
             }
             else
             {
-                WELROTECAccountReportIBANDetail curTable = new WELROTECAccountReportIBANDetail();
-                curTable.SetNullCursor();
-                return curTable;
+                WELROTECAccountReportIBANDetail emptyBuffer = new WELROTECAccountReportIBANDetail();
+                emptyBuffer.SetNullCursor();
+                return emptyBuffer;
             }
         }
 
@@ -218,9 +218,9 @@ namespace Dynamics.AX.Application
             }
             else
             {
-                WELROTECAccountReportIBANDetail curTable = new WELROTECAccountReportIBANDetail();
-                curTable.SetNullCursor();
-                return curTable;
+                WELROTECAccountReportIBANDetail emptyBuffer = new WELROTECAccountReportIBANDetail();
+                emptyBuffer.SetNullCursor();
+                return emptyBuffer;
             }
         }
         

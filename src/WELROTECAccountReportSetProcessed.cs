@@ -110,30 +110,30 @@ namespace Dynamics.AX.Application
             }
         }
 
-        private Stack<int> getChainStack(String _k_main_a)
+        private Stack<int> getChainStack(String _methodName)
         {
             if (chainStacks == null)
             {
                 chainStacks = new Dictionary<String, Stack<int>>();
             }
 
-            Stack<int> _k_main_result;
+            Stack<int> chainStack;
 
-            if (chainStacks.TryGetValue(_k_main_a, out _k_main_result))
+            if (chainStacks.TryGetValue(_methodName, out chainStack))
             {
-                return _k_main_result;
+                return chainStack;
             }
 
-            _k_main_result = new Stack<int>();
+            chainStack = new Stack<int>();
 
-            chainStacks.Add(_k_main_a, _k_main_result);
+            chainStacks.Add(_methodName, chainStack);
 
-            return _k_main_result;
+            return chainStack;
         }
 
-        private void removeChainStack(String _k_main_a)
+        private void removeChainStack(String _methodName)
         {
-            chainStacks.Remove(_k_main_a);
+            chainStacks.Remove(_methodName);
         }
 
         [SpecialName]
@@ -145,9 +145,9 @@ namespace Dynamics.AX.Application
         }
 
         [SpecialName]
-        public static void setMainStack(Stack<int> _k_main_k)
+        public static void setMainStack(Stack<int> _stack)
         {
-            XppSessionStaticVariableHelper.SetObjectInSession(XppSessionStaticVariableHelper.GetKey(typeof(WELROTECAccountReportSetProcessed).TypeHandle.Value.ToInt64(), 1), _k_main_k);
+            XppSessionStaticVariableHelper.SetObjectInSession(XppSessionStaticVariableHelper.GetKey(typeof(WELROTECAccountReportSetProcessed).TypeHandle.Value.ToInt64(), 1), _stack);
         }
 
         public delegate void MainDelegate(Args p0);
@@ -171,22 +171,22 @@ namespace Dynamics.AX.Application
                 // Each call runs the wrapper at the top frame's index and advances the index
                 // first, so a wrapper that calls next reaches the following one. When the list is
                 // exhausted or there is no frame, the base runMain runs.
-                Stack<int> _k_main_stack = null;
-                if ((_k_main_stack = WELROTECAccountReportSetProcessed.getMainStack()) != null && mainList != null && _k_main_stack.Count != 0)
+                Stack<int> chainStack = null;
+                if ((chainStack = WELROTECAccountReportSetProcessed.getMainStack()) != null && mainList != null && chainStack.Count != 0)
                 {
-                    int _k_main_i;
-                    if ((_k_main_i = _k_main_stack.Peek()) < mainList.Count)
+                    int index;
+                    if ((index = chainStack.Peek()) < mainList.Count)
                     {
-                        MainDelegate _k_main_f = mainList[_k_main_i];
+                        MainDelegate wrapper = mainList[index];
 
-                        _k_main_stack.Pop();
+                        chainStack.Pop();
 
                         // The index is incremented before the wrapper is invoked. A re-entrant
                         // chainMain from inside the wrapper then sees the next index rather than
                         // the same one.
-                        _k_main_stack.Push(_k_main_i + 1);
+                        chainStack.Push(index + 1);
 
-                        _k_main_f(_args);
+                        wrapper(_args);
 
                         return;
                     }

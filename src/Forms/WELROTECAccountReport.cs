@@ -55,17 +55,17 @@ namespace Dynamics.AX.Application.Forms
             }
             else
             {
-                System.Collections.Generic.Stack<int> ___methodExecutionStateStackRef_1 = default(System.Collections.Generic.Stack<int>);
+                System.Collections.Generic.Stack<int> callStack = default(System.Collections.Generic.Stack<int>);
                 try
                 {
-                    ___methodExecutionStateStackRef_1 = this.getMethodExecutionStateStack("init");
-                    ___methodExecutionStateStackRef_1.Push(0);
+                    callStack = this.getMethodExecutionStateStack("init");
+                    callStack.Push(0);
                     Dynamics.AX.Application.Forms.WELROTECAccountReport.WELROTECAccountReportCoCHelper.nextInit(this);
                 }
                 finally
                 {
-                    ___methodExecutionStateStackRef_1.Pop();
-                    if (___methodExecutionStateStackRef_1.Count <= 0)
+                    callStack.Pop();
+                    if (callStack.Count <= 0)
                     {
                         this.removeMethodExecutionStateStack("init");
                     }
@@ -75,7 +75,7 @@ namespace Dynamics.AX.Application.Forms
         public void initImplementation()
         {
             bool runBase = false;
-            Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs ___localArgs = default(Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs);
+            Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs args = default(Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs);
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReport.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReport::init", 9u);
@@ -89,18 +89,18 @@ namespace Dynamics.AX.Application.Forms
                     }
                     if (Dynamics.AX.Application.Forms.WELROTECAccountReport.initPreHandler != null || Dynamics.AX.Application.Forms.WELROTECAccountReport.initPostHandler != null)
                     {
-                        ___localArgs = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs(this);
+                        args = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs(this);
                         if (Dynamics.AX.Application.Forms.WELROTECAccountReport.initPreHandler != null)
                         {
-                            Dynamics.AX.Application.Forms.WELROTECAccountReport.initPreHandler(___localArgs);
+                            Dynamics.AX.Application.Forms.WELROTECAccountReport.initPreHandler(args);
                         }
                     }
                     base.init();
                     Dynamics.AX.Application.DLWCLicenseChecker.check(Dynamics.AX.Application.WELROTECConstants.PackageCode);
                     if (Dynamics.AX.Application.Forms.WELROTECAccountReport.initPostHandler != null)
                     {
-                        ___localArgs.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
-                        Dynamics.AX.Application.Forms.WELROTECAccountReport.initPostHandler(___localArgs);
+                        args.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
+                        Dynamics.AX.Application.Forms.WELROTECAccountReport.initPostHandler(args);
                     }
                 }
                 finally
@@ -202,12 +202,12 @@ namespace Dynamics.AX.Application.Forms
             {
                 if (this._WELROTECAccountReport == null)
                 {
-                    FormObjectSet ___WELROTECAccountReport = this.dataSource("WELROTECAccountReport");
-                    if (___WELROTECAccountReport == null)
+                    FormObjectSet dataSource = this.dataSource("WELROTECAccountReport");
+                    if (dataSource == null)
                     {
                         return new Dynamics.AX.Application.WELROTECAccountReport();
                     }
-                    this._WELROTECAccountReport = ___WELROTECAccountReport.cursor() as Dynamics.AX.Application.WELROTECAccountReport;
+                    this._WELROTECAccountReport = dataSource.cursor() as Dynamics.AX.Application.WELROTECAccountReport;
                 }
                 return this._WELROTECAccountReport;
             }
@@ -222,8 +222,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if (this._WELROTECAccountReport_q == null)
                 {
-                    FormObjectSet ___WELROTECAccountReport = this.dataSource("WELROTECAccountReport");
-                    this._WELROTECAccountReport_q = ((FormDataSource)___WELROTECAccountReport).query();
+                    FormObjectSet dataSource = this.dataSource("WELROTECAccountReport");
+                    this._WELROTECAccountReport_q = ((FormDataSource)dataSource).query();
                 }
                 return this._WELROTECAccountReport_q;
             }
@@ -238,8 +238,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if (this._WELROTECAccountReport_qr == null)
                 {
-                    FormObjectSet ___WELROTECAccountReport = this.dataSource("WELROTECAccountReport");
-                    this._WELROTECAccountReport_qr = ((FormDataSource)___WELROTECAccountReport).queryRun();
+                    FormObjectSet dataSource = this.dataSource("WELROTECAccountReport");
+                    this._WELROTECAccountReport_qr = ((FormDataSource)dataSource).queryRun();
                 }
                 return this._WELROTECAccountReport_qr;
             }
@@ -397,11 +397,11 @@ namespace Dynamics.AX.Application.Forms
             [System.Diagnostics.DebuggerHidden()]
             public static void nextInit(Dynamics.AX.Application.Forms.WELROTECAccountReport instance)
             {
-                System.Collections.Generic.Stack<int> ___methodExecutionStateStackRef_1 = instance.getMethodExecutionStateStack("init");
-                if (___methodExecutionStateStackRef_1 != null && initList != null && ___methodExecutionStateStackRef_1.Count != 0)
+                System.Collections.Generic.Stack<int> callStack = instance.getMethodExecutionStateStack("init");
+                if (callStack != null && initList != null && callStack.Count != 0)
                 {
                     int i;
-                    if ((i = ___methodExecutionStateStackRef_1.Peek()) < initList.Count)
+                    if ((i = callStack.Peek()) < initList.Count)
                     {
                         for (; i < initTypeList.Count && !(instance.GetType().Equals(initTypeList[i]) || instance.GetType().IsSubclassOf(initTypeList[i])); i++)
                         {
@@ -409,15 +409,15 @@ namespace Dynamics.AX.Application.Forms
 
                         if (i >= initList.Count)
                         {
-                            ___methodExecutionStateStackRef_1.Pop();
-                            ___methodExecutionStateStackRef_1.Push(i);
+                            callStack.Pop();
+                            callStack.Push(i);
                         }
                         else
                         {
-                            Dynamics.AX.Application.Forms.WELROTECAccountReport.InitDelegate m = initList[i];
-                            ___methodExecutionStateStackRef_1.Pop();
-                            ___methodExecutionStateStackRef_1.Push(i + 1);
-                            m.Invoke(instance);
+                            Dynamics.AX.Application.Forms.WELROTECAccountReport.InitDelegate wrapper = initList[i];
+                            callStack.Pop();
+                            callStack.Push(i + 1);
+                            wrapper.Invoke(instance);
                             return;
                         }
                     }
