@@ -269,7 +269,7 @@ namespace Dynamics.AX.Application.Forms
         internal static Form __InitializeExtDesign([System.Runtime.InteropServices.In] FormRun _formRun)
         {
             bool runbase = false;
-            Form ___RETVAL;
+            Form ret;
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReport.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReport::__InitializeExtDesign", 65u);
@@ -284,7 +284,7 @@ namespace Dynamics.AX.Application.Forms
                 quickFilterGroup = design.control("QuickFilterGroup");
                 quickFilterControl = (QuickFilterControlBuild)quickFilterGroup.addControlEx("QuickFilterControl", "QuickFilterControl", null, true);
                 ((FormBuildControl)quickFilterControl).name("QuickFilterControl");
-                ___RETVAL = _form;
+                ret = _form;
             }
             finally
             {
@@ -294,7 +294,7 @@ namespace Dynamics.AX.Application.Forms
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("form:WELROTECAccountReport.__InitializeExtDesign", 1, "ixsalio");
                 }
             }
-            return ___RETVAL;
+            return ret;
         }
         private class WELROTECAccountReportDataSource : FormDataSource
         {
@@ -352,31 +352,31 @@ namespace Dynamics.AX.Application.Forms
             public string __n1aaeb2996232859e971530e8([System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.Common _staging)
             {
                 bool runbase = false;
-                string ___RETVAL;
+                string ret;
                 try
                 {
                     Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReport.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReport+WELROTECAccountReport::logText", 30u);
                     runbase = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReport.logText", 1, "ixsalio");
                     int _loglen = 0;
                     string _logstr = Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.GetNullString();
-                    Dynamics.AX.Application.WELROTECAccountReport WELROTECAccountReport;
+                    Dynamics.AX.Application.WELROTECAccountReport accountReport;
                     if (_staging.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
                     {
-                        WELROTECAccountReport = (Dynamics.AX.Application.WELROTECAccountReport)_staging.GetMapTable();
+                        accountReport = (Dynamics.AX.Application.WELROTECAccountReport)_staging.GetMapTable();
                     }
                     else
                     {
-                        WELROTECAccountReport = new Dynamics.AX.Application.WELROTECAccountReport();
-                        WELROTECAccountReport.SetNullCursor();
+                        accountReport = new Dynamics.AX.Application.WELROTECAccountReport();
+                        accountReport.SetNullCursor();
                     }
-                    if (!Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(WELROTECAccountReport.Info, Microsoft.Dynamics.Ax.Xpp.ContainerHelper.connull))
+                    if (!Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(accountReport.Info, Microsoft.Dynamics.Ax.Xpp.ContainerHelper.connull))
                     {
-                        for (_loglen = 1; _loglen <= Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qlen(WELROTECAccountReport.Info); _loglen++)
+                        for (_loglen = 1; _loglen <= Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qlen(accountReport.Info); _loglen++)
                         {
-                            _logstr = Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus(_logstr, Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringConcatenated(Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus(Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus("[", Global.con2Str(Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToContainer(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qpeek(WELROTECAccountReport.Info, _loglen)))), "]"), "SysInfoLogStr", _logstr));
+                            _logstr = Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus(_logstr, Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringConcatenated(Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus(Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus("[", Global.con2Str(Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToContainer(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qpeek(accountReport.Info, _loglen)))), "]"), "SysInfoLogStr", _logstr));
                         }
                     }
-                    ___RETVAL = _logstr;
+                    ret = _logstr;
                 }
                 finally
                 {
@@ -386,7 +386,7 @@ namespace Dynamics.AX.Application.Forms
                         Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("form:WELROTECAccountReport.logText", 1, "ixsalio");
                     }
                 }
-                return ___RETVAL;
+                return ret;
             }
         }
         public delegate void InitDelegate(Dynamics.AX.Application.Forms.WELROTECAccountReport p0);
