@@ -542,16 +542,16 @@ namespace Dynamics.AX.Application
                         _forUpdate = CastHelper.ToBoolean(_xppCallArgs.getArg("_forUpdate"));
                     }
                 }
-                WELROTECConnection davRecord = new WELROTECConnection();
+                WELROTECConnection connection = new WELROTECConnection();
                 _connectionId = EdtHelper.GetEdtStringTruncated(_connectionId, "WELROTECConnectionId");
                 if (_forUpdate)
-                    davRecord.selectForUpdate(_forUpdate);
-                davRecord.Find(davRecord.__tablehandle());
-                davRecord.FirstOnly();
-                WELROTECConnection davConnectionIdIdxFilter = davRecord;
-                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr((Common) davConnectionIdIdxFilter, WELROTECConnection.__k_ConnectionId_ID), new valueNode(_connectionId), 18), (Common) davRecord);
-                davRecord.EndFind();
-                WELROTECConnection _data = davRecord;
+                    connection.selectForUpdate(_forUpdate);
+                connection.Find(connection.__tablehandle());
+                connection.FirstOnly();
+                WELROTECConnection connectionIdFilter = connection;
+                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr((Common) connectionIdFilter, WELROTECConnection.__k_ConnectionId_ID), new valueNode(_connectionId), 18), (Common) connection);
+                connection.EndFind();
+                WELROTECConnection _data = connection;
                 if (WELROTECConnection.postFindHandler != null)
                 {
                     _xppCallArgs.setArg("_connectionId", (object) _connectionId);
@@ -645,16 +645,16 @@ namespace Dynamics.AX.Application
                         _forUpdate = CastHelper.ToBoolean(_xppCallArgs.getArg("_forUpdate"));
                     }
                 }
-                WELROTECConnection davRecord = new WELROTECConnection();
+                WELROTECConnection connection = new WELROTECConnection();
                 _clientId = EdtHelper.GetEdtStringTruncated(_clientId, "WELROTECClientId");
                 if (_forUpdate)
-                    davRecord.selectForUpdate(_forUpdate);
-                davRecord.Find(davRecord.__tablehandle());
-                davRecord.FirstOnly();
-                WELROTECConnection davClientIdIdxFilter = davRecord;
-                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr((Common) davClientIdIdxFilter, WELROTECConnection.__k_ClientId_ID), new valueNode(_clientId), 18), (Common) davRecord);
-                davRecord.EndFind();
-                WELROTECConnection _data = davRecord;
+                    connection.selectForUpdate(_forUpdate);
+                connection.Find(connection.__tablehandle());
+                connection.FirstOnly();
+                WELROTECConnection clientIdFilter = connection;
+                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr((Common) clientIdFilter, WELROTECConnection.__k_ClientId_ID), new valueNode(_clientId), 18), (Common) connection);
+                connection.EndFind();
+                WELROTECConnection _data = connection;
                 if (WELROTECConnection.postFindByClientIdHandler != null)
                 {
                     _xppCallArgs.setArg("_clientId", (object) _clientId);
@@ -1246,8 +1246,8 @@ namespace Dynamics.AX.Application
             {
                 get
                 {
-                    TableSystemFields davFields = new TableSystemFields((Common) debuggedObject);
-                    return (object) davFields;
+                    TableSystemFields systemFields = new TableSystemFields((Common) debuggedObject);
+                    return (object) systemFields;
                 }
             }
 
@@ -1255,8 +1255,8 @@ namespace Dynamics.AX.Application
             {
                 get
                 {
-                    TableExtensionFields davExtFields = new TableExtensionFields((Common) debuggedObject);
-                    return (object) davExtFields;
+                    TableExtensionFields extensionFields = new TableExtensionFields((Common) debuggedObject);
+                    return (object) extensionFields;
                 }
             }
         }

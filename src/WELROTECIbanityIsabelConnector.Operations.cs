@@ -71,7 +71,7 @@ namespace Dynamics.AX.Application
             Set formatsToImport = this.getFormatsToImportSet();
             List accountReportIdList = new List(Types.Container);
 
-            object[]            containerJson = ContainerHelper.connull;
+            object[]            reportData = ContainerHelper.connull;
             WELROTECParameters     welroTecParameters = new WELROTECParameters();
 
             IsabelConnectClient isabelConnectClient = (IsabelConnectClient)this.ibanityService.IsabelConnect;
@@ -95,9 +95,9 @@ namespace Dynamics.AX.Application
             // report on a page does not end the loop; only an empty or null result does.
             do
             {
-                Task<IsabelCollection<AccountReport>> accountReports = isabelConnectClient.AccountReports.List(refreshToken, offsetResult, resultPageSize, _lastId, cancellationToken);
-                accountReports.Wait();
-                System.Collections.Generic.List<AccountReport> resultSet = accountReports.Result.Items;
+                Task<IsabelCollection<AccountReport>> accountReportsTask = isabelConnectClient.AccountReports.List(refreshToken, offsetResult, resultPageSize, _lastId, cancellationToken);
+                accountReportsTask.Wait();
+                System.Collections.Generic.List<AccountReport> resultSet = accountReportsTask.Result.Items;
 
                 resultSetItemsCount = 0;
                 if (resultSet != null && resultSet.Count > 0)
@@ -114,15 +114,15 @@ namespace Dynamics.AX.Application
                         // counted toward the offset.
                         if (formatsToImport.In(accountReport.FileFormat))
                         {
-                            containerJson = this.getBankIbanData(accountReport);
+                            reportData = this.getBankIbanData(accountReport);
                             // Each list entry is a container of report id, file name, packed
                             // account and currency data, and file format, in that order.
-                            containerJson = new object[] { accountReport.Id,
+                            reportData = new object[] { accountReport.Id,
                             accountReport.FileName,
-                            PredefinedFunctions.ContainerPack(containerJson),
+                            PredefinedFunctions.ContainerPack(reportData),
                             accountReport.FileFormat };
 
-                            accountReportIdList.addEnd(containerJson);
+                            accountReportIdList.addEnd(reportData);
                         }
                     }
 
@@ -151,7 +151,7 @@ namespace Dynamics.AX.Application
                 return new object[] { PredefinedFunctions.ContainerPack(ContainerHelper.connull), PredefinedFunctions.ContainerPack(ContainerHelper.connull) };
             }
 
-            object[] ret = ContainerHelper.connull, currencies = ContainerHelper.connull;
+            object[] accounts = ContainerHelper.connull, currencies = ContainerHelper.connull;
             while (items.MoveNext())
             {
                 AccountReferencesAndCurrencies accountReferenceAndCurrency = (AccountReferencesAndCurrencies)items.Current;
@@ -160,10 +160,10 @@ namespace Dynamics.AX.Application
                 string account = Global.strReplace(accountReferenceAndCurrency.AccountReference, accountReferenceAndCurrency.Currency, "");
                 // Accounts and currencies are gathered in two parallel containers, returned packed
                 // as [accounts, currencies] like the empty case above.
-                ret = PlusHelper.Plus(ret, new object[] { account });
+                accounts = PlusHelper.Plus(accounts, new object[] { account });
                 currencies = PlusHelper.Plus(currencies, new object[] { accountReferenceAndCurrency.Currency });
             }
-            return new object[] { PredefinedFunctions.ContainerPack(ret), PredefinedFunctions.ContainerPack(currencies) };
+            return new object[] { PredefinedFunctions.ContainerPack(accounts), PredefinedFunctions.ContainerPack(currencies) };
         }
 
         public Set getFormatsToImportSet()
@@ -203,17 +203,17 @@ namespace Dynamics.AX.Application
 
             try
             {
-                IsabelConnectClient client = (IsabelConnectClient)this.ibanityService.IsabelConnect;
+                IsabelConnectClient isabelConnectClient = (IsabelConnectClient)this.ibanityService.IsabelConnect;
                 string refreshTokenVisible = connection.RefreshTokenEdit(false, "");
                 CancellationToken cancellationToken = CancellationToken.None;
 
-                Task<Token> refreshTokenTask = client.TokenService.GetToken(refreshTokenVisible, cancellationToken);
+                Task<Token> refreshTokenTask = isabelConnectClient.TokenService.GetToken(refreshTokenVisible, cancellationToken);
                 refreshTokenTask.Wait();
                 Token refreshToken = refreshTokenTask.Result;
 
                 // Unlike the other calls, this one does not store the refreshed token on the
                 // connection.
-                client.AccountReports.Get(refreshToken, _reportId, _stream, cancellationToken).Wait();
+                isabelConnectClient.AccountReports.Get(refreshToken, _reportId, _stream, cancellationToken).Wait();
 
                 // Rewinds so the caller can read the report from the start; a non-seekable stream
                 // is left at its end.
@@ -398,16 +398,16 @@ namespace Dynamics.AX.Application
 
         private void updateRefreshToken(Token _token)
         {
-            WELROTECConnection     WELROTECConnection;
+            WELROTECConnection     connectionToUpdate;
 
             // Selected for update so the write below can change the record.
-            WELROTECConnection = WELROTECConnection.find(connection.ConnectionId, true);
+            connectionToUpdate = WELROTECConnection.find(connection.ConnectionId, true);
 
             PredefinedFunctions.ttsbegin();
-            WELROTECConnection.RefreshTokenEdit(true, _token.RefreshToken);
+            connectionToUpdate.RefreshTokenEdit(true, _token.RefreshToken);
             // Stores the expiry as UTC to match the service's validity time.
-            WELROTECConnection.RefreshTokenValidTo = CastHelper.SysDateTimeToUtcdatetime(_token.ValidUntil.UtcDateTime);
-            WELROTECConnection.Update();
+            connectionToUpdate.RefreshTokenValidTo = CastHelper.SysDateTimeToUtcdatetime(_token.ValidUntil.UtcDateTime);
+            connectionToUpdate.Update();
             PredefinedFunctions.ttscommit();
         }
     }

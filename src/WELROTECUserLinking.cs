@@ -93,12 +93,12 @@ namespace Dynamics.AX.Application
         
         public static void mainInternal([System.Runtime.InteropServices.In] Args _args)
         {
-            bool __publisherScope_e3d4bde26e00424388ac48b0c660ae98_active = false;
+            bool publisherScopeEntered = false;
             Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs _prePostArgs = default(Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs);
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECUserLinking.xpp", "Dynamics.AX.Application.WELROTECUserLinking::main", 12U);
-                __publisherScope_e3d4bde26e00424388ac48b0c660ae98_active = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:WELROTECUserLinking.main", 1, "ixsalio");
+                publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:WELROTECUserLinking.main", 1, "ixsalio");
 
                 if (Dynamics.AX.Application.WELROTECUserLinking.preMainHandler != null || Dynamics.AX.Application.WELROTECUserLinking.postMainHandler != null)
                 {
@@ -120,19 +120,19 @@ namespace Dynamics.AX.Application
                 }
 
                 Microsoft.Dynamics.Ax.Xpp.Common record = _args.record();
-                Dynamics.AX.Application.WELROTECConnection _isabelConnection;
+                Dynamics.AX.Application.WELROTECConnection connection;
 
                 if (record.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
                 {
-                    _isabelConnection = (Dynamics.AX.Application.WELROTECConnection)record.GetMapTable();
+                    connection = (Dynamics.AX.Application.WELROTECConnection)record.GetMapTable();
                 }
                 else
                 {
-                    _isabelConnection = new Dynamics.AX.Application.WELROTECConnection();
-                    _isabelConnection.SetNullCursor();
+                    connection = new Dynamics.AX.Application.WELROTECConnection();
+                    connection.SetNullCursor();
                 }
 
-                Dynamics.AX.Application.WELROTECUserLinking.construct(_isabelConnection).run();
+                Dynamics.AX.Application.WELROTECUserLinking.construct(connection).run();
 
                 if (Dynamics.AX.Application.WELROTECUserLinking.postMainHandler != null)
                 {
@@ -145,7 +145,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECUserLinking.xpp", "Dynamics.AX.Application.WELROTECUserLinking::main", 12U);
-                if (__publisherScope_e3d4bde26e00424388ac48b0c660ae98_active)
+                if (publisherScopeEntered)
                 {
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("class:WELROTECUserLinking.main", 1, "ixsalio");
                 }
@@ -156,11 +156,11 @@ namespace Dynamics.AX.Application
         [System.CodeDom.Compiler.GeneratedCode("xppc", "7.0.0.0")]
         protected void @new([System.Runtime.InteropServices.In] Dynamics.AX.Application.WELROTECConnection _isabelConnection)
         {
-            bool __publisherScope_e1082b1019bc406abbb28b3f141935e7_active = false;
+            bool publisherScopeEntered = false;
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECUserLinking.xpp", "Dynamics.AX.Application.WELROTECUserLinking::new", 19U);
-                __publisherScope_e1082b1019bc406abbb28b3f141935e7_active = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:WELROTECUserLinking.new", 1, "ixsalio");
+                publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:WELROTECUserLinking.new", 1, "ixsalio");
 
                 this.newmethod();
                 isabelConnection = _isabelConnection;
@@ -168,7 +168,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECUserLinking.xpp", "Dynamics.AX.Application.WELROTECUserLinking::new", 19U);
-                if (__publisherScope_e1082b1019bc406abbb28b3f141935e7_active)
+                if (publisherScopeEntered)
                 {
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("class:WELROTECUserLinking.new", 1, "ixsalio");
                 }
@@ -220,12 +220,12 @@ namespace Dynamics.AX.Application
         public static Dynamics.AX.Application.WELROTECUserLinking constructInternal([System.Runtime.InteropServices.In] Dynamics.AX.Application.WELROTECConnection _isabelConnection)
         {
             Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs _prePostArgs = default(Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs);
-            bool __publisherScope_1b26c14d3b3d45a1a4168bf40c686347_active = false;
+            bool publisherScopeEntered = false;
             Dynamics.AX.Application.WELROTECUserLinking __result;
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECUserLinking.xpp", "Dynamics.AX.Application.WELROTECUserLinking::construct", 24U);
-                __publisherScope_1b26c14d3b3d45a1a4168bf40c686347_active = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:WELROTECUserLinking.construct", 1, "ixsalio");
+                publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:WELROTECUserLinking.construct", 1, "ixsalio");
 
                 if (Dynamics.AX.Application.WELROTECUserLinking.preConstructHandler != null || Dynamics.AX.Application.WELROTECUserLinking.postConstructHandler != null)
                 {
@@ -266,7 +266,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECUserLinking.xpp", "Dynamics.AX.Application.WELROTECUserLinking::construct", 24U);
-                if (__publisherScope_1b26c14d3b3d45a1a4168bf40c686347_active)
+                if (publisherScopeEntered)
                 {
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("class:WELROTECUserLinking.construct", 1, "ixsalio");
                 }

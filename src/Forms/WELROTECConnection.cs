@@ -9,8 +9,8 @@ namespace Dynamics.AX.Application.Forms
     /// </summary>
     public class WELROTECConnection : FormRun
     {
-        private const string InstructionDot = ".";
-        private const int ExpectedArraySize = 3;
+        private const string CodePartSeparator = ".";
+        private const int ExpectedCodePartCount = 3;
 
         public FormDataSource WELROTECConnection_ds;
 
@@ -153,11 +153,11 @@ namespace Dynamics.AX.Application.Forms
             string clientId = PredefinedFunctions.GetNullString();
             // The code is split on dots and must have exactly three parts; any other count leaves
             // the client ID empty, so no connection is found.
-            Microsoft.Dynamics.Ax.Xpp.List split = Global.strSplit(_code, InstructionDot);
+            Microsoft.Dynamics.Ax.Xpp.List split = Global.strSplit(_code, CodePartSeparator);
             ListEnumerator enumerator;
             string partialClientId;
 
-            if (split.elements() == ExpectedArraySize)
+            if (split.elements() == ExpectedCodePartCount)
             {
                 enumerator = split.getEnumerator();
                 // Each pass overwrites clientId, so the last part wins: for "a.b.c" the client ID
