@@ -33,7 +33,7 @@ namespace Dynamics.AX.Application
             // An empty connection id stops construction with an error before any lookup.
             if (!TrueFalseHelper.TrueFalse(connectionIdStr))
             {
-                throw XppExceptions.Throw((int)Global.error(LabelHelper.GetLabel("WELROTEC", "ConnectionNotSetOnLE")));
+                throw XppExceptions.Throw(Global.error(LabelHelper.GetLabel("WELROTEC", "ConnectionNotSetOnLE")));
             }
 
             connection = WELROTECConnection.find(connectionIdStr);
@@ -58,7 +58,7 @@ namespace Dynamics.AX.Application
             // stops here.
             if (!TrueFalseHelper.TrueFalse(connection))
             {
-                throw XppExceptions.Throw((int)Global.warning(PredefinedFunctions.strfmt(LabelHelper.GetLabel("WELROTEC", "WELROTEC00104"), new object[] { PredefinedFunctions.curext() })));
+                throw XppExceptions.Throw(Global.warning(PredefinedFunctions.strfmt(LabelHelper.GetLabel("WELROTEC", "WELROTEC00104"), new object[] { PredefinedFunctions.curext() })));
             }
         }
     }

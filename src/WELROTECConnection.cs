@@ -549,7 +549,7 @@ namespace Dynamics.AX.Application
                 connection.Find(connection.__tablehandle());
                 connection.FirstOnly();
                 WELROTECConnection connectionIdFilter = connection;
-                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr((Common) connectionIdFilter, WELROTECConnection.__k_ConnectionId_ID), new valueNode(_connectionId), 18), (Common) connection);
+                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(connectionIdFilter, WELROTECConnection.__k_ConnectionId_ID), new valueNode(_connectionId), 18), connection);
                 connection.EndFind();
                 WELROTECConnection _data = connection;
                 if (WELROTECConnection.postFindHandler != null)
@@ -652,7 +652,7 @@ namespace Dynamics.AX.Application
                 connection.Find(connection.__tablehandle());
                 connection.FirstOnly();
                 WELROTECConnection clientIdFilter = connection;
-                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr((Common) clientIdFilter, WELROTECConnection.__k_ClientId_ID), new valueNode(_clientId), 18), (Common) connection);
+                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(clientIdFilter, WELROTECConnection.__k_ClientId_ID), new valueNode(_clientId), 18), connection);
                 connection.EndFind();
                 WELROTECConnection _data = connection;
                 if (WELROTECConnection.postFindByClientIdHandler != null)

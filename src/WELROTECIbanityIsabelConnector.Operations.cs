@@ -18,7 +18,7 @@ namespace Dynamics.AX.Application
         public override object[] getRefreshToken(string _authorizationCode)
         {
             object[]    ret = ContainerHelper.connull;
-            IsabelConnectClient isabelConnectClient = (IsabelConnectClient)this.ibanityService.IsabelConnect;
+            IsabelConnectClient isabelConnectClient = this.ibanityService.IsabelConnect;
 
             Task<Token> tokenTask = isabelConnectClient.TokenService.GetToken(_authorizationCode, this.getRedirectURL(), CancellationToken.None);
             // Blocks on the async call; a failure surfaces as an AggregateException from Wait.
@@ -41,7 +41,7 @@ namespace Dynamics.AX.Application
         public override object[] uploadPayment(Stream _paymentFile, string _fileName)
         {
             object[]    ret;
-            IsabelConnectClient isabelConnectClient = (IsabelConnectClient)this.ibanityService.IsabelConnect;
+            IsabelConnectClient isabelConnectClient = this.ibanityService.IsabelConnect;
             CancellationToken cancellationToken = CancellationToken.None;
 
             // check validity of the refreshToken
@@ -74,7 +74,7 @@ namespace Dynamics.AX.Application
             object[]            reportData = ContainerHelper.connull;
             WELROTECParameters     welroTecParameters = new WELROTECParameters();
 
-            IsabelConnectClient isabelConnectClient = (IsabelConnectClient)this.ibanityService.IsabelConnect;
+            IsabelConnectClient isabelConnectClient = this.ibanityService.IsabelConnect;
             string refreshTokenVisible = connection.RefreshTokenEdit(false, "");
             CancellationToken cancellationToken = CancellationToken.None;
 
@@ -203,7 +203,7 @@ namespace Dynamics.AX.Application
 
             try
             {
-                IsabelConnectClient isabelConnectClient = (IsabelConnectClient)this.ibanityService.IsabelConnect;
+                IsabelConnectClient isabelConnectClient = this.ibanityService.IsabelConnect;
                 string refreshTokenVisible = connection.RefreshTokenEdit(false, "");
                 CancellationToken cancellationToken = CancellationToken.None;
 
@@ -244,7 +244,7 @@ namespace Dynamics.AX.Application
         {
             string      ret = "";
 
-            IsabelConnectClient isabelConnectClient = (IsabelConnectClient)this.ibanityService.IsabelConnect;
+            IsabelConnectClient isabelConnectClient = this.ibanityService.IsabelConnect;
             string refreshTokenVisible = connection.RefreshTokenEdit(false, "");
             CancellationToken cancellationToken = CancellationToken.None;
 
@@ -275,7 +275,7 @@ namespace Dynamics.AX.Application
             // A null certificate here leaves the default client certificate in use.
             builder = (IbanityServiceBuilder)((IIbanityServiceMutualTlsBuilder)builder).AddClientCertificate(this.getClientCertificate());
             builder = (IbanityServiceBuilder)((IIbanityServiceOptionalPropertiesBuilder)builder).AddSignatureCertificate(connection.SignatureCertificateId, this.getSignatureCertificate());
-            this.ibanityService = (IbanityService)((IIbanityServiceOptionalPropertiesBuilder)builder).Build();
+            this.ibanityService = ((IIbanityServiceOptionalPropertiesBuilder)builder).Build();
         }
 
         private string getClientSecret()
@@ -363,8 +363,8 @@ namespace Dynamics.AX.Application
             // Takes only the first record when several share a name.
             keyVaultCertificateTable.FirstOnly();
             PredefinedFunctions.Where(
-                (exprNode)PredefinedFunctions.newBinNode(
-                    (exprNode)PredefinedFunctions.newFieldExpr(keyVaultCertificateTable, KeyVaultCertificateTable.__k_Name_ID),
+                PredefinedFunctions.newBinNode(
+                    PredefinedFunctions.newFieldExpr(keyVaultCertificateTable, KeyVaultCertificateTable.__k_Name_ID),
                     new valueNode(_certificateName),
                     18),
                 keyVaultCertificateTable);

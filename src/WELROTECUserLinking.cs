@@ -116,7 +116,7 @@ namespace Dynamics.AX.Application
                     || _args.dataset() != Dynamics.AX.Application.WELROTECConnection.__k_WELROTECConnectionId
                     || !Microsoft.Dynamics.Ax.Xpp.TrueFalseHelper.TrueFalse(_args.record()))
                 {
-                    throw Microsoft.Dynamics.Ax.Xpp.XppExceptions.Throw((int) Global.error(Error.missingRecord(Global.classId2Name(Dynamics.AX.Application.WELROTECUserLinking.__k_WELROTECUserLinkingId))));
+                    throw Microsoft.Dynamics.Ax.Xpp.XppExceptions.Throw(Global.error(Error.missingRecord(Global.classId2Name(Dynamics.AX.Application.WELROTECUserLinking.__k_WELROTECUserLinkingId))));
                 }
 
                 Microsoft.Dynamics.Ax.Xpp.Common record = _args.record();
