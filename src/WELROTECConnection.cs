@@ -548,8 +548,7 @@ namespace Dynamics.AX.Application
                     connection.selectForUpdate(_forUpdate);
                 connection.Find(connection.__tablehandle());
                 connection.FirstOnly();
-                WELROTECConnection connectionIdFilter = connection;
-                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(connectionIdFilter, WELROTECConnection.__k_ConnectionId_ID), new valueNode(_connectionId), 18), connection);
+                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(connection, WELROTECConnection.__k_ConnectionId_ID), new valueNode(_connectionId), 18), connection);
                 connection.EndFind();
                 WELROTECConnection _data = connection;
                 if (WELROTECConnection.postFindHandler != null)
@@ -651,8 +650,7 @@ namespace Dynamics.AX.Application
                     connection.selectForUpdate(_forUpdate);
                 connection.Find(connection.__tablehandle());
                 connection.FirstOnly();
-                WELROTECConnection clientIdFilter = connection;
-                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(clientIdFilter, WELROTECConnection.__k_ClientId_ID), new valueNode(_clientId), 18), connection);
+                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(connection, WELROTECConnection.__k_ClientId_ID), new valueNode(_clientId), 18), connection);
                 connection.EndFind();
                 WELROTECConnection _data = connection;
                 if (WELROTECConnection.postFindByClientIdHandler != null)
@@ -732,7 +730,6 @@ namespace Dynamics.AX.Application
                 string _data = PredefinedFunctions.GetNullString();
                 if (this.ConnectorType == ExtensibleEnumValues.WELROTECBankConnectorTypes_Values.IbanityIsabel)
                     _data = Global.editEncryptedField((Common) this, _value, WELROTECConnection.__k_RefreshToken_ID, _set);
-                string returnValue;
                 if (WELROTECConnection.postRefreshTokenEditHandler != null)
                 {
                     _xppCallArgs.setArg("_set", (object) _set);
@@ -740,8 +737,7 @@ namespace Dynamics.AX.Application
                     _xppCallArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
                     _xppCallArgs.setReturnValue((object) _data);
                     WELROTECConnection.postRefreshTokenEditHandler(_xppCallArgs);
-                    returnValue = CastHelper.ObjectToString(_xppCallArgs.getReturnValue());
-                    _data = returnValue;
+                    _data = CastHelper.ObjectToString(_xppCallArgs.getReturnValue());
                 }
                 _result = _data;
             }

@@ -458,11 +458,10 @@ namespace Dynamics.AX.Application
                 }
 
                 Dynamics.AX.Application.WELROTECUserLinking.MainDelegate currentDelegate = Dynamics.AX.Application.WELROTECUserLinking.WELROTECUserLinkingCoCHelper.mainList[key];
-                Args _args = arg0;
                 cocState.Pop();
                 cocState.Push(key + 1);
 
-                currentDelegate(_args);
+                currentDelegate(arg0);
             }
             
             [System.Diagnostics.DebuggerHidden]
@@ -481,11 +480,10 @@ namespace Dynamics.AX.Application
                 }
 
                 Dynamics.AX.Application.WELROTECUserLinking.ConstructDelegate currentDelegate = Dynamics.AX.Application.WELROTECUserLinking.WELROTECUserLinkingCoCHelper.constructList[key];
-                Dynamics.AX.Application.WELROTECConnection _isabelConnection = arg0;
                 cocState.Pop();
                 cocState.Push(key + 1);
 
-                return currentDelegate(_isabelConnection);
+                return currentDelegate(arg0);
             }
         }
         
