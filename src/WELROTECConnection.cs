@@ -14,7 +14,7 @@ namespace Dynamics.AX.Application
     using global::Microsoft.Dynamics.Ax.Xpp;
     #region	Kernel.WELROTECConnection.XPPFuncProto
     [Serializable]
-    [global::Microsoft.Dynamics.Ax.Xpp.CompilerTypeAttribute((CompilerElementType) 2)]
+    [global::Microsoft.Dynamics.Ax.Xpp.CompilerTypeAttribute(CompilerElementType.Table)]
     [DebuggerTypeProxy(typeof (WELROTECConnection.WELROTECConnectionDebuggerProxy))]
     public class WELROTECConnection : Common
     {
@@ -548,7 +548,7 @@ namespace Dynamics.AX.Application
                     connection.selectForUpdate(_forUpdate);
                 connection.Find(connection.__tablehandle());
                 connection.FirstOnly();
-                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(connection, WELROTECConnection.__k_ConnectionId_ID), new valueNode(_connectionId), 18), connection);
+                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(connection, WELROTECConnection.__k_ConnectionId_ID), new valueNode(_connectionId), @__ExpressionType.@__Equal), connection);
                 connection.EndFind();
                 WELROTECConnection _data = connection;
                 if (WELROTECConnection.postFindHandler != null)
@@ -650,7 +650,7 @@ namespace Dynamics.AX.Application
                     connection.selectForUpdate(_forUpdate);
                 connection.Find(connection.__tablehandle());
                 connection.FirstOnly();
-                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(connection, WELROTECConnection.__k_ClientId_ID), new valueNode(_clientId), 18), connection);
+                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(connection, WELROTECConnection.__k_ClientId_ID), new valueNode(_clientId), @__ExpressionType.@__Equal), connection);
                 connection.EndFind();
                 WELROTECConnection _data = connection;
                 if (WELROTECConnection.postFindByClientIdHandler != null)

@@ -9,7 +9,7 @@ namespace Dynamics.AX.Application
     using Dynamics.AX.Application.Attributes;
     using Microsoft.Dynamics.Ax.Xpp;
 
-    [Microsoft.Dynamics.Ax.Xpp.CompilerTypeAttribute((Microsoft.Dynamics.Ax.Xpp.CompilerElementType)0)]
+    [Microsoft.Dynamics.Ax.Xpp.CompilerTypeAttribute(Microsoft.Dynamics.Ax.Xpp.CompilerElementType.Class)]
     public sealed class WELROTECUserLinking : Microsoft.Dynamics.Ax.Xpp.XppObjectBase
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
