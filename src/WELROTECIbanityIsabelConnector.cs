@@ -3,7 +3,7 @@ using Ibanity.Apis.Client;
 namespace Dynamics.AX.Application
 {
     /// <summary>
-    /// Iban Ibanitity Isabel connector
+    /// Ibanity Isabel Connect connector
     /// </summary>
     [Attributes.WELROTECBankConnectorType("WELROTECBankConnectorTypes.IbanityIsabel")]
     public sealed partial class WELROTECIbanityIsabelConnector : WELROTECAbstractBankConnector

@@ -147,7 +147,7 @@ namespace Dynamics.AX.Application.Forms
         /// Gets the client ID.
         /// </summary>
         /// <param name="_code">The code.</param>
-        /// <returns>The client eID.</returns>
+        /// <returns>The client ID.</returns>
         protected string getClientId(string _code)
         {
             string clientId = PredefinedFunctions.GetNullString();
