@@ -63,12 +63,12 @@ namespace Dynamics.AX.Application
         {
             get
             {
-                return (string)(System.String)base.@Field(WELROTECAdvBankReconciliationFormatEntity.__k_StatementFormatId_ID);
+                return (string)base.@Field(WELROTECAdvBankReconciliationFormatEntity.__k_StatementFormatId_ID);
             }
 
             set
             {
-                base.@FieldSet((System.String)value, WELROTECAdvBankReconciliationFormatEntity.__k_StatementFormatId_ID);
+                base.@FieldSet(value, WELROTECAdvBankReconciliationFormatEntity.__k_StatementFormatId_ID);
             }
         }
 
@@ -76,12 +76,12 @@ namespace Dynamics.AX.Application
         {
             get
             {
-                return (string)(System.String)base.@Field(WELROTECAdvBankReconciliationFormatEntity.__k_IsabelConnectFormat_ID);
+                return (string)base.@Field(WELROTECAdvBankReconciliationFormatEntity.__k_IsabelConnectFormat_ID);
             }
 
             set
             {
-                base.@FieldSet((System.String)value, WELROTECAdvBankReconciliationFormatEntity.__k_IsabelConnectFormat_ID);
+                base.@FieldSet(value, WELROTECAdvBankReconciliationFormatEntity.__k_IsabelConnectFormat_ID);
             }
         }
 
@@ -670,8 +670,8 @@ namespace Dynamics.AX.Application
                     Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/GeneratedXppSource/DLWIsabelConnector/bin/GeneratedXppSource/DataEntityView_WELROTECAdvBankReconciliationFormatEntity+__Persister__.xpp", @"Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity+__Persister__::validateDataSource_DS1", 159);
                     bool isValid = true;
 
-                    isValid = this.validateMappedDataSourceField(_entityCtx, _dataSourceCtx, _dataSourceCtx.getCompany(), "", (object[])Microsoft.Dynamics.Ax.Xpp.ContainerHelper.connull, (Microsoft.Dynamics.Ax.Xpp.Common)_welroTecAdvBankReconciliationFormatEntity, WELROTECAdvBankReconciliationFormatEntity.__k_StatementFormatId_ID, "WELROTECAdvBankReconciliationFormatEntity.StatementFormatId", (Microsoft.Dynamics.Ax.Xpp.Common)_welroTecAdvBankReconciliationFormat, WELROTECAdvBankReconciliationFormat.__k_StatementFormatId_ID, false, true, true, 1) && isValid;
-                    isValid = this.validateMappedDataSourceField(_entityCtx, _dataSourceCtx, _dataSourceCtx.getCompany(), "", (object[])Microsoft.Dynamics.Ax.Xpp.ContainerHelper.connull, (Microsoft.Dynamics.Ax.Xpp.Common)_welroTecAdvBankReconciliationFormatEntity, WELROTECAdvBankReconciliationFormatEntity.__k_IsabelConnectFormat_ID, "WELROTECAdvBankReconciliationFormatEntity.IsabelConnectFormat", (Microsoft.Dynamics.Ax.Xpp.Common)_welroTecAdvBankReconciliationFormat, WELROTECAdvBankReconciliationFormat.__k_IsabelConnectFormat_ID, false, false, true, 1) && isValid;
+                    isValid = this.validateMappedDataSourceField(_entityCtx, _dataSourceCtx, _dataSourceCtx.getCompany(), "", Microsoft.Dynamics.Ax.Xpp.ContainerHelper.connull, (Microsoft.Dynamics.Ax.Xpp.Common)_welroTecAdvBankReconciliationFormatEntity, WELROTECAdvBankReconciliationFormatEntity.__k_StatementFormatId_ID, "WELROTECAdvBankReconciliationFormatEntity.StatementFormatId", (Microsoft.Dynamics.Ax.Xpp.Common)_welroTecAdvBankReconciliationFormat, WELROTECAdvBankReconciliationFormat.__k_StatementFormatId_ID, false, true, true, 1) && isValid;
+                    isValid = this.validateMappedDataSourceField(_entityCtx, _dataSourceCtx, _dataSourceCtx.getCompany(), "", Microsoft.Dynamics.Ax.Xpp.ContainerHelper.connull, (Microsoft.Dynamics.Ax.Xpp.Common)_welroTecAdvBankReconciliationFormatEntity, WELROTECAdvBankReconciliationFormatEntity.__k_IsabelConnectFormat_ID, "WELROTECAdvBankReconciliationFormatEntity.IsabelConnectFormat", (Microsoft.Dynamics.Ax.Xpp.Common)_welroTecAdvBankReconciliationFormat, WELROTECAdvBankReconciliationFormat.__k_IsabelConnectFormat_ID, false, false, true, 1) && isValid;
                     isValid = this.validateDataSourceExtensions(_entityCtx, _welroTecAdvBankReconciliationFormatEntity, _dataSourceCtx, _welroTecAdvBankReconciliationFormat) && isValid;
                     __t_ReturnVariable = isValid;
                 }
@@ -817,7 +817,7 @@ namespace Dynamics.AX.Application
                         object[] __t_ContainerVariable0n = new object[1];
                         string __t_LocalString0n = Microsoft.Dynamics.Ax.Xpp.LabelHelper.GetLabel("ApplicationPlatform", "DataEntityConfigKeyDisabled");
                         __t_ContainerVariable0n[0] = "WELROTEC";
-                        throw Microsoft.Dynamics.Ax.Xpp.XppExceptions.Throw((int)Global.error(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.strfmt(__t_LocalString0n, __t_ContainerVariable0n)));
+                        throw Microsoft.Dynamics.Ax.Xpp.XppExceptions.Throw(Global.error(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.strfmt(__t_LocalString0n, __t_ContainerVariable0n)));
                     }
                 }
                 finally

@@ -103,12 +103,12 @@ namespace Dynamics.AX.Application
                         xppPrePostArgs.addArg("_matchAfterImport", _matchAfterImport);
                         xppPrePostArgs.addArg("_bankStatementFormatRecId", _bankStatementFormatRecId);
                         WELROTECInitializePreHandler(xppPrePostArgs);
-                        _fileName = (string)Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToString(xppPrePostArgs.getArg("_fileName"));
-                        _uploadFileURL = (string)Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToString(xppPrePostArgs.getArg("_uploadFileURL"));
-                        _uploadFileId = (string)Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToString(xppPrePostArgs.getArg("_uploadFileId"));
-                        _bankAccountId = (string)Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToString(xppPrePostArgs.getArg("_bankAccountId"));
+                        _fileName = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToString(xppPrePostArgs.getArg("_fileName"));
+                        _uploadFileURL = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToString(xppPrePostArgs.getArg("_uploadFileURL"));
+                        _uploadFileId = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToString(xppPrePostArgs.getArg("_uploadFileId"));
+                        _bankAccountId = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToString(xppPrePostArgs.getArg("_bankAccountId"));
                         _matchAfterImport = (Microsoft.Dynamics.Ax.Xpp.NoYes)Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToInt(xppPrePostArgs.getArg("_matchAfterImport"));
-                        _bankStatementFormatRecId = (long)Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToInt64(xppPrePostArgs.getArg("_bankStatementFormatRecId"));
+                        _bankStatementFormatRecId = Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToInt64(xppPrePostArgs.getArg("_bankStatementFormatRecId"));
                     }
                 }
                 _fileName = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(_fileName, "Filename");

@@ -144,15 +144,15 @@ namespace Dynamics.AX.Application
                 if (errorResponse != null)
                 {
                     streamReader = new StreamReader(errorResponse.GetResponseStream());
-                    throw XppExceptions.Throw((int)Global.error(streamReader.ReadToEnd()));
+                    throw XppExceptions.Throw(Global.error(streamReader.ReadToEnd()));
                 }
                 // Without a response, the inner exception message is preferred, and the outer
                 // message is the last fallback.
                 if (webException.InnerException != null)
                 {
-                    throw XppExceptions.Throw((int)Global.error(webException.InnerException.Message));
+                    throw XppExceptions.Throw(Global.error(webException.InnerException.Message));
                 }
-                throw XppExceptions.Throw((int)Global.error(webException.Message));
+                throw XppExceptions.Throw(Global.error(webException.Message));
             }
         }
 
@@ -234,7 +234,7 @@ namespace Dynamics.AX.Application
             {
                 string responseCodeString = response.ToString();
                 string responseDescription = _webResponse.StatusDescription;
-                throw XppExceptions.Throw((int)Global.error(PredefinedFunctions.strfmt(LabelHelper.GetLabel("WELROTEC", "DLCICRequestFailed"), new object[] { responseCodeString, responseDescription })));
+                throw XppExceptions.Throw(Global.error(PredefinedFunctions.strfmt(LabelHelper.GetLabel("WELROTEC", "DLCICRequestFailed"), new object[] { responseCodeString, responseDescription })));
             }
         }
 
