@@ -866,7 +866,7 @@ namespace Dynamics.AX.Application
                     _rec.Find(_rec.__tablehandle());
                     _rec.ForUpdate();
                     _rec.FirstOnly();
-                    Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where((Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode((Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr((Microsoft.Dynamics.Ax.Xpp.Common)_rec, WELROTECAdvBankReconciliationFormat.__k_StatementFormatId_ID), (Microsoft.Dynamics.Ax.Xpp.exprNode)new Microsoft.Dynamics.Ax.Xpp.valueNode(_welroTecAdvBankReconciliationFormat.StatementFormatId), 18), _rec);
+                    Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where((Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode((Microsoft.Dynamics.Ax.Xpp.exprNode)Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr((Microsoft.Dynamics.Ax.Xpp.Common)_rec, WELROTECAdvBankReconciliationFormat.__k_StatementFormatId_ID), (Microsoft.Dynamics.Ax.Xpp.exprNode)new Microsoft.Dynamics.Ax.Xpp.valueNode(_welroTecAdvBankReconciliationFormat.StatementFormatId), Microsoft.Dynamics.Ax.Xpp.@__ExpressionType.@__Equal), _rec);
 
                     _rec.EndFind();
 

@@ -9,7 +9,7 @@ using XppExecutionTraces = Microsoft.Dynamics.AX.XppExecutionTraces;
 
 namespace Dynamics.AX.Application
 {
-    [Microsoft.Dynamics.Ax.Xpp.CompilerTypeAttribute((Microsoft.Dynamics.Ax.Xpp.CompilerElementType.@class))]
+    [Microsoft.Dynamics.Ax.Xpp.CompilerTypeAttribute((Microsoft.Dynamics.Ax.Xpp.CompilerElementType.Class))]
     public class WELROTECBankConnectorTypeAttribute : SysAttributeXpp, SysExtensionIAttribute
     {
         #region Metadata
@@ -236,7 +236,7 @@ namespace Dynamics.AX.Application
 
                 if (WELROTECBankConnectorTypeAttribute.parmCacheKeyPostHandler != null)
                 {
-                    pre.setCalledWhen(XppEventHandlerCalledWhen.post);
+                    pre.setCalledWhen(XppEventHandlerCalledWhen.Post);
                     pre.setReturnValue((object) ret);
                     WELROTECBankConnectorTypeAttribute.parmCacheKeyPostHandler(pre);
                     ret = CastHelper.ObjectToString(pre.getReturnValue());
@@ -269,7 +269,7 @@ namespace Dynamics.AX.Application
               ret = false;
               if (WELROTECBankConnectorTypeAttribute.useSingletonPostHandler != null)
               {
-                pre.setCalledWhen(XppEventHandlerCalledWhen.post);
+                pre.setCalledWhen(XppEventHandlerCalledWhen.Post);
                 pre.setReturnValue((object) ret);
                 WELROTECBankConnectorTypeAttribute.useSingletonPostHandler(pre);
                 ret = CastHelper.ToBoolean(pre.getReturnValue());

@@ -216,7 +216,7 @@ namespace Dynamics.AX.Application
                 PredefinedFunctions.newBinNode(
                     PredefinedFunctions.newFieldExpr(keyVaultCertificateTable, KeyVaultCertificateTable.__k_Name_ID),
                     new valueNode(_certificateName),
-                    18),
+                    @__ExpressionType.@__Equal),
                 keyVaultCertificateTable);
             keyVaultCertificateTable.EndFind();
             return keyVaultCertificateTable;
