@@ -404,9 +404,6 @@ namespace Dynamics.AX.Application
 
                     if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(_mapping, 1))
                     {
-                        Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity.__Persister__ @this = this;
-                        DataEntityRuntimeContext _entityCtx_1 = _entityCtx;
-                        DataEntityDataSourceRuntimeContext _dataSourceCtx_1 = _dataSourceCtx;
                         Microsoft.Dynamics.Ax.Xpp.Common __t_LetTemp0 = _dataSourceCtx.getBuffer();
 
                         if (__t_LetTemp0 == null)
@@ -425,7 +422,7 @@ namespace Dynamics.AX.Application
                         }
 
                         WELROTECAdvBankReconciliationFormatEntity _welroTecAdvBankReconciliationFormatEntity = __t_LetTemp1.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity>();
-                        @this.mapToDataSource_DS1(_entityCtx_1, _dataSourceCtx_1, _welroTecAdvBankReconciliationFormat, _welroTecAdvBankReconciliationFormatEntity);
+                        this.mapToDataSource_DS1(_entityCtx, _dataSourceCtx, _welroTecAdvBankReconciliationFormat, _welroTecAdvBankReconciliationFormatEntity);
                     }
                     else
                     {
@@ -475,8 +472,6 @@ namespace Dynamics.AX.Application
 
                     if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(_mapping, 1))
                     {
-                        Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity.__Persister__ @this = this;
-                        DataEntityDataSourceRuntimeContext _dataSourceCtx_1 = _dataSourceCtx;
                         Microsoft.Dynamics.Ax.Xpp.Common __t_LetTemp0 = _dataSourceCtx.getBuffer();
 
                         if (__t_LetTemp0 == null)
@@ -495,7 +490,7 @@ namespace Dynamics.AX.Application
                         }
 
                         WELROTECAdvBankReconciliationFormatEntity _welroTecAdvBankReconciliationFormatEntity = __t_LetTemp1.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity>();
-                        @this.mapFromDataSource_DS1(_dataSourceCtx_1, _welroTecAdvBankReconciliationFormat, _welroTecAdvBankReconciliationFormatEntity);
+                        this.mapFromDataSource_DS1(_dataSourceCtx, _welroTecAdvBankReconciliationFormat, _welroTecAdvBankReconciliationFormatEntity);
                     }
                     else
                     {
@@ -529,7 +524,6 @@ namespace Dynamics.AX.Application
 
                     if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(_mapping, 1))
                     {
-                        Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity.__Persister__ @this = this;
                         Microsoft.Dynamics.Ax.Xpp.Common __t_LetTemp0 = _entityCtx.getEntityRecord();
 
                         if (__t_LetTemp0 == null)
@@ -548,7 +542,7 @@ namespace Dynamics.AX.Application
                         }
 
                         WELROTECAdvBankReconciliationFormat _welroTecAdvBankReconciliationFormat = __t_LetTemp1.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormat>();
-                        foundRecord = @this.LookForUniqueKeyMatch_DS1(_welroTecAdvBankReconciliationFormatEntity, _welroTecAdvBankReconciliationFormat);
+                        foundRecord = this.LookForUniqueKeyMatch_DS1(_welroTecAdvBankReconciliationFormatEntity, _welroTecAdvBankReconciliationFormat);
                     }
                     else
                     {
@@ -628,7 +622,6 @@ namespace Dynamics.AX.Application
 
                     if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(_mapping, 1))
                     {
-                        Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity.__Persister__ @this = this;
                         Microsoft.Dynamics.Ax.Xpp.Common __t_LetTemp0 = _entityCtx.getEntityRecord();
 
                         if (__t_LetTemp0 == null)
@@ -638,7 +631,7 @@ namespace Dynamics.AX.Application
                         }
 
                         WELROTECAdvBankReconciliationFormatEntity _welroTecAdvBankReconciliationFormatEntity = __t_LetTemp0.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity>();
-                        _isAnySet = @this.isAnyMappedDataSourceFieldSet_DS1(_welroTecAdvBankReconciliationFormatEntity);
+                        _isAnySet = this.isAnyMappedDataSourceFieldSet_DS1(_welroTecAdvBankReconciliationFormatEntity);
                     }
                     else
                     {
@@ -698,8 +691,6 @@ namespace Dynamics.AX.Application
 
                     if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(_mapping, 1))
                     {
-                        Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity.__Persister__ @this = this;
-                        DataEntityRuntimeContext _entityCtx_1 = _entityCtx;
                         Microsoft.Dynamics.Ax.Xpp.Common __t_LetTemp0 = _entityCtx.getEntityRecord();
 
                         if (__t_LetTemp0 == null)
@@ -709,7 +700,6 @@ namespace Dynamics.AX.Application
                         }
 
                         WELROTECAdvBankReconciliationFormatEntity _welroTecAdvBankReconciliationFormatEntity = __t_LetTemp0.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity>();
-                        DataEntityDataSourceRuntimeContext _dataSourceCtx_1 = _dataSourceCtx;
                         Microsoft.Dynamics.Ax.Xpp.Common __t_LetTemp1 = _dataSourceCtx.getBuffer();
 
                         if (__t_LetTemp1 == null)
@@ -719,7 +709,7 @@ namespace Dynamics.AX.Application
                         }
 
                         WELROTECAdvBankReconciliationFormat _welroTecAdvBankReconciliationFormat = __t_LetTemp1.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormat>();
-                        _isValid = @this.validateDataSource_DS1(_entityCtx_1, _welroTecAdvBankReconciliationFormatEntity, _dataSourceCtx_1, _welroTecAdvBankReconciliationFormat);
+                        _isValid = this.validateDataSource_DS1(_entityCtx, _welroTecAdvBankReconciliationFormatEntity, _dataSourceCtx, _welroTecAdvBankReconciliationFormat);
                     }
                     else
                     {
@@ -771,8 +761,6 @@ namespace Dynamics.AX.Application
 
                     if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(_mapping, 1))
                     {
-                        Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity.__Persister__ @this = this;
-                        DataEntityDataSourceRuntimeContext _dataSourceCtx_1 = _dataSourceCtx;
                         Microsoft.Dynamics.Ax.Xpp.Common __t_LetTemp0 = _dataSourceCtx.getBuffer();
 
                         if (__t_LetTemp0 == null)
@@ -782,9 +770,8 @@ namespace Dynamics.AX.Application
                         }
 
                         WELROTECAdvBankReconciliationFormat _welroTecAdvBankReconciliationFormat = __t_LetTemp0.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormat>();
-                        Microsoft.Dynamics.Ax.Xpp.Common __t_LetTemp1 = _matchingRecord;
-                        WELROTECAdvBankReconciliationFormat _matchingRecord_1 = __t_LetTemp1.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormat>();
-                        @this.mapToMatchingRecord_DS1(_dataSourceCtx_1, _welroTecAdvBankReconciliationFormat, _matchingRecord_1);
+                        WELROTECAdvBankReconciliationFormat _matchingRecord_1 = _matchingRecord.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormat>();
+                        this.mapToMatchingRecord_DS1(_dataSourceCtx, _welroTecAdvBankReconciliationFormat, _matchingRecord_1);
                     }
                     else
                     {
@@ -860,9 +847,8 @@ namespace Dynamics.AX.Application
                 try
                 {
                     Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/GeneratedXppSource/DLWIsabelConnector/bin/GeneratedXppSource/DataEntityView_WELROTECAdvBankReconciliationFormatEntity+__Persister__.xpp", @"Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity+__Persister__::LookForUniqueKeyMatch_DS1", 225);
-                    WELROTECAdvBankReconciliationFormat __t_LetTemp0 = new WELROTECAdvBankReconciliationFormat();
-                    __t_LetTemp0.SetNullCursor();
-                    WELROTECAdvBankReconciliationFormat _rec = __t_LetTemp0;
+                    WELROTECAdvBankReconciliationFormat _rec = new WELROTECAdvBankReconciliationFormat();
+                    _rec.SetNullCursor();
                     _rec.Find(_rec.__tablehandle());
                     _rec.ForUpdate();
                     _rec.FirstOnly();

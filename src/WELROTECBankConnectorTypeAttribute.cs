@@ -35,12 +35,9 @@ namespace Dynamics.AX.Application
                         if (num1 < parmCacheKeyList.Count)
                         {
                             WELROTECBankConnectorTypeAttribute.ParmCacheKeyDelegate connectorTypeAttributeParmCacheKey = parmCacheKeyList[num1];
-                            WELROTECBankConnectorTypeAttribute _instance = instance;
-                            Stack<int> stack = delegateStack;
-                            int num2 = stack.Pop();
-                            int num3 = num1 + 1;
-                            stack.Push(num3);
-                            return connectorTypeAttributeParmCacheKey(_instance);
+                            delegateStack.Pop();
+                            delegateStack.Push(num1 + 1);
+                            return connectorTypeAttributeParmCacheKey(instance);
                         }
                         delegateStack.Pop();
                         delegateStack.Push(num1);
@@ -63,12 +60,9 @@ namespace Dynamics.AX.Application
                         if (num1 < useSingletonList.Count)
                         {
                             WELROTECBankConnectorTypeAttribute.UseSingletonDelegate connectorTypeAttributeUseSingleton = useSingletonList[num1];
-                            WELROTECBankConnectorTypeAttribute _instance = instance;
-                            Stack<int> stack = delegateStack;
-                            int num2 = stack.Pop();
-                            int num3 = num1 + 1;
-                            stack.Push(num3);
-                            return connectorTypeAttributeUseSingleton(_instance);
+                            delegateStack.Pop();
+                            delegateStack.Push(num1 + 1);
+                            return connectorTypeAttributeUseSingleton(instance);
                         }
                         delegateStack.Pop();
                         delegateStack.Push(num1);

@@ -176,12 +176,10 @@ namespace Dynamics.AX.Application
             public static void callNext(BankStatementImportBatch instance, string arg0, string arg1, string arg2, string arg3, Microsoft.Dynamics.Ax.Xpp.NoYes arg4, long arg5)
             {
                 System.Collections.Generic.Stack<int> executionStateStack = WELROTECBankStatementImportBatchClass_Extension.__GetExtensionFromHost__(instance).getExecutionStateStack("WELROTECInitialize");
-                System.Collections.Generic.Stack<int> _executionStateStack;
-                _executionStateStack = executionStateStack;
-                if (executionStateStack != null && WELROTECBankStatementImportBatchClass_Extension.WELROTECBankStatementImportBatchClass_ExtensionCoCHelper.WELROTECInitializeList != null && _executionStateStack.Count != 0)
+                if (executionStateStack != null && WELROTECBankStatementImportBatchClass_Extension.WELROTECBankStatementImportBatchClass_ExtensionCoCHelper.WELROTECInitializeList != null && executionStateStack.Count != 0)
                 {
                     int   executionState;
-                    for (executionState = _executionStateStack.Peek(); executionState < WELROTECBankStatementImportBatchClass_Extension.WELROTECBankStatementImportBatchClass_ExtensionCoCHelper.WELROTECInitializeTypeList.Count; executionState++)
+                    for (executionState = executionStateStack.Peek(); executionState < WELROTECBankStatementImportBatchClass_Extension.WELROTECBankStatementImportBatchClass_ExtensionCoCHelper.WELROTECInitializeTypeList.Count; executionState++)
                     {
                         if ((instance).GetType().Equals(WELROTECBankStatementImportBatchClass_Extension.WELROTECBankStatementImportBatchClass_ExtensionCoCHelper.WELROTECInitializeTypeList[executionState]) || (instance).GetType().IsSubclassOf(WELROTECBankStatementImportBatchClass_Extension.WELROTECBankStatementImportBatchClass_ExtensionCoCHelper.WELROTECInitializeTypeList[executionState]))
                         {
@@ -191,15 +189,13 @@ namespace Dynamics.AX.Application
 
                     if (executionState >= WELROTECBankStatementImportBatchClass_Extension.WELROTECBankStatementImportBatchClass_ExtensionCoCHelper.WELROTECInitializeList.Count)
                     {
-                        _executionStateStack.Pop();
-                        _executionStateStack.Push(executionState);
+                        executionStateStack.Pop();
+                        executionStateStack.Push(executionState);
                     }
                     else
                     {
-                        int   _executionState = executionState;
-                        System.Collections.Generic.Stack<int> __executionStateStack = _executionStateStack;
-                        __executionStateStack.Pop();
-                        __executionStateStack.Push(_executionState + 1);
+                        executionStateStack.Pop();
+                        executionStateStack.Push(executionState + 1);
                         WELROTECBankStatementImportBatchClass_Extension.WELROTECBankStatementImportBatchClass_ExtensionCoCHelper.WELROTECInitializeList[executionState](instance, arg0, arg1, arg2, arg3, arg4, arg5);
                         return;
                     }

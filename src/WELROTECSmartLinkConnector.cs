@@ -178,9 +178,8 @@ namespace Dynamics.AX.Application
 
         private HttpWebRequest getWebRequest(string _RequesUrl, string _Json)
         {
-            string url = _RequesUrl;
             byte[] bytes = null;
-            HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(url);
+            HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(_RequesUrl);
             // Headers are added to the live header collection of this request, so they must be set
             // before the request stream is opened below.
             webRequestHeaders = webRequest.Headers;
