@@ -770,8 +770,8 @@ namespace Dynamics.AX.Application
                         }
 
                         WELROTECAdvBankReconciliationFormat _welroTecAdvBankReconciliationFormat = __t_LetTemp0.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormat>();
-                        WELROTECAdvBankReconciliationFormat _matchingRecord_1 = _matchingRecord.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormat>();
-                        this.mapToMatchingRecord_DS1(_dataSourceCtx, _welroTecAdvBankReconciliationFormat, _matchingRecord_1);
+                        WELROTECAdvBankReconciliationFormat matchingFormat = _matchingRecord.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormat>();
+                        this.mapToMatchingRecord_DS1(_dataSourceCtx, _welroTecAdvBankReconciliationFormat, matchingFormat);
                     }
                     else
                     {

@@ -27,20 +27,20 @@ namespace Dynamics.AX.Application
                 Stack<int> delegateStack = instance.GetDelegateStack("parmCacheKey");
                 if (delegateStack != null && parmCacheKeyList != null && delegateStack.Count > 0)
                 {
-                    int num1 = delegateStack.Peek();
-                    if (num1 < parmCacheKeyList.Count)
+                    int position = delegateStack.Peek();
+                    if (position < parmCacheKeyList.Count)
                     {
-                        while (num1 < parmCacheKeyTypeList.Count && !instance.GetType().Equals(parmCacheKeyTypeList[num1]) && !instance.GetType().IsSubclassOf(parmCacheKeyTypeList[num1]))
-                            ++num1;
-                        if (num1 < parmCacheKeyList.Count)
+                        while (position < parmCacheKeyTypeList.Count && !instance.GetType().Equals(parmCacheKeyTypeList[position]) && !instance.GetType().IsSubclassOf(parmCacheKeyTypeList[position]))
+                            ++position;
+                        if (position < parmCacheKeyList.Count)
                         {
-                            WELROTECBankConnectorTypeAttribute.ParmCacheKeyDelegate connectorTypeAttributeParmCacheKey = parmCacheKeyList[num1];
+                            WELROTECBankConnectorTypeAttribute.ParmCacheKeyDelegate handler = parmCacheKeyList[position];
                             delegateStack.Pop();
-                            delegateStack.Push(num1 + 1);
-                            return connectorTypeAttributeParmCacheKey(instance);
+                            delegateStack.Push(position + 1);
+                            return handler(instance);
                         }
                         delegateStack.Pop();
-                        delegateStack.Push(num1);
+                        delegateStack.Push(position);
                     }
                 }
                 return instance.__Original_WELROTECBankConnectorTypeAttribute_parmCacheKey();
@@ -52,20 +52,20 @@ namespace Dynamics.AX.Application
                 Stack<int> delegateStack = instance.GetDelegateStack("useSingleton");
                 if (delegateStack != null && useSingletonList != null && delegateStack.Count > 0)
                 {
-                    int num1 = delegateStack.Peek();
-                    if (num1 < useSingletonList.Count)
+                    int position = delegateStack.Peek();
+                    if (position < useSingletonList.Count)
                     {
-                        while (num1 < useSingletonTypeList.Count && !instance.GetType().Equals(useSingletonTypeList[num1]) && !instance.GetType().IsSubclassOf(useSingletonTypeList[num1]))
-                            ++num1;
-                        if (num1 < useSingletonList.Count)
+                        while (position < useSingletonTypeList.Count && !instance.GetType().Equals(useSingletonTypeList[position]) && !instance.GetType().IsSubclassOf(useSingletonTypeList[position]))
+                            ++position;
+                        if (position < useSingletonList.Count)
                         {
-                            WELROTECBankConnectorTypeAttribute.UseSingletonDelegate connectorTypeAttributeUseSingleton = useSingletonList[num1];
+                            WELROTECBankConnectorTypeAttribute.UseSingletonDelegate handler = useSingletonList[position];
                             delegateStack.Pop();
-                            delegateStack.Push(num1 + 1);
-                            return connectorTypeAttributeUseSingleton(instance);
+                            delegateStack.Push(position + 1);
+                            return handler(instance);
                         }
                         delegateStack.Pop();
-                        delegateStack.Push(num1);
+                        delegateStack.Push(position);
                     }
                 }
                 return instance.__Original_WELROTECBankConnectorTypeAttribute_useSingleton();
@@ -187,18 +187,18 @@ namespace Dynamics.AX.Application
         public void @new(
             [In] WELROTECBankConnectorTypes _connectorType)
         {
-            bool delegateActive = false;
+            bool enteredPublisherScope = false;
             try
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECBankConnectorTypeAttribute.xpp", "Dynamics.AX.Application.WELROTECBankConnectorTypeAttribute::new", 10U);
-                delegateActive = ManagedSessionState.EnterPublisherScope("class:WELROTECBankConnectorTypeAttribute.new", 1, "ixsalio");
+                enteredPublisherScope = ManagedSessionState.EnterPublisherScope("class:WELROTECBankConnectorTypeAttribute.new", 1, "ixsalio");
                 base.newmethod();
                 this.connectorType = _connectorType;
             }
             finally
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECBankConnectorTypeAttribute.xpp", "Dynamics.AX.Application.WELROTECBankConnectorTypeAttribute::new", 10U);
-                if (delegateActive)
+                if (enteredPublisherScope)
                     ManagedSessionState.LeavePublisherScope("class:WELROTECBankConnectorTypeAttribute.new", 1, "ixsalio");
             }
         }
@@ -214,12 +214,12 @@ namespace Dynamics.AX.Application
         public string __Original_WELROTECBankConnectorTypeAttribute_parmCacheKey()
         {
             XppPrePostArgs pre = null;
-            bool delegateActive = false;
+            bool enteredPublisherScope = false;
             string ret;
             try
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECBankConnectorTypeAttribute.xpp", "Dynamics.AX.Application.WELROTECBankConnectorTypeAttribute::parmCacheKey", 15U);
-                delegateActive = ManagedSessionState.EnterPublisherScope("class:WELROTECBankConnectorTypeAttribute.parmCacheKey", 1, "ixsalio");
+                enteredPublisherScope = ManagedSessionState.EnterPublisherScope("class:WELROTECBankConnectorTypeAttribute.parmCacheKey", 1, "ixsalio");
                 if (WELROTECBankConnectorTypeAttribute.parmCacheKeyPreHandler != null || WELROTECBankConnectorTypeAttribute.parmCacheKeyPostHandler != null)
                 {
                     pre = new XppPrePostArgs((object) this);
@@ -239,7 +239,7 @@ namespace Dynamics.AX.Application
             finally
             {
               XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECBankConnectorTypeAttribute.xpp", "Dynamics.AX.Application.WELROTECBankConnectorTypeAttribute::parmCacheKey", 15U);
-              if (delegateActive)
+              if (enteredPublisherScope)
                 ManagedSessionState.LeavePublisherScope("class:WELROTECBankConnectorTypeAttribute.parmCacheKey", 1, "ixsalio");
             }
             return ret;
@@ -248,12 +248,12 @@ namespace Dynamics.AX.Application
         public bool __Original_WELROTECBankConnectorTypeAttribute_useSingleton()
         {
             XppPrePostArgs pre = null;
-            bool delegateActive = false;
+            bool enteredPublisherScope = false;
             bool ret;
             try
             {
               XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECBankConnectorTypeAttribute.xpp", "Dynamics.AX.Application.WELROTECBankConnectorTypeAttribute::useSingleton", 20U);
-              delegateActive = ManagedSessionState.EnterPublisherScope("class:WELROTECBankConnectorTypeAttribute.useSingleton", 1, "ixsalio");
+              enteredPublisherScope = ManagedSessionState.EnterPublisherScope("class:WELROTECBankConnectorTypeAttribute.useSingleton", 1, "ixsalio");
               if (WELROTECBankConnectorTypeAttribute.useSingletonPreHandler != null || WELROTECBankConnectorTypeAttribute.useSingletonPostHandler != null)
               {
                 pre = new XppPrePostArgs((object) this);
@@ -272,7 +272,7 @@ namespace Dynamics.AX.Application
             finally
             {
               XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECBankConnectorTypeAttribute.xpp", "Dynamics.AX.Application.WELROTECBankConnectorTypeAttribute::useSingleton", 20U);
-              if (delegateActive)
+              if (enteredPublisherScope)
                 ManagedSessionState.LeavePublisherScope("class:WELROTECBankConnectorTypeAttribute.useSingleton", 1, "ixsalio");
             }
             return ret;

@@ -84,12 +84,12 @@ namespace Dynamics.AX.Application
 
         public static void WELROTECInitializeImplementation([System.Runtime.InteropServices.In] BankStatementImportBatch _this, [System.Runtime.InteropServices.In] string _fileName, [System.Runtime.InteropServices.In] string _uploadFileURL, [System.Runtime.InteropServices.In] string _uploadFileId, [System.Runtime.InteropServices.In] string _bankAccountId, [System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.NoYes _matchAfterImport, [System.Runtime.InteropServices.In] long _bankStatementFormatRecId)
         {
-            bool ManagedSessionLeavingScopeCalled = false;
+            bool enteredPublisherScope = false;
             XppPrePostArgs   xppPrePostArgs = default(XppPrePostArgs);
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECBankStatementImportBatchClass_Extension.xpp", "Dynamics.AX.Application.WELROTECBankStatementImportBatchClass_Extension::WELROTECInitialize", 13);
-                ManagedSessionLeavingScopeCalled = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:WELROTECBankStatementImportBatchClass_Extension.WELROTECInitialize", 1, "ixsalio");
+                enteredPublisherScope = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:WELROTECBankStatementImportBatchClass_Extension.WELROTECInitialize", 1, "ixsalio");
                 if (WELROTECInitializePreHandler != null || WELROTECInitializePostHandler != null)
                 {
                     xppPrePostArgs = new XppPrePostArgs(_this);
@@ -137,7 +137,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECBankStatementImportBatchClass_Extension.xpp", "Dynamics.AX.Application.WELROTECBankStatementImportBatchClass_Extension::WELROTECInitialize", 13);
-                if (ManagedSessionLeavingScopeCalled)
+                if (enteredPublisherScope)
                 {
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("class:WELROTECBankStatementImportBatchClass_Extension.WELROTECInitialize", 1, "ixsalio");
                 }

@@ -176,10 +176,10 @@ namespace Dynamics.AX.Application
             return signatureCertificate;
         }
 
-        private HttpWebRequest getWebRequest(string _RequesUrl, string _Json)
+        private HttpWebRequest getWebRequest(string _requestUrl, string _Json)
         {
             byte[] bytes = null;
-            HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(_RequesUrl);
+            HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(_requestUrl);
             // Headers are added to the live header collection of this request, so they must be set
             // before the request stream is opened below.
             webRequestHeaders = webRequest.Headers;
@@ -256,12 +256,12 @@ namespace Dynamics.AX.Application
             }
         }
 
-        private void getBearToken()
+        private void getBearerToken()
         {
             string res = "";
             string body = "";
-            string requestTemplt = "%1/oauth2/v2.0/token";
-            string contentTemplt = "client_id=%1&client_secret=%2&grant_type=client_credentials&scope=%3";
+            string requestTemplate = "%1/oauth2/v2.0/token";
+            string contentTemplate = "client_id=%1&client_secret=%2&grant_type=client_credentials&scope=%3";
             WELROTECGetBearerTokenResponse tokenResponse = null;
             // Only OAuth connections fetch a token; for any other type this method leaves the
             // request state unchanged.
@@ -280,11 +280,11 @@ namespace Dynamics.AX.Application
                 {
                     requestUrl = requestUrl + "/";
                 }
-                requestUrl = requestUrl + PredefinedFunctions.strfmt(requestTemplt, new object[] { connection.SmartlinkTenantId });
+                requestUrl = requestUrl + PredefinedFunctions.strfmt(requestTemplate, new object[] { connection.SmartlinkTenantId });
                 string smartLinkKey = this.getKeyVaultSecretValue(connection.KeyVaultDataAreaId, connection.SmartlinkAPIKeyCertificateName);
                 // Each value is URL-encoded because the body is form-encoded, and a secret
                 // containing characters such as & or = would otherwise split into extra fields.
-                body = PredefinedFunctions.strfmt(contentTemplt, new object[]
+                body = PredefinedFunctions.strfmt(contentTemplate, new object[]
                 {
                     WebUtility.UrlEncode(connection.SmartLinkClientId),
                     WebUtility.UrlEncode(smartLinkKey),
@@ -302,20 +302,20 @@ namespace Dynamics.AX.Application
             }
         }
 
-        protected string getKeyVaultSecretValue(string _dataAreaId, string _KeyVaulSecret)
+        protected string getKeyVaultSecretValue(string _dataAreaId, string _keyVaultSecretName)
         {
             string secretValue = "";
             // Both inputs are cut to their field lengths before the empty check, so a value that
             // is empty after cutting returns "".
             _dataAreaId = EdtHelper.GetEdtStringTruncated(_dataAreaId, "DataAreaId");
-            _KeyVaulSecret = EdtHelper.GetEdtStringTruncated(_KeyVaulSecret, "WELROTECApiKeyKeyVaultCertificateName");
-            if (!string.IsNullOrEmpty(_dataAreaId) && !string.IsNullOrEmpty(_KeyVaulSecret))
+            _keyVaultSecretName = EdtHelper.GetEdtStringTruncated(_keyVaultSecretName, "WELROTECApiKeyKeyVaultCertificateName");
+            if (!string.IsNullOrEmpty(_dataAreaId) && !string.IsNullOrEmpty(_keyVaultSecretName))
             {
                 // The key vault records are read in the company named by the connection, not the
                 // current one; the using block switches back when it ends.
                 using (PredefinedFunctions.changecompany(_dataAreaId))
                 {
-                    KeyVaultCertificateTable keyVaultCertificateTable = this.getKeyVaultCertificateTable(_KeyVaulSecret);
+                    KeyVaultCertificateTable keyVaultCertificateTable = this.getKeyVaultCertificateTable(_keyVaultSecretName);
                     if (keyVaultCertificateTable.RecId != 0)
                     {
                         secretValue = KeyVaultCertificateHelper.getManualSecretValue(keyVaultCertificateTable.RecId);
