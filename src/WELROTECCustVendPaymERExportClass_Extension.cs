@@ -278,7 +278,7 @@ namespace Dynamics.AX.Application
         {
             XppPrePostArgs xppPrePostArgs = default(XppPrePostArgs);
             bool flag = false;
-            bool flag2;
+            bool result;
             try
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECCustVendPaymERExportClass_Extension.xpp", "Dynamics.AX.Application.WELROTECCustVendPaymERExportClass_Extension::WELROTECParmIsIsabelExport", 43u);
@@ -304,15 +304,15 @@ namespace Dynamics.AX.Application
                 {
                     throw new NullReferenceException();
                 }
-                bool flag3 = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this3).isIsabelExport;
-                flag2 = flag3;
+                bool isIsabelExport = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this3).isIsabelExport;
+                result = isIsabelExport;
                 if (WELROTECCustVendPaymERExportClass_Extension.parmIsIsabelExportPostHandler != null)
                 {
                     xppPrePostArgs.setArg("_isIsabelExport", _isIsabelExport);
                     xppPrePostArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                    xppPrePostArgs.setReturnValue(flag3);
+                    xppPrePostArgs.setReturnValue(isIsabelExport);
                     WELROTECCustVendPaymERExportClass_Extension.parmIsIsabelExportPostHandler(xppPrePostArgs);
-                    flag2 = CastHelper.ToBoolean(xppPrePostArgs.getReturnValue());
+                    result = CastHelper.ToBoolean(xppPrePostArgs.getReturnValue());
                 }
             }
             finally
@@ -323,7 +323,7 @@ namespace Dynamics.AX.Application
                     ManagedSessionState.LeavePublisherScope("class:WELROTECCustVendPaymERExportClass_Extension.WELROTECParmIsIsabelExport", 1, "ixsalio");
                 }
             }
-            return flag2;
+            return result;
         }
 
         public static void updateLedgerJournalTransPaymentStatusToSent([In] CustVendPaymERExport _this, [In] LedgerJournalTrans _ledgerJournalTrans)
@@ -528,17 +528,17 @@ namespace Dynamics.AX.Application
                     }
                     WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this5).uploadSucceeded = CastHelper.ToBoolean(PredefinedFunctions.qpeek(array2, 11));
                 }
-                bool flag2 = CustVendPaymERExport.CustVendPaymERExportCoCHelper.__ne7dcc215f2c2c36f477bf7b5(_this, packedClass);
-                bool flag3 = flag2;
+                bool unpacked = CustVendPaymERExport.CustVendPaymERExportCoCHelper.__ne7dcc215f2c2c36f477bf7b5(_this, packedClass);
+                bool returnValue = unpacked;
                 if (WELROTECCustVendPaymERExportClass_Extension.unpackPostHandler != null)
                 {
                     xppPrePostArgs.setArg("packedClass", packedClass);
                     xppPrePostArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                    xppPrePostArgs.setReturnValue(flag2);
+                    xppPrePostArgs.setReturnValue(unpacked);
                     WELROTECCustVendPaymERExportClass_Extension.unpackPostHandler(xppPrePostArgs);
-                    flag3 = CastHelper.ToBoolean(xppPrePostArgs.getReturnValue());
+                    returnValue = CastHelper.ToBoolean(xppPrePostArgs.getReturnValue());
                 }
-                result = flag3;
+                result = returnValue;
             }
             finally
             {

@@ -20,18 +20,18 @@ namespace Dynamics.AX.Application
         private string paymentRequestId;
         private string paymentRequestStatus;
         private bool uploadSucceeded;
-        public static XppPrePostDelegate lt;
-        public static XppPrePostDelegate lu;
-        public static XppPrePostDelegate lv;
-        public static XppPrePostDelegate lw;
-        public static XppPrePostDelegate lx;
-        public static XppPrePostDelegate ly;
-        public static XppPrePostDelegate lz;
-        public static XppPrePostDelegate ma;
-        public static XppPrePostDelegate mb;
-        public static XppPrePostDelegate mc;
-        public static XppPrePostDelegate md;
-        public static XppPrePostDelegate me;
+        public static XppPrePostDelegate newFileStreamPreHandler;
+        public static XppPrePostDelegate newFileStreamPostHandler;
+        public static XppPrePostDelegate saveFilePreHandler;
+        public static XppPrePostDelegate saveFilePostHandler;
+        public static XppPrePostDelegate parmPaymentRequestIdPreHandler;
+        public static XppPrePostDelegate parmPaymentRequestIdPostHandler;
+        public static XppPrePostDelegate parmPaymentRequestStatusPreHandler;
+        public static XppPrePostDelegate parmPaymentRequestStatusPostHandler;
+        public static XppPrePostDelegate parmUploadSucceededPreHandler;
+        public static XppPrePostDelegate parmUploadSucceededPostHandler;
+        public static XppPrePostDelegate getXmlFileFromZipStreamPreHandler;
+        public static XppPrePostDelegate getXmlFileFromZipStreamPostHandler;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Dictionary<string, Stack<int>> chainCounters;
         private static string __k_xmlFileExtension;
@@ -137,12 +137,12 @@ namespace Dynamics.AX.Application
                     }
                 }
             }
-            return this.mg(_filePath);
+            return this.newFileStreamCore(_filePath);
         }
 
         
         
-        public System.IO.Stream mg(string _filePath)
+        public System.IO.Stream newFileStreamCore(string _filePath)
         {
             XppPrePostArgs xpp_args_0 = null;
             bool xpp_publisherscope_0 = false;
@@ -151,24 +151,24 @@ namespace Dynamics.AX.Application
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXIsabelConnector\AxClass_WELROTECFileDestinationIsabelConnect.xpp", "Dynamics.AX.Application.WELROTECFileDestinationIsabelConnect::newFileStream", 15U);
                 
                 xpp_publisherscope_0 = ManagedSessionState.EnterPublisherScope("class:WELROTECFileDestinationIsabelConnect.newFileStream", 1, "ixsalio");
-                if (lt != null || lu != null)
+                if (newFileStreamPreHandler != null || newFileStreamPostHandler != null)
                 {
                     xpp_args_0 = new XppPrePostArgs(this);
-                    if (lt != null)
+                    if (newFileStreamPreHandler != null)
                     {
                         ((XppPrePostArgs)xpp_args_0).addArg("_filePath", _filePath);
-                        lt(((XppPrePostArgs)xpp_args_0));
+                        newFileStreamPreHandler(((XppPrePostArgs)xpp_args_0));
                         _filePath = CastHelper.ObjectToString(((XppPrePostArgs)xpp_args_0).getArg("_filePath"));
                     }
                 }
 
                 System.IO.Stream fileStream = new ByteMemoryStream();
-                if (lu != null)
+                if (newFileStreamPostHandler != null)
                 {
                     ((XppPrePostArgs)xpp_args_0).setArg("_filePath", _filePath);
                     ((XppPrePostArgs)xpp_args_0).setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
                     ((XppPrePostArgs)xpp_args_0).setReturnValue(fileStream);
-                    lu(((XppPrePostArgs)xpp_args_0));
+                    newFileStreamPostHandler(((XppPrePostArgs)xpp_args_0));
                     fileStream = (System.IO.Stream)((XppPrePostArgs)xpp_args_0).getReturnValue();
                 }
                 return fileStream;
@@ -204,12 +204,12 @@ namespace Dynamics.AX.Application
                     }
                 }
             }
-            return this.mh(_stream, _filePath);
+            return this.saveFileCore(_stream, _filePath);
         }
 
         
         
-        public System.IO.Stream mh(System.IO.Stream _stream, string _filePath)
+        public System.IO.Stream saveFileCore(System.IO.Stream _stream, string _filePath)
         {
             XppPrePostArgs xpp_args_0 = null;
             IntPtr retryCount = IntPtr.Zero;
@@ -220,14 +220,14 @@ namespace Dynamics.AX.Application
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXIsabelConnector\AxClass_WELROTECFileDestinationIsabelConnect.xpp", "Dynamics.AX.Application.WELROTECFileDestinationIsabelConnect::saveFile", 60U);
                 
                 xpp_publisherscope_0 = ManagedSessionState.EnterPublisherScope("class:WELROTECFileDestinationIsabelConnect.saveFile", 1, "ixsalio");
-                if (lv != null || lw != null)
+                if (saveFilePreHandler != null || saveFilePostHandler != null)
                 {
                     xpp_args_0 = new XppPrePostArgs(this);
-                    if (lv != null)
+                    if (saveFilePreHandler != null)
                     {
                         ((XppPrePostArgs)xpp_args_0).addArg("_stream", _stream);
                         ((XppPrePostArgs)xpp_args_0).addArg("_filePath", _filePath);
-                        lv(((XppPrePostArgs)xpp_args_0));
+                        saveFilePreHandler(((XppPrePostArgs)xpp_args_0));
                         _stream = (System.IO.Stream)((XppPrePostArgs)xpp_args_0).getArg("_stream");
                         _filePath = CastHelper.ObjectToString(((XppPrePostArgs)xpp_args_0).getArg("_filePath"));
                     }
@@ -302,13 +302,13 @@ namespace Dynamics.AX.Application
                 }
 
                 System.IO.Stream streamPassedIn = _stream;
-                if (lw != null)
+                if (saveFilePostHandler != null)
                 {
                     ((XppPrePostArgs)xpp_args_0).setArg("_stream", _stream);
                     ((XppPrePostArgs)xpp_args_0).setArg("_filePath", _filePath);
                     ((XppPrePostArgs)xpp_args_0).setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
                     ((XppPrePostArgs)xpp_args_0).setReturnValue(streamPassedIn);
-                    lw(((XppPrePostArgs)xpp_args_0));
+                    saveFilePostHandler(((XppPrePostArgs)xpp_args_0));
                     streamPassedIn = (System.IO.Stream)((XppPrePostArgs)xpp_args_0).getReturnValue();
                 }
                 return streamPassedIn;
@@ -344,12 +344,12 @@ namespace Dynamics.AX.Application
                     }
                 }
             }
-            return this.mi();
+            return this.parmPaymentRequestIdCore();
         }
 
         
         
-        public string mi()
+        public string parmPaymentRequestIdCore()
         {
             XppPrePostArgs xpp_args_0 = null;
             bool xpp_publisherscope_0 = false;
@@ -358,21 +358,21 @@ namespace Dynamics.AX.Application
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXIsabelConnector\AxClass_WELROTECFileDestinationIsabelConnect.xpp", "Dynamics.AX.Application.WELROTECFileDestinationIsabelConnect::parmPaymentRequestId", 65U);
                 
                 xpp_publisherscope_0 = ManagedSessionState.EnterPublisherScope("class:WELROTECFileDestinationIsabelConnect.parmPaymentRequestId", 1, "ixsalio");
-                if (lx != null || ly != null)
+                if (parmPaymentRequestIdPreHandler != null || parmPaymentRequestIdPostHandler != null)
                 {
                     xpp_args_0 = new XppPrePostArgs(this);
-                    if (lx != null)
+                    if (parmPaymentRequestIdPreHandler != null)
                     {
-                        lx(((XppPrePostArgs)xpp_args_0));
+                        parmPaymentRequestIdPreHandler(((XppPrePostArgs)xpp_args_0));
                     }
                 }
 
                 string XppReturnValue = this.paymentRequestId;
-                if (ly != null)
+                if (parmPaymentRequestIdPostHandler != null)
                 {
                     ((XppPrePostArgs)xpp_args_0).setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
                     ((XppPrePostArgs)xpp_args_0).setReturnValue(XppReturnValue);
-                    ly(((XppPrePostArgs)xpp_args_0));
+                    parmPaymentRequestIdPostHandler(((XppPrePostArgs)xpp_args_0));
                     XppReturnValue = CastHelper.ObjectToString(((XppPrePostArgs)xpp_args_0).getReturnValue());
                 }
                 return XppReturnValue;
@@ -408,12 +408,12 @@ namespace Dynamics.AX.Application
                     }
                 }
             }
-            return this.mj();
+            return this.parmPaymentRequestStatusCore();
         }
 
         
         
-        public string mj()
+        public string parmPaymentRequestStatusCore()
         {
             XppPrePostArgs xpp_args_0 = null;
             bool xpp_publisherscope_0 = false;
@@ -422,21 +422,21 @@ namespace Dynamics.AX.Application
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXIsabelConnector\AxClass_WELROTECFileDestinationIsabelConnect.xpp", "Dynamics.AX.Application.WELROTECFileDestinationIsabelConnect::parmPaymentRequestStatus", 70U);
                 
                 xpp_publisherscope_0 = ManagedSessionState.EnterPublisherScope("class:WELROTECFileDestinationIsabelConnect.parmPaymentRequestStatus", 1, "ixsalio");
-                if (lz != null || ma != null)
+                if (parmPaymentRequestStatusPreHandler != null || parmPaymentRequestStatusPostHandler != null)
                 {
                     xpp_args_0 = new XppPrePostArgs(this);
-                    if (lz != null)
+                    if (parmPaymentRequestStatusPreHandler != null)
                     {
-                        lz(((XppPrePostArgs)xpp_args_0));
+                        parmPaymentRequestStatusPreHandler(((XppPrePostArgs)xpp_args_0));
                     }
                 }
 
                 string XppReturnValue = this.paymentRequestStatus;
-                if (ma != null)
+                if (parmPaymentRequestStatusPostHandler != null)
                 {
                     ((XppPrePostArgs)xpp_args_0).setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
                     ((XppPrePostArgs)xpp_args_0).setReturnValue(XppReturnValue);
-                    ma(((XppPrePostArgs)xpp_args_0));
+                    parmPaymentRequestStatusPostHandler(((XppPrePostArgs)xpp_args_0));
                     XppReturnValue = CastHelper.ObjectToString(((XppPrePostArgs)xpp_args_0).getReturnValue());
                 }
                 return XppReturnValue;
@@ -472,12 +472,12 @@ namespace Dynamics.AX.Application
                     }
                 }
             }
-            return this.mk();
+            return this.parmUploadSucceededCore();
         }
 
         
         
-        public bool mk()
+        public bool parmUploadSucceededCore()
         {
             XppPrePostArgs xpp_args_0 = null;
             bool xpp_publisherscope_0 = false;
@@ -486,21 +486,21 @@ namespace Dynamics.AX.Application
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXIsabelConnector\AxClass_WELROTECFileDestinationIsabelConnect.xpp", "Dynamics.AX.Application.WELROTECFileDestinationIsabelConnect::parmUploadSucceeded", 75U);
                 
                 xpp_publisherscope_0 = ManagedSessionState.EnterPublisherScope("class:WELROTECFileDestinationIsabelConnect.parmUploadSucceeded", 1, "ixsalio");
-                if (mb != null || mc != null)
+                if (parmUploadSucceededPreHandler != null || parmUploadSucceededPostHandler != null)
                 {
                     xpp_args_0 = new XppPrePostArgs(this);
-                    if (mb != null)
+                    if (parmUploadSucceededPreHandler != null)
                     {
-                        mb(((XppPrePostArgs)xpp_args_0));
+                        parmUploadSucceededPreHandler(((XppPrePostArgs)xpp_args_0));
                     }
                 }
 
                 bool XppReturnValue = this.uploadSucceeded;
-                if (mc != null)
+                if (parmUploadSucceededPostHandler != null)
                 {
                     ((XppPrePostArgs)xpp_args_0).setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
                     ((XppPrePostArgs)xpp_args_0).setReturnValue(XppReturnValue);
-                    mc(((XppPrePostArgs)xpp_args_0));
+                    parmUploadSucceededPostHandler(((XppPrePostArgs)xpp_args_0));
                     XppReturnValue = CastHelper.ToBoolean(((XppPrePostArgs)xpp_args_0).getReturnValue());
                 }
                 return XppReturnValue;
@@ -536,12 +536,12 @@ namespace Dynamics.AX.Application
                     }
                 }
             }
-            return this.ml(_stream);
+            return this.getXmlFileFromZipStreamCore(_stream);
         }
 
         
         
-        public System.IO.Stream ml(System.IO.Stream _stream)
+        public System.IO.Stream getXmlFileFromZipStreamCore(System.IO.Stream _stream)
         {
             XppPrePostArgs xpp_args_0 = null;
             bool xpp_publisherscope_0 = false;
@@ -550,13 +550,13 @@ namespace Dynamics.AX.Application
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/BRALERIXIsabelConnector\AxClass_WELROTECFileDestinationIsabelConnect.xpp", "Dynamics.AX.Application.WELROTECFileDestinationIsabelConnect::getXmlFileFromZipStream", 103U);
                 
                 xpp_publisherscope_0 = ManagedSessionState.EnterPublisherScope("class:WELROTECFileDestinationIsabelConnect.getXmlFileFromZipStream", 1, "ixsalio");
-                if (md != null || me != null)
+                if (getXmlFileFromZipStreamPreHandler != null || getXmlFileFromZipStreamPostHandler != null)
                 {
                     xpp_args_0 = new XppPrePostArgs(this);
-                    if (md != null)
+                    if (getXmlFileFromZipStreamPreHandler != null)
                     {
                         ((XppPrePostArgs)xpp_args_0).addArg("_stream", _stream);
-                        md(((XppPrePostArgs)xpp_args_0));
+                        getXmlFileFromZipStreamPreHandler(((XppPrePostArgs)xpp_args_0));
                         _stream = (System.IO.Stream)((XppPrePostArgs)xpp_args_0).getArg("_stream");
                     }
                 }
@@ -584,12 +584,12 @@ namespace Dynamics.AX.Application
                 }
 
                 System.IO.Stream XppReturnValue = entryDataStream;
-                if (me != null)
+                if (getXmlFileFromZipStreamPostHandler != null)
                 {
                     ((XppPrePostArgs)xpp_args_0).setArg("_stream", _stream);
                     ((XppPrePostArgs)xpp_args_0).setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
                     ((XppPrePostArgs)xpp_args_0).setReturnValue(XppReturnValue);
-                    me(((XppPrePostArgs)xpp_args_0));
+                    getXmlFileFromZipStreamPostHandler(((XppPrePostArgs)xpp_args_0));
                     XppReturnValue = (System.IO.Stream)((XppPrePostArgs)xpp_args_0).getReturnValue();
                 }
                 return XppReturnValue;
@@ -707,7 +707,7 @@ namespace Dynamics.AX.Application
                         }
                     }
                 }
-                return instance.mg(arg0);
+                return instance.newFileStreamCore(arg0);
             }
 
             [DebuggerHidden()]
@@ -745,7 +745,7 @@ namespace Dynamics.AX.Application
                         }
                     }
                 }
-                return instance.mh(arg0, arg1);
+                return instance.saveFileCore(arg0, arg1);
             }
 
             [DebuggerHidden()]
@@ -781,7 +781,7 @@ namespace Dynamics.AX.Application
                         }
                     }
                 }
-                return instance.mi();
+                return instance.parmPaymentRequestIdCore();
             }
 
             [DebuggerHidden()]
@@ -817,7 +817,7 @@ namespace Dynamics.AX.Application
                         }
                     }
                 }
-                return instance.mj();
+                return instance.parmPaymentRequestStatusCore();
             }
 
             [DebuggerHidden()]
@@ -853,7 +853,7 @@ namespace Dynamics.AX.Application
                         }
                     }
                 }
-                return instance.mk();
+                return instance.parmUploadSucceededCore();
             }
 
             [DebuggerHidden()]
@@ -890,7 +890,7 @@ namespace Dynamics.AX.Application
                         }
                     }
                 }
-                return instance.ml(arg0);
+                return instance.getXmlFileFromZipStreamCore(arg0);
             }
 
         }

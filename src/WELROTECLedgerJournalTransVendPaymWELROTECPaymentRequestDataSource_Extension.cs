@@ -50,16 +50,16 @@ namespace Dynamics.AX.Application
 
         public static void write([System.Runtime.InteropServices.In] FormDataSource _this)
         {
-            bool ManagedSessionLeavingScopeCalled = false;
+            bool publisherScopeEntered = false;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension.xpp", "Dynamics.AX.Application.WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension::write", 9);
-                ManagedSessionLeavingScopeCalled = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension.write", 1, "ixsalio");
+                publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension.write", 1, "ixsalio");
             }
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension.xpp", "Dynamics.AX.Application.WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension::write", 9);
-                if (ManagedSessionLeavingScopeCalled)
+                if (publisherScopeEntered)
                 {
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("class:WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension.write", 1, "ixsalio");
                 }
@@ -68,12 +68,12 @@ namespace Dynamics.AX.Application
 
         public static bool validateWrite([System.Runtime.InteropServices.In] FormDataSource _this)
         {
-            bool ManagedSessionLeavingScopeCalled = false;
+            bool publisherScopeEntered = false;
             bool   ret;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension.xpp", "Dynamics.AX.Application.WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension::validateWrite", 18);
-                ManagedSessionLeavingScopeCalled = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension.validateWrite", 1, "ixsalio");
+                publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension.validateWrite", 1, "ixsalio");
                 bool BCCreturn = true;
                 ret = BCCreturn;
 
@@ -81,7 +81,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension.xpp", "Dynamics.AX.Application.WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension::validateWrite", 18);
-                if (ManagedSessionLeavingScopeCalled)
+                if (publisherScopeEntered)
                 {
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("class:WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension.validateWrite", 1, "ixsalio");
                 }
