@@ -249,7 +249,7 @@ namespace Dynamics.AX.Application
 
                 if (fileToUpload == null)
                 {
-                    throw XppExceptions.Throw((int)Global.error(LabelHelper.GetLabel("WELROTEC", "ZipFileWithoutXml")));
+                    throw XppExceptions.Throw(Global.error(LabelHelper.GetLabel("WELROTEC", "ZipFileWithoutXml")));
                 }
 
                 fileToUpload.Position = 0;
