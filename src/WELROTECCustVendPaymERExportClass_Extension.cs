@@ -51,12 +51,9 @@ namespace Dynamics.AX.Application
 						if ( i < WELROTECCustVendPaymERExportClass_Extension.WELROTECCustVendPaymERExportClass_ExtensionCoCHelper.WELROTECParmIsIsabelExportList.Count )
 						{
 							WELROTECCustVendPaymERExportClass_Extension.ParmIsIsabelExportDelegate dlwicparmIsIsabelExport = WELROTECParmIsIsabelExportList[i];
-							CustVendPaymERExport _instance = instance;
-							bool _arg = arg0;
-                            Stack<Int32> ___stack = stack;
-							___stack.Pop();
-							___stack.Push(i + 1);
-							return dlwicparmIsIsabelExport(_instance, _arg);
+							stack.Pop();
+							stack.Push(i + 1);
+							return dlwicparmIsIsabelExport(instance, arg0);
 						}
 						stack.Pop();
 						stack.Push(i);

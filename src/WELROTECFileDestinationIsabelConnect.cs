@@ -263,9 +263,8 @@ namespace Dynamics.AX.Application
                     paymentStatus = connector.uploadPayment(fileToUpload, _filePath);
                     if (TrueFalseHelper.TrueFalse(paymentStatus) && PredefinedFunctions.qlen(paymentStatus) == 2)
                     {
-                        Object[] packedPaymentStatus = paymentStatus;
-                        this.paymentRequestId = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(packedPaymentStatus, 1)), "WELROTECPaymentRequestId");
-                        this.paymentRequestStatus = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(packedPaymentStatus, 2)), "WELROTECPaymentRequestStatus");
+                        this.paymentRequestId = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(paymentStatus, 1)), "WELROTECPaymentRequestId");
+                        this.paymentRequestStatus = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(paymentStatus, 2)), "WELROTECPaymentRequestStatus");
                         this.uploadSucceeded = true;
                     }
                 }

@@ -74,8 +74,7 @@ namespace Dynamics.AX.Application
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension.xpp", "Dynamics.AX.Application.WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension::validateWrite", 18);
                 publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:WELROTECLedgerJournalTransVendPaymWELROTECPaymentRequestDataSource_Extension.validateWrite", 1, "ixsalio");
-                bool BCCreturn = true;
-                ret = BCCreturn;
+                ret = true;
 
             }
             finally

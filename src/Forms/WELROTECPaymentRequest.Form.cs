@@ -113,8 +113,7 @@ namespace Dynamics.AX.Application.Forms
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECPaymentRequest.xpp", "Dynamics.AX.Application.Forms.WELROTECPaymentRequest::__InitMember", 0u);
                 ExecutionTraceEndMethodAttributeResult = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECPaymentRequest.__InitMember", 1, "ixsalio");
-                FormDataSource WELROTECPaymentRequest_ds_local = (FormDataSource)dataSource("WELROTECPaymentRequest");
-                WELROTECPaymentRequest_ds = WELROTECPaymentRequest_ds_local;
+                WELROTECPaymentRequest_ds = (FormDataSource)dataSource("WELROTECPaymentRequest");
             }
             finally
             {
