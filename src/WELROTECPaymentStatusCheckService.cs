@@ -194,9 +194,9 @@ namespace Dynamics.AX.Application
                     PredefinedFunctions.Where((new Microsoft.Dynamics.Ax.Xpp.valueNode((int)(isabelStatusMapping.PaymStatus))), (Microsoft.Dynamics.Ax.Xpp.Common)tmpVariable0);
                     tmpVariable0.UpdateField(Dynamics.AX.Application.LedgerJournalTrans.__k_PaymentStatus_ID);
                     Microsoft.Dynamics.Ax.Xpp.Common tmpVariable1 = tmpVariable0;
-                    Microsoft.Dynamics.Ax.Xpp.exprNode tmpVariable2 = PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(tmpVariable1, PredefinedFunctions.Fieldname2id(tmpVariable1.__tablehandle(), @"WELROTECPaymentRequestId")), (new Microsoft.Dynamics.Ax.Xpp.valueNode(this.isabelPaymentRequest.PaymentRequestId)), Microsoft.Dynamics.Ax.Xpp.binaryOperation.@__OperatorEquals);
+                    Microsoft.Dynamics.Ax.Xpp.exprNode tmpVariable2 = PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(tmpVariable1, PredefinedFunctions.Fieldname2id(tmpVariable1.__tablehandle(), @"WELROTECPaymentRequestId")), (new Microsoft.Dynamics.Ax.Xpp.valueNode(this.isabelPaymentRequest.PaymentRequestId)), Microsoft.Dynamics.Ax.Xpp.__ExpressionType.@__Equal);
                     Microsoft.Dynamics.Ax.Xpp.Common tmpVariable3 = tmpVariable0;
-                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(tmpVariable2, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(tmpVariable3, Dynamics.AX.Application.LedgerJournalTrans.__k_PaymentStatus_ID), (new Microsoft.Dynamics.Ax.Xpp.valueNode((int)(isabelStatusMapping.PaymStatus))), Microsoft.Dynamics.Ax.Xpp.binaryOperation.@__OperatorNotEqualTo), Microsoft.Dynamics.Ax.Xpp.binaryOperation.@and), tmpVariable0);
+                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(tmpVariable2, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(tmpVariable3, Dynamics.AX.Application.LedgerJournalTrans.__k_PaymentStatus_ID), (new Microsoft.Dynamics.Ax.Xpp.valueNode((int)(isabelStatusMapping.PaymStatus))), Microsoft.Dynamics.Ax.Xpp.__ExpressionType.@__NotEqual), Microsoft.Dynamics.Ax.Xpp.__ExpressionType.@__And), tmpVariable0);
                     tmpVariable0.UpdateAll();
                 }
             }
