@@ -18,7 +18,7 @@ namespace Dynamics.AX.Application
         public static readonly int __k_WELROTECPaymentStatusCheckServiceId;
         WELROTECPaymentRequest isabelPaymentRequest;
         WELROTECAbstractBankConnector isabelConnector;
-        public static XppPrePostDelegate cq, cr;
+        public static XppPrePostDelegate processPreHandler, processPostHandler;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Dictionary<string, Stack<int>> methodCallCounters;
 
@@ -63,7 +63,7 @@ namespace Dynamics.AX.Application
                         {
                             methodCallCounter = this.getMethodCallCounter("process");
                             methodCallCounter.Push(0);
-                            WELROTECPaymentStatusCheckService.WELROTECPaymentStatusCheckServiceCoCHelper.sd(this, _contract);
+                            WELROTECPaymentStatusCheckService.WELROTECPaymentStatusCheckServiceCoCHelper.nextProcess(this, _contract);
                         }
                         finally
                         {
@@ -76,11 +76,11 @@ namespace Dynamics.AX.Application
             }
             else
             {
-                this.ct(_contract);
+                this.processImpl(_contract);
             }
         }
 
-        public void ct([In] WELROTECPaymentStatusCheckDataContract _contract)
+        public void processImpl([In] WELROTECPaymentStatusCheckDataContract _contract)
         {
             bool manageScope = false;
             Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs xppEventArgs = null;
@@ -88,18 +88,18 @@ namespace Dynamics.AX.Application
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/DLWIsabelConnector\AxClass_WELROTECPaymentStatusCheckService.xpp", @"Dynamics.AX.Application.WELROTECPaymentStatusCheckService::process", 18);
                 manageScope = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope(@"class:WELROTECPaymentStatusCheckService.process", 1, @"ixsalio");
-                if ((null != WELROTECPaymentStatusCheckService.cq || null != WELROTECPaymentStatusCheckService.cr))
+                if ((null != WELROTECPaymentStatusCheckService.processPreHandler || null != WELROTECPaymentStatusCheckService.processPostHandler))
                 {
                     xppEventArgs = new XppPrePostArgs(this);
-                    if (null != WELROTECPaymentStatusCheckService.cq)
+                    if (null != WELROTECPaymentStatusCheckService.processPreHandler)
                     {
                         xppEventArgs.addArg(@"_contract", _contract);
-                        WELROTECPaymentStatusCheckService.cq(xppEventArgs);
+                        WELROTECPaymentStatusCheckService.processPreHandler(xppEventArgs);
                         _contract = (WELROTECPaymentStatusCheckDataContract)xppEventArgs.getArg(@"_contract");
                     }
                 }
-                Query f_WELROTEC_WELROTECPaymentRequestQuery = _contract.getQuery();
-                QueryRun WELROTECPaymentRequestQueryRun  = (QueryRun)ReflectionCallHelper.MakeNewQueryRunObj(@"", new Args(null, (XppObjectBase)f_WELROTEC_WELROTECPaymentRequestQuery));
+                Query paymentRequestQuery = _contract.getQuery();
+                QueryRun WELROTECPaymentRequestQueryRun  = (QueryRun)ReflectionCallHelper.MakeNewQueryRunObj(@"", new Args(null, (XppObjectBase)paymentRequestQuery));
                 while(WELROTECPaymentRequestQueryRun.next())
                 {
                     Microsoft.Dynamics.Ax.Xpp.Common tmpVariable0 = WELROTECPaymentRequestQueryRun.get(Dynamics.AX.Application.WELROTECPaymentRequest.__k_WELROTECPaymentRequestId);
@@ -125,11 +125,11 @@ namespace Dynamics.AX.Application
                     Global.info(PredefinedFunctions.strfmt(tmpVariable3, tmpVariable2));
                     this.updateStatus();
                 }
-                if (null != WELROTECPaymentStatusCheckService.cr)
+                if (null != WELROTECPaymentStatusCheckService.processPostHandler)
                 {
                     xppEventArgs.setArg(@"_contract", _contract);
                     xppEventArgs.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
-                    WELROTECPaymentStatusCheckService.cr(xppEventArgs);
+                    WELROTECPaymentStatusCheckService.processPostHandler(xppEventArgs);
                 }
             }
             finally
@@ -207,25 +207,25 @@ namespace Dynamics.AX.Application
             }
         }
 
-        private Stack<int> getMethodCallCounter(string f_WELROTEC_methodName)
+        private Stack<int> getMethodCallCounter(string _methodName)
         {
             if (this.methodCallCounters == null)
             {
                 this.methodCallCounters = new Dictionary<string, Stack<int>>();
             }
             Stack<int> methodCallCounter;
-            if (this.methodCallCounters.TryGetValue(f_WELROTEC_methodName, out methodCallCounter))
+            if (this.methodCallCounters.TryGetValue(_methodName, out methodCallCounter))
             {
                 return methodCallCounter;
             }
             methodCallCounter = new Stack<int>();
-            this.methodCallCounters.Add(f_WELROTEC_methodName, methodCallCounter);
+            this.methodCallCounters.Add(_methodName, methodCallCounter);
             return methodCallCounter;
         }
 
-        private void removeMethodCallCounter(string f_WELROTEC_methodName)
+        private void removeMethodCallCounter(string _methodName)
         {
-            this.methodCallCounters.Remove(f_WELROTEC_methodName);
+            this.methodCallCounters.Remove(_methodName);
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
@@ -243,7 +243,7 @@ namespace Dynamics.AX.Application
             public static System.Collections.Generic.List<WELROTECPaymentStatusCheckService.f> processList = new System.Collections.Generic.List<WELROTECPaymentStatusCheckService.f>(4);
             public static System.Collections.Generic.List<System.Type> processTypeList = new System.Collections.Generic.List<System.Type>(4);
             [DebuggerHidden()]
-            public static void sd(WELROTECPaymentStatusCheckService instance, WELROTECPaymentStatusCheckDataContract arg0)
+            public static void nextProcess(WELROTECPaymentStatusCheckService instance, WELROTECPaymentStatusCheckDataContract arg0)
             {
                 Stack<int> stack = instance.getMethodCallCounter("process");
                 Stack<int> processCallCounter = stack;
@@ -261,7 +261,7 @@ namespace Dynamics.AX.Application
                         {
                             processCallCounter.Pop();
                             processCallCounter.Push(handlerIndex);
-                            instance.ct(arg0);
+                            instance.processImpl(arg0);
                             return;
                         }
                         processCallCounter.Pop();
@@ -270,7 +270,7 @@ namespace Dynamics.AX.Application
                         return;
                     }
                 }
-                instance.ct(arg0);
+                instance.processImpl(arg0);
             }
         }
 
