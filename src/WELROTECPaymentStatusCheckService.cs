@@ -193,10 +193,8 @@ namespace Dynamics.AX.Application
                     tmpVariable0.UpdateStart();
                     PredefinedFunctions.Where((new Microsoft.Dynamics.Ax.Xpp.valueNode((int)(isabelStatusMapping.PaymStatus))), (Microsoft.Dynamics.Ax.Xpp.Common)tmpVariable0);
                     tmpVariable0.UpdateField(Dynamics.AX.Application.LedgerJournalTrans.__k_PaymentStatus_ID);
-                    Microsoft.Dynamics.Ax.Xpp.Common tmpVariable1 = tmpVariable0;
-                    Microsoft.Dynamics.Ax.Xpp.exprNode tmpVariable2 = PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(tmpVariable1, PredefinedFunctions.Fieldname2id(tmpVariable1.__tablehandle(), @"WELROTECPaymentRequestId")), (new Microsoft.Dynamics.Ax.Xpp.valueNode(this.isabelPaymentRequest.PaymentRequestId)), Microsoft.Dynamics.Ax.Xpp.__ExpressionType.@__Equal);
-                    Microsoft.Dynamics.Ax.Xpp.Common tmpVariable3 = tmpVariable0;
-                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(tmpVariable2, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(tmpVariable3, Dynamics.AX.Application.LedgerJournalTrans.__k_PaymentStatus_ID), (new Microsoft.Dynamics.Ax.Xpp.valueNode((int)(isabelStatusMapping.PaymStatus))), Microsoft.Dynamics.Ax.Xpp.__ExpressionType.@__NotEqual), Microsoft.Dynamics.Ax.Xpp.__ExpressionType.@__And), tmpVariable0);
+                    Microsoft.Dynamics.Ax.Xpp.exprNode paymentRequestIdExpr = PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(tmpVariable0, PredefinedFunctions.Fieldname2id(tmpVariable0.__tablehandle(), @"WELROTECPaymentRequestId")), (new Microsoft.Dynamics.Ax.Xpp.valueNode(this.isabelPaymentRequest.PaymentRequestId)), Microsoft.Dynamics.Ax.Xpp.__ExpressionType.@__Equal);
+                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(paymentRequestIdExpr, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(tmpVariable0, Dynamics.AX.Application.LedgerJournalTrans.__k_PaymentStatus_ID), (new Microsoft.Dynamics.Ax.Xpp.valueNode((int)(isabelStatusMapping.PaymStatus))), Microsoft.Dynamics.Ax.Xpp.__ExpressionType.@__NotEqual), Microsoft.Dynamics.Ax.Xpp.__ExpressionType.@__And), tmpVariable0);
                     tmpVariable0.UpdateAll();
                 }
             }
@@ -245,9 +243,8 @@ namespace Dynamics.AX.Application
             [DebuggerHidden()]
             public static void nextProcess(WELROTECPaymentStatusCheckService instance, WELROTECPaymentStatusCheckDataContract arg0)
             {
-                Stack<int> stack = instance.getMethodCallCounter("process");
-                Stack<int> processCallCounter = stack;
-                if (stack != null && processList != null && processCallCounter.Count>0)
+                Stack<int> processCallCounter = instance.getMethodCallCounter("process");
+                if (processCallCounter != null && processList != null && processCallCounter.Count>0)
                 {
                     int handlerIndex;
                     handlerIndex = processCallCounter.Peek();
