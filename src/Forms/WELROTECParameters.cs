@@ -15,14 +15,14 @@ namespace Dynamics.AX.Application.Forms
     public class WELROTECParameters : FormRun
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public static readonly int s;
+        public static readonly int formRunClassId;
 
         [GeneratedCode("xppc", "7.0.0.0")]
         static WELROTECParameters()
         {
             try
             {
-                s = Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.ClassName2Id("FormRun");
+                formRunClassId = Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.ClassName2Id("FormRun");
                 ReflectionCallHelper.InitializeXppType("Form.WELROTECParameters");
             }
             catch (Exception exception)
@@ -39,7 +39,7 @@ namespace Dynamics.AX.Application.Forms
         /// </returns>
         public override int handle()
         {
-            return WELROTECParameters.s;
+            return WELROTECParameters.formRunClassId;
         }
 
         /// <summary>
@@ -50,12 +50,12 @@ namespace Dynamics.AX.Application.Forms
         /// </returns>
         public override int kernelhandle()
         {
-            return WELROTECParameters.s;
+            return WELROTECParameters.formRunClassId;
         }
 
-        public static XppPrePostDelegate t;
+        public static XppPrePostDelegate initPreHandler;
 
-        public static XppPrePostDelegate u;
+        public static XppPrePostDelegate initPostHandler;
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         private Dictionary<string, Stack<int>> callStacks;
@@ -89,7 +89,7 @@ namespace Dynamics.AX.Application.Forms
             public static List<Type> initTypeList = new List<Type>(4);
 
             [DebuggerHidden]
-            public static void ai(WELROTECParameters instance)
+            public static void nextInit(WELROTECParameters instance)
             {
                 Stack<int> stack = instance.getCallStack("init");
                 Stack<int> stack2 = stack;
@@ -113,12 +113,12 @@ namespace Dynamics.AX.Application.Forms
                     {
                         stack2.Pop();
                         stack2.Push(num);
-                        instance.w();
+                        instance.initImplementation();
                     }
                 }
                 else
                 {
-                    instance.w();
+                    instance.initImplementation();
                 }
             }
         }
@@ -133,7 +133,7 @@ namespace Dynamics.AX.Application.Forms
         {
             if (WELROTECParameters.WELROTECParametersCoCHelper.initList.Count <= 0)
             {
-                w();
+                initImplementation();
                 return;
             }
             Stack<int> stack = default(Stack<int>);
@@ -141,7 +141,7 @@ namespace Dynamics.AX.Application.Forms
             {
                 stack = getCallStack("init");
                 stack.Push(0);
-                WELROTECParameters.WELROTECParametersCoCHelper.ai(this);
+                WELROTECParameters.WELROTECParametersCoCHelper.nextInit(this);
             }
             finally
             {
@@ -156,7 +156,7 @@ namespace Dynamics.AX.Application.Forms
         /// <summary>
         /// Initializes the form when it is opened.
         /// </summary>
-        public void w()
+        public void initImplementation()
         {
             bool condition = false;
             try
@@ -171,20 +171,20 @@ namespace Dynamics.AX.Application.Forms
                         WELROTECParameters.__InitializeExtDesign(this);
                     }
                     XppPrePostArgs xppPrePostArgs = default(XppPrePostArgs);
-                    if (t != null || u != null)
+                    if (initPreHandler != null || initPostHandler != null)
                     {
                         xppPrePostArgs = new XppPrePostArgs(this);
-                        if (t != null)
+                        if (initPreHandler != null)
                         {
-                            t(xppPrePostArgs);
+                            initPreHandler(xppPrePostArgs);
                         }
                     }
                     Dynamics.AX.Application.WELROTECParameters.find();
                     base.init();
-                    if (u != null)
+                    if (initPostHandler != null)
                     {
                         xppPrePostArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                        u(xppPrePostArgs);
+                        initPostHandler(xppPrePostArgs);
                     }
                 }
                 finally
