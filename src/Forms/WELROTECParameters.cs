@@ -92,11 +92,10 @@ namespace Dynamics.AX.Application.Forms
             public static void nextInit(WELROTECParameters instance)
             {
                 Stack<int> stack = instance.getCallStack("init");
-                Stack<int> stack2 = stack;
-                if (stack != null && initList != null && stack2.Count != 0)
+                if (stack != null && initList != null && stack.Count != 0)
                 {
                     int num;
-                    for (num = stack2.Peek(); num < initTypeList.Count; num++)
+                    for (num = stack.Peek(); num < initTypeList.Count; num++)
                     {
                         if (instance.GetType().Equals(initTypeList[num]) || instance.GetType().IsSubclassOf(initTypeList[num]))
                         {
@@ -105,14 +104,14 @@ namespace Dynamics.AX.Application.Forms
                     }
                     if (num < initList.Count)
                     {
-                        stack2.Pop();
-                        stack2.Push(num + 1);
+                        stack.Pop();
+                        stack.Push(num + 1);
                         initList[num](instance);
                     }
                     else
                     {
-                        stack2.Pop();
-                        stack2.Push(num);
+                        stack.Pop();
+                        stack.Push(num);
                         instance.initImplementation();
                     }
                 }
