@@ -94,7 +94,7 @@ namespace Dynamics.AX.Application
 
         /// <summary>
         /// Base implementation at the end of the extension chain. It rebuilds a Query from
-        /// packedQuery, wrapped in the pre and post handlers gc and gd.
+        /// packedQuery, wrapped in the pre and post handlers getQueryPreHandler and getQueryPostHandler.
         /// </summary>
         public Query WELROTECPaymentStatusCheckDataContract_getQuery()
         {
@@ -107,14 +107,14 @@ namespace Dynamics.AX.Application
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECPaymentStatusCheckDataContract.xpp", "Dynamics.AX.Application.WELROTECPaymentStatusCheckDataContract::getQuery", 9);
                 mk3_contextPushed = ManagedSessionState.EnterPublisherScope("class:WELROTECPaymentStatusCheckDataContract.getQuery", (int)XppScopeKind.Method, @"ixsalio");
                 // Args are built only when a handler exists. The post branch reuses the same args,
-                // which is always assigned here whenever gd is set.
-                if (gc != null || gd != null)
+                // which is always assigned here whenever getQueryPostHandler is set.
+                if (getQueryPreHandler != null || getQueryPostHandler != null)
                 {
                     args = new XppPrePostArgs(this);
 
-                    if (gc != null)
+                    if (getQueryPreHandler != null)
                     {
-                        gc(args);
+                        getQueryPreHandler(args);
                     }
                 }
 
@@ -122,12 +122,12 @@ namespace Dynamics.AX.Application
                 // stored back unless setQuery is called with it.
                 mk1_chain_result__ = ((Query)(new Query(SysOperationHelper.base64Decode(this.packedQuery))).VerifyKernelClass());
 
-                if (gd != null)
+                if (getQueryPostHandler != null)
                 {
                     args.setCalledWhen(XppEventHandlerCalledWhen.Post);
                     args.setReturnValue(mk1_chain_result__);
 
-                    gd(args);
+                    getQueryPostHandler(args);
 
                     // A post handler may replace the returned query. Whatever it leaves in the
                     // return value is what callers get.
@@ -190,18 +190,18 @@ namespace Dynamics.AX.Application
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECPaymentStatusCheckDataContract.xpp", "Dynamics.AX.Application.WELROTECPaymentStatusCheckDataContract::parmQuery", 16);
                 mk6_contextPushed = ManagedSessionState.EnterPublisherScope("class:WELROTECPaymentStatusCheckDataContract.parmQuery", (int)XppScopeKind.Method, @"ixsalio");
-                // The pre handler ge may rewrite _packedQuery before it is stored. The post
-                // handler gf sees the stored value and may change what is returned, though not the
+                // The pre handler parmQueryPreHandler may rewrite _packedQuery before it is stored. The post
+                // handler parmQueryPostHandler sees the stored value and may change what is returned, though not the
                 // field.
-                if (ge != null || gf != null)
+                if (parmQueryPreHandler != null || parmQueryPostHandler != null)
                 {
                     args = new XppPrePostArgs(this);
 
-                    if (ge != null)
+                    if (parmQueryPreHandler != null)
                     {
                         args.addArg("_packedQuery", _packedQuery);
 
-                        ge(args);
+                        parmQueryPreHandler(args);
 
                         _packedQuery = CastHelper.ObjectToString(args.getArg("_packedQuery"));
                     }
@@ -211,13 +211,13 @@ namespace Dynamics.AX.Application
                 this.packedQuery = _packedQuery;
                 mk5_chain_result__ = this.packedQuery;
 
-                if (gf != null)
+                if (parmQueryPostHandler != null)
                 {
                     args.setArg("_packedQuery", _packedQuery);
                     args.setCalledWhen(XppEventHandlerCalledWhen.Post);
                     args.setReturnValue(mk5_chain_result__);
 
-                    gf(args);
+                    parmQueryPostHandler(args);
 
                     mk5_chain_result__ = CastHelper.ObjectToString(args.getReturnValue());
                 }
@@ -273,30 +273,30 @@ namespace Dynamics.AX.Application
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECPaymentStatusCheckDataContract.xpp", "Dynamics.AX.Application.WELROTECPaymentStatusCheckDataContract::setQuery", 21);
                 mk8_contextPushed = ManagedSessionState.EnterPublisherScope("class:WELROTECPaymentStatusCheckDataContract.setQuery", (int)XppScopeKind.Method, @"ixsalio");
-                if (gg != null || gh != null)
+                if (setQueryPreHandler != null || setQueryPostHandler != null)
                 {
                     args = new XppPrePostArgs(this);
 
-                    if (gg != null)
+                    if (setQueryPreHandler != null)
                     {
                         args.addArg("_query", _query);
 
-                        gg(args);
+                        setQueryPreHandler(args);
 
                         _query = ((Query)(args.getArg("_query")));
                     }
                 }
 
-                // _query must be non-null here; pack() is called on it directly. A pre handler gg
+                // _query must be non-null here; pack() is called on it directly. A pre handler setQueryPreHandler
                 // may swap the query before it is packed.
                 this.packedQuery = SysOperationHelper.base64Encode(_query.pack());
 
-                if (gh != null)
+                if (setQueryPostHandler != null)
                 {
                     args.setArg("_query", _query);
                     args.setCalledWhen(XppEventHandlerCalledWhen.Post);
 
-                    gh(args);
+                    setQueryPostHandler(args);
                 }
             }
             finally
@@ -428,15 +428,14 @@ namespace Dynamics.AX.Application
         #region XDS Fields and properties
 
         /// <summary>
-        /// Static pre and post handler slots. gc/gd serve getQuery, ge/gf serve parmQuery and gg/gh
-        /// serve setQuery, shared by all instances.
+        /// Static pre and post handler slots of getQuery, parmQuery and setQuery, shared by all instances.
         /// </summary>
-        public static XppPrePostDelegate gc;
-        public static XppPrePostDelegate gd;
-        public static XppPrePostDelegate ge;
-        public static XppPrePostDelegate gf;
-        public static XppPrePostDelegate gg;
-        public static XppPrePostDelegate gh;
+        public static XppPrePostDelegate getQueryPreHandler;
+        public static XppPrePostDelegate getQueryPostHandler;
+        public static XppPrePostDelegate parmQueryPreHandler;
+        public static XppPrePostDelegate parmQueryPostHandler;
+        public static XppPrePostDelegate setQueryPreHandler;
+        public static XppPrePostDelegate setQueryPostHandler;
 
         #endregion
 
