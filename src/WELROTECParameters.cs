@@ -253,7 +253,7 @@ namespace Dynamics.AX.Application
                     args.setReturnValue(tmp_result);
 
                     WELROTECParameters.@__WELROTECParameters_Extension_PostHandler(args);
-                    Microsoft.Dynamics.Ax.Xpp.Common tmp_ret = CastHelper.ObjectToCommon(args.getReturnValue()) as Microsoft.Dynamics.Ax.Xpp.Common;
+                    Microsoft.Dynamics.Ax.Xpp.Common tmp_ret = CastHelper.ObjectToCommon(args.getReturnValue());
                     WELROTECParameters tmp_1;
                     if (((tmp_ret != null) && (tmp_ret.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))))
                     {
@@ -511,7 +511,7 @@ namespace Dynamics.AX.Application
                 Dynamics.AX.Application.Forms.BankCodaAccountStatement.BankCodaAccountStatementCoCHelper.__nedf5550e2b3a412e32b4d4bc(_this);
                 FormFunctionButtonControl button = null;
 
-                if ((((NoYes)(object)(_this.bankaccountTable().getFieldValue("WELROTECEnableBankStatementIntegration")))) != NoYes.@No)
+                if ((((NoYes)(_this.bankaccountTable().getFieldValue("WELROTECEnableBankStatementIntegration")))) != NoYes.@No)
                 {
                     button = ((FormFunctionButtonControl)((xFormRun)_this).design().controlName("CodaImports"));
                     button.visible(false);

@@ -134,7 +134,7 @@ namespace Dynamics.AX.Application
             
             if(((object)baseRecord).GetType() != typeof(__AxTableBase))
             {
-                return(WELROTECPaymentRequestStatusMapping)((__AxTableBase)baseRecord).GetMapTable();
+                return(WELROTECPaymentRequestStatusMapping)baseRecord.GetMapTable();
             }
             else
             {
@@ -153,7 +153,7 @@ namespace Dynamics.AX.Application
             
             if(((object)baseRecord).GetType() != typeof(__AxTableBase))
             {
-                return(WELROTECPaymentRequestStatusMapping)((__AxTableBase)baseRecord).GetMapTable();
+                return(WELROTECPaymentRequestStatusMapping)baseRecord.GetMapTable();
             }
             else
             {
@@ -172,7 +172,7 @@ namespace Dynamics.AX.Application
             
             if(((object)baseRecord).GetType() != typeof(__AxTableBase))
             {
-                return(WELROTECPaymentRequestStatusMapping)((__AxTableBase)baseRecord).GetMapTable();
+                return(WELROTECPaymentRequestStatusMapping)baseRecord.GetMapTable();
             }
             else
             {
@@ -258,9 +258,9 @@ namespace Dynamics.AX.Application
 
                 mapping = new WELROTECPaymentRequestStatusMapping();
                 _paymentStatus = Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringTruncated(_paymentStatus, "WELROTECPaymentRequestStatus");
-                if ((!(string.IsNullOrEmpty((string) _paymentStatus))))
+                if ((!(string.IsNullOrEmpty(_paymentStatus))))
                 {
-                    if (((bool)_forUpdate))
+                    if (_forUpdate)
                         mapping.selectForUpdate(_forUpdate);
                     mapping.Find(mapping.__tablehandle());
                     mapping.FirstOnly();
@@ -424,7 +424,7 @@ namespace Dynamics.AX.Application
             {
                 get
                 {
-                    var value = (object)this.debuggedObject.GetDebuggerDisplay("PaymStatus");
+                    var value = this.debuggedObject.GetDebuggerDisplay("PaymStatus");
                     if(value != null)
                     {
                         return (CustVendPaymStatus) ((int)value);

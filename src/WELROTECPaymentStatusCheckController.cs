@@ -311,7 +311,7 @@ namespace Dynamics.AX.Application
 
         public static void setConstructCallStack(System.Collections.Generic.Stack<int> _value)
         {
-            XppSessionStaticVariableHelper.SetObjectInSession(XppSessionStaticVariableHelper.GetKey((long)typeof(WELROTECPaymentStatusCheckController).TypeHandle.Value, (int)1), _value);
+            XppSessionStaticVariableHelper.SetObjectInSession(XppSessionStaticVariableHelper.GetKey((long)typeof(WELROTECPaymentStatusCheckController).TypeHandle.Value, 1), _value);
         }
 
         public static System.Collections.Generic.Stack<int> getMainCallStack()
@@ -321,7 +321,7 @@ namespace Dynamics.AX.Application
 
         public static void setMainCallStack(System.Collections.Generic.Stack<int> _value)
         {
-            XppSessionStaticVariableHelper.SetObjectInSession(XppSessionStaticVariableHelper.GetKey((long)typeof(WELROTECPaymentStatusCheckController).TypeHandle.Value, (int)2), _value);
+            XppSessionStaticVariableHelper.SetObjectInSession(XppSessionStaticVariableHelper.GetKey((long)typeof(WELROTECPaymentStatusCheckController).TypeHandle.Value, 2), _value);
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]
