@@ -236,7 +236,6 @@ namespace Dynamics.AX.Application
                 _parmTable.Find(_parmTable.@__tablehandle());
                 _parmTable.Index(WELROTECParameters.__k_Key_Idx_ID);
                 _parmTable.FirstOnly();
-                WELROTECParameters tmp = _parmTable;
                 PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(_parmTable, WELROTECParameters.__k_Key_ID), new valueNode(0), @__ExpressionType.@__Equal), _parmTable);
                 _parmTable.EndFind();
                 if (((TrueFalseHelper.TrueFalse(_parmTable) == false) && (_parmTable.@isTmp() == false)))
@@ -244,7 +243,7 @@ namespace Dynamics.AX.Application
                     Company.createParameter(_parmTable);
                 }
 
-                tmp_result = tmp;
+                tmp_result = _parmTable;
                 if ((WELROTECParameters.@__WELROTECParameters_Extension_PostHandler != null))
                 {
                     args.setArg("_forUpdate", _forUpdate);

@@ -264,8 +264,7 @@ namespace Dynamics.AX.Application
                         mapping.selectForUpdate(_forUpdate);
                     mapping.Find(mapping.__tablehandle());
                     mapping.FirstOnly();
-                    WELROTECPaymentRequestStatusMapping _thisWELROTECPaymentRequestStatusMapping = mapping;
-                    Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(_thisWELROTECPaymentRequestStatusMapping, WELROTECPaymentRequestStatusMapping.__k_PaymentRequestStatus_ID), new Microsoft.Dynamics.Ax.Xpp.valueNode(_paymentStatus), EqualOperation), mapping);
+                    Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Where(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newBinNode(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.newFieldExpr(mapping, WELROTECPaymentRequestStatusMapping.__k_PaymentRequestStatus_ID), new Microsoft.Dynamics.Ax.Xpp.valueNode(_paymentStatus), EqualOperation), mapping);
                     mapping.EndFind();
                 }
                 returnValue = mapping;
