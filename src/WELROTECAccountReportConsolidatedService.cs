@@ -65,7 +65,7 @@ namespace Dynamics.AX.Application
             // report when none is configured.
             if (isabelParameters.CodaModelMappingId == 0)
             {
-                throw XppExceptions.Throw((int)Global.error(LabelHelper.GetLabel("WELROTEC", "WELROTEC00071")));
+                throw XppExceptions.Throw(Global.error(LabelHelper.GetLabel("WELROTEC", "WELROTEC00071")));
             }
         }
 
@@ -110,7 +110,7 @@ namespace Dynamics.AX.Application
                         if (!TrueFalseHelper.TrueFalse(bankAccountTable)
                             || (NoYes)bankAccountTable.getFieldValue("WELROTECEnableBankStatementIntegration") == NoYes.No)
                         {
-                            throw XppExceptions.Throw((int)Global.warning(PredefinedFunctions.strfmt(LabelHelper.GetLabel("WELROTEC", "WELROTEC00101"), new object[] { accountReportIbanDetail.IBAN })));
+                            throw XppExceptions.Throw(Global.warning(PredefinedFunctions.strfmt(LabelHelper.GetLabel("WELROTEC", "WELROTEC00101"), new object[] { accountReportIbanDetail.IBAN })));
                         }
 
                         // The bank account can belong to any company, so the import and statement

@@ -164,7 +164,7 @@ namespace Dynamics.AX.Application
                 // The connection is read with forUpdate set, but the update further down rereads
                 // it first, so the stored last report id is taken from the current row.
                 WELROTECConnection            welroTecConnection      = WELROTECConnection.find((string)((Common)CompanyInfo.find()).getFieldValue(@"WELROTECConnectionId"), true);
-                string                     lastAccountReportId  = (string)EdtHelper.GetEdtStringTruncated(welroTecConnection.LastAccountReportId, @"WELROTECLastAccountReportId");
+                string                     lastAccountReportId  = EdtHelper.GetEdtStringTruncated(welroTecConnection.LastAccountReportId, @"WELROTECLastAccountReportId");
 
                 this.initConnector();
 
@@ -192,10 +192,10 @@ namespace Dynamics.AX.Application
                             string fileFormat = PredefinedFunctions.GetNullString();
                             object[] strCon = data;
 
-                            newAccountReportId = (string)EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(strCon, 1)), @"WELROTECAccountReportId");
-                            fileName = (string)EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(strCon, 2)), @"Filename");
+                            newAccountReportId = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(strCon, 1)), @"WELROTECAccountReportId");
+                            fileName = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(strCon, 2)), @"Filename");
                             ibanDataCon = CastHelper.ObjectToContainer(PredefinedFunctions.qpeek(strCon, 3));
-                            fileFormat = (string)EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(strCon, 4)), @"WELROTECFileFormat");
+                            fileFormat = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(strCon, 4)), @"WELROTECFileFormat");
                             this.createAccountReport(newAccountReportId, fileName, ibanDataCon, fileFormat);
                         }
 
@@ -210,7 +210,7 @@ namespace Dynamics.AX.Application
                             welroTecConnection.selectForUpdate(true);
                             PredefinedFunctions.ttsbegin();
 
-                            welroTecConnection.LastAccountReportId = (string)EdtHelper.GetEdtStringTruncated(newAccountReportId, @"WELROTECLastAccountReportId");
+                            welroTecConnection.LastAccountReportId = EdtHelper.GetEdtStringTruncated(newAccountReportId, @"WELROTECLastAccountReportId");
                             if (!welroTecConnection.Validatewrite())
                             {
                                 // A failed validation throws inside the open transaction, rolling
@@ -242,15 +242,15 @@ namespace Dynamics.AX.Application
                 // currency codes at position 2.
                 object[] ibanCon = CastHelper.ObjectToContainer(PredefinedFunctions.qpeek(_ibanDataCon, 1));
                 object[] curCon = CastHelper.ObjectToContainer(PredefinedFunctions.qpeek(_ibanDataCon, 2));
-                int len = (int)PredefinedFunctions.qlen(ibanCon);
+                int len = PredefinedFunctions.qlen(ibanCon);
                 WELROTECAccountReport accReport = new WELROTECAccountReport();
-                _reportId = (string)EdtHelper.GetEdtStringTruncated(_reportId, @"WELROTECAccountReportId");
-                _fileName = (string)EdtHelper.GetEdtStringTruncated(_fileName, @"Filename");
-                _fileFormat = (string)EdtHelper.GetEdtStringTruncated(_fileFormat, @"WELROTECFileFormat");
+                _reportId = EdtHelper.GetEdtStringTruncated(_reportId, @"WELROTECAccountReportId");
+                _fileName = EdtHelper.GetEdtStringTruncated(_fileName, @"Filename");
+                _fileFormat = EdtHelper.GetEdtStringTruncated(_fileFormat, @"WELROTECFileFormat");
 
                 accReport.Clear();
                 accReport.initValue();
-                accReport.ReportId = (string)EdtHelper.GetEdtStringTruncated(_reportId, @"WELROTECAccountReportId");
+                accReport.ReportId = EdtHelper.GetEdtStringTruncated(_reportId, @"WELROTECAccountReportId");
                 
                 // The account count decides the kind of report: 2 or more accounts give a
                 // consolidated header that carries a label in place of an account and no currency;
@@ -258,17 +258,17 @@ namespace Dynamics.AX.Application
                 if(len > 1)
                 {
                     // multiple iban/CurrencyCode
-                    accReport.BankAccount =(string)EdtHelper.GetEdtStringTruncated(LabelHelper.GetLabel(@"SYS", @"@SYS78137"), @"BankIBAN");
-                    accReport.Consolidated =(NoYes)NoYes.Yes;
+                    accReport.BankAccount = EdtHelper.GetEdtStringTruncated(LabelHelper.GetLabel(@"SYS", @"@SYS78137"), @"BankIBAN");
+                    accReport.Consolidated = NoYes.Yes;
                 }
                 else
                 {
                     // single iban/CurrencyCode
-                    accReport.BankAccount =(string)EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(ibanCon, 1)), @"BankIBAN");
-                    accReport.Currency =(string)EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(curCon, 1)), @"CurrencyCode");
+                    accReport.BankAccount = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(ibanCon, 1)), @"BankIBAN");
+                    accReport.Currency = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(curCon, 1)), @"CurrencyCode");
                 }
-                accReport.Filename = (string)EdtHelper.GetEdtStringTruncated(_fileName, @"Filename");
-                accReport.FileFormat =(string)EdtHelper.GetEdtStringTruncated(_fileFormat, @"WELROTECFileFormat");
+                accReport.Filename = EdtHelper.GetEdtStringTruncated(_fileName, @"Filename");
+                accReport.FileFormat = EdtHelper.GetEdtStringTruncated(_fileFormat, @"WELROTECFileFormat");
                 accReport.ReportCreatedDateTime = DateTimeUtil.utcNow();
                 // The sequence is drawn just before validating, so a report that fails validation
                 // still uses up a number.
@@ -292,9 +292,9 @@ namespace Dynamics.AX.Application
                     {
                         accReportIBANDetail.Clear();
                         accReportIBANDetail.Initvalue();
-                        accReportIBANDetail.ReportId = (string)EdtHelper.GetEdtStringTruncated(accReport.ReportId, @"WELROTECAccountReportId");
-                        accReportIBANDetail.IBAN = (string)EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(ibanCon, i)), @"BankIBAN");
-                        accReportIBANDetail.Currency = (string)EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(curCon, i)), @"CurrencyCode");
+                        accReportIBANDetail.ReportId = EdtHelper.GetEdtStringTruncated(accReport.ReportId, @"WELROTECAccountReportId");
+                        accReportIBANDetail.IBAN = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(ibanCon, i)), @"BankIBAN");
+                        accReportIBANDetail.Currency = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(curCon, i)), @"CurrencyCode");
                         // Each detail row takes the header's Info when the header has an error,
                         // otherwise a fixed label.
                         if((int)accReport.HasError != 0)

@@ -327,14 +327,14 @@ namespace Dynamics.AX.Application
         [SpecialName]
         public static Stack<int> getImportStack()
         {
-            return (Stack<int>)XppSessionStaticVariableHelper.GetObjectInSession(XppSessionStaticVariableHelper.GetKey((long)(IntPtr)typeof(WELROTECImportCodaFileWithERFormatConfiguration).TypeHandle.Value, 1));
+            return (Stack<int>)XppSessionStaticVariableHelper.GetObjectInSession(XppSessionStaticVariableHelper.GetKey((long)typeof(WELROTECImportCodaFileWithERFormatConfiguration).TypeHandle.Value, 1));
         }
 
 
         [SpecialName]
         public static void setImportStack(Stack<int> _value)
         {
-            XppSessionStaticVariableHelper.SetObjectInSession(XppSessionStaticVariableHelper.GetKey((long)(IntPtr)typeof(WELROTECImportCodaFileWithERFormatConfiguration).TypeHandle.Value, 1), (object)_value);
+            XppSessionStaticVariableHelper.SetObjectInSession(XppSessionStaticVariableHelper.GetKey((long)typeof(WELROTECImportCodaFileWithERFormatConfiguration).TypeHandle.Value, 1), (object)_value);
         }
         #endregion
         #region CoC
