@@ -144,16 +144,15 @@ namespace Dynamics.AX.Application
                 newController.parmLoadFromSysLastValue(_loadFromSyslastValue);
                 newController.parmShowDialog(true);
                 newController.parmShowProgressForm(true);
-                WELROTECAccountReportConsolidatedController controller = newController;
                 if (constructPostHandler != null)
                 {
                     prePostArgs.setArg("_loadFromSyslastValue", _loadFromSyslastValue);
                     prePostArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                    prePostArgs.setReturnValue(controller);
+                    prePostArgs.setReturnValue(newController);
                     constructPostHandler(prePostArgs);
-                    controller = (WELROTECAccountReportConsolidatedController) prePostArgs.getReturnValue();
+                    newController = (WELROTECAccountReportConsolidatedController) prePostArgs.getReturnValue();
                 }
-                result = controller;
+                result = newController;
             }
             finally
             {

@@ -428,19 +428,13 @@ namespace Dynamics.AX.Application
                         {
                             ParmProcessBankStatementsAfterImportDelegate _k_main_f = parmProcessBankStatementsAfterImportList[_k_main_i];
 
-                            WELROTECAccountReportConsolidatedDataContract _k__this = _this;
-
-                            NoYes _k__processBankStatementsAfterImport = _processBankStatementsAfterImport;
-
-                            Stack<int> _k__cse = _k_main_top;
-
-                            _k__cse.Pop();
+                            _k_main_top.Pop();
 
                             // The frame is advanced past the chosen wrapper before it runs, so its
                             // call to next continues with the following entry.
-                            _k__cse.Push(_k_main_i + 1);
+                            _k_main_top.Push(_k_main_i + 1);
 
-                            return _k_main_f(_k__this, _k__processBankStatementsAfterImport);
+                            return _k_main_f(_this, _processBankStatementsAfterImport);
                         }
 
                         // No matching wrapper remains. The frame records the scanned position, and
@@ -476,19 +470,13 @@ namespace Dynamics.AX.Application
                         {
                             ParmEnableCurrencyLookupDelegate _k_main_f = parmEnableCurrencyLookupList[_k_main_i];
 
-                            WELROTECAccountReportConsolidatedDataContract _k__this = _this;
-
-                            NoYes _k__enableCurrencyLookup = _enableCurrencyLookup;
-
-                            Stack<int> _k__cse = _k_main_top;
-
-                            _k__cse.Pop();
+                            _k_main_top.Pop();
 
                             // The frame is advanced before the wrapper is invoked, so a nested
                             // next call moves on to the following wrapper.
-                            _k__cse.Push(_k_main_i + 1);
+                            _k_main_top.Push(_k_main_i + 1);
 
-                            return _k_main_f(_k__this, _k__enableCurrencyLookup);
+                            return _k_main_f(_this, _enableCurrencyLookup);
                         }
 
                         _k_main_top.Pop();

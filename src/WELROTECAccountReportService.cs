@@ -190,12 +190,11 @@ namespace Dynamics.AX.Application
                             string fileName = PredefinedFunctions.GetNullString();
                             object[] ibanDataCon = ContainerHelper.connull;
                             string fileFormat = PredefinedFunctions.GetNullString();
-                            object[] strCon = data;
 
-                            newAccountReportId = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(strCon, 1)), @"WELROTECAccountReportId");
-                            fileName = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(strCon, 2)), @"Filename");
-                            ibanDataCon = CastHelper.ObjectToContainer(PredefinedFunctions.qpeek(strCon, 3));
-                            fileFormat = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(strCon, 4)), @"WELROTECFileFormat");
+                            newAccountReportId = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(data, 1)), @"WELROTECAccountReportId");
+                            fileName = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(data, 2)), @"Filename");
+                            ibanDataCon = CastHelper.ObjectToContainer(PredefinedFunctions.qpeek(data, 3));
+                            fileFormat = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(data, 4)), @"WELROTECFileFormat");
                             this.createAccountReport(newAccountReportId, fileName, ibanDataCon, fileFormat);
                         }
 

@@ -236,22 +236,19 @@ namespace Dynamics.AX.Application
 			public static void main(global::Dynamics.AX.Application.WELROTECDownloadAccountReportFileToUser instance, Args arg0)
 			{
 				System.Collections.Generic.Stack<int> vtableMethodStack = global::Dynamics.AX.Application.WELROTECDownloadAccountReportFileToUser.__getVTableMethodStack();
-				System.Collections.Generic.Stack<int> vtableMethodStack_ = vtableMethodStack;
 				// Without an active stack the chain is bypassed and the original runs.
-				if (vtableMethodStack != null && global::Dynamics.AX.Application.WELROTECDownloadAccountReportFileToUser.WELROTECDownloadAccountReportFileToUserCoCHelper.mainList != null && vtableMethodStack_.Count != 0)
+				if (vtableMethodStack != null && global::Dynamics.AX.Application.WELROTECDownloadAccountReportFileToUser.WELROTECDownloadAccountReportFileToUserCoCHelper.mainList != null && vtableMethodStack.Count != 0)
 				{
-					int currentIndex_ = vtableMethodStack_.Peek();
+					int currentIndex_ = vtableMethodStack.Peek();
 					if (currentIndex_ < global::Dynamics.AX.Application.WELROTECDownloadAccountReportFileToUser.WELROTECDownloadAccountReportFileToUserCoCHelper.mainList.Count)
 					{
 						global::Dynamics.AX.Application.WELROTECDownloadAccountReportFileToUser.main_CoCDelegate  vtableDelegate_ = global::Dynamics.AX.Application.WELROTECDownloadAccountReportFileToUser.WELROTECDownloadAccountReportFileToUserCoCHelper.mainList[currentIndex_];
-						Args arg0_ = arg0;
-						System.Collections.Generic.Stack<int> __vtableMethodStack4 = vtableMethodStack_;
 						// Advances the top index before invoking the delegate, so the delegate's
 						// next call continues with the following extension. Once the index reaches
 						// the list count, the call falls through to main_Original.
-						__vtableMethodStack4.Pop();
-						__vtableMethodStack4.Push(currentIndex_+1);
-						vtableDelegate_(arg0_);
+						vtableMethodStack.Pop();
+						vtableMethodStack.Push(currentIndex_+1);
+						vtableDelegate_(arg0);
 						return;
 					}
 				}

@@ -359,20 +359,16 @@ namespace Dynamics.AX.Application
             public static void callNextImport(WELROTECImportCodaFileWithERFormatConfiguration instance , BankAccountTable arg0 , long arg1 , System.IO.Stream arg2 )
             {
                 Stack<int> stack = WELROTECImportCodaFileWithERFormatConfiguration.getImportStack();
-                Stack<int> stackInstance = stack;
-                if (stack != null && importList != null && stackInstance.Count != 0)
+                if (stack != null && importList != null && stack.Count != 0)
                 {
                     int index;
-                    if ((index = stackInstance.Peek()) < importList.Count)
+                    if ((index = stack.Peek()) < importList.Count)
                     {
                         ImportDelegate functionObj = importList[index];
-                        BankAccountTable tmpArg0 = arg0 ;
-                        long tmpArg1 = arg1 ;
-                        System.IO.Stream tmpArg2 = arg2 ;
-                        // We cannot actually rely on any changes made to stack, so we need to call Push/Pop rather than just mutate stackInstance directly.
+                        // We cannot actually rely on any changes made to stack, so we need to call Push/Pop rather than just mutate its top entry directly.
                         stack.Pop();
                         stack.Push(index + 1);
-                        functionObj(tmpArg0 , tmpArg1 , tmpArg2 );
+                        functionObj(arg0 , arg1 , arg2 );
                         return;
                     }
                 }
