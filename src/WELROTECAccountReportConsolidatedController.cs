@@ -60,17 +60,17 @@ namespace Dynamics.AX.Application
         [GeneratedCode("xppc", "7.0.0.0")]
         protected void @new()
         {
-            bool flag = false;
+            bool publisherScopeEntered = false;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECAccountReportConsolidatedController.xpp", "Dynamics.AX.Application.WELROTECAccountReportConsolidatedController::new", 6);
-                flag = ManagedSessionState.EnterPublisherScope("class:WELROTECAccountReportConsolidatedController.new", 1, "ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("class:WELROTECAccountReportConsolidatedController.new", 1, "ixsalio");
                 base.@new("WELROTECAccountReportConsolidatedService", "process", SysOperationExecutionMode.Synchronous);
             }
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECAccountReportConsolidatedController.xpp", "Dynamics.AX.Application.WELROTECAccountReportConsolidatedController::new", 6);
-                if (flag)
+                if (publisherScopeEntered)
                 {
                     ManagedSessionState.LeavePublisherScope("class:WELROTECAccountReportConsolidatedController.new", 1, "ixsalio");
                 }
@@ -123,12 +123,12 @@ namespace Dynamics.AX.Application
         public static WELROTECAccountReportConsolidatedController constructImpl([In] bool _loadFromSyslastValue, [In, DefaultParameterValue(true)] bool __useDefault)
         {
             XppPrePostArgs prePostArgs = default(XppPrePostArgs);
-            bool flag = false;
+            bool publisherScopeEntered = false;
             WELROTECAccountReportConsolidatedController result;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECAccountReportConsolidatedController.xpp", "Dynamics.AX.Application.WELROTECAccountReportConsolidatedController::construct", 16);
-                flag = ManagedSessionState.EnterPublisherScope("class:WELROTECAccountReportConsolidatedController.construct", 1, "ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("class:WELROTECAccountReportConsolidatedController.construct", 1, "ixsalio");
                 if ((constructPreHandler != null) || (constructPostHandler != null))
                 {
                     prePostArgs = new XppPrePostArgs(null);
@@ -157,7 +157,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECAccountReportConsolidatedController.xpp", "Dynamics.AX.Application.WELROTECAccountReportConsolidatedController::construct", 16);
-                if (flag)
+                if (publisherScopeEntered)
                 {
                     ManagedSessionState.LeavePublisherScope("class:WELROTECAccountReportConsolidatedController.construct", 1, "ixsalio");
                 }
@@ -191,18 +191,18 @@ namespace Dynamics.AX.Application
 
         protected string defaultCaptionImpl()
         {
-            bool flag = false;
+            bool publisherScopeEntered = false;
             string result;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECAccountReportConsolidatedController.xpp", "Dynamics.AX.Application.WELROTECAccountReportConsolidatedController::defaultCaption", 22);
-                flag = ManagedSessionState.EnterPublisherScope("class:WELROTECAccountReportConsolidatedController.defaultCaption", 1, "ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("class:WELROTECAccountReportConsolidatedController.defaultCaption", 1, "ixsalio");
                 result = LabelHelper.GetLabel("WELROTEC", "WELROTEC00090");
             }
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECAccountReportConsolidatedController.xpp", "Dynamics.AX.Application.WELROTECAccountReportConsolidatedController::defaultCaption", 22);
-                if (flag)
+                if (publisherScopeEntered)
                 {
                     ManagedSessionState.LeavePublisherScope("class:WELROTECAccountReportConsolidatedController.defaultCaption", 1, "ixsalio");
                 }
@@ -239,12 +239,12 @@ namespace Dynamics.AX.Application
 
         public static void mainImpl([In] Args _args)
         {
-            bool flag = false;
+            bool publisherScopeEntered = false;
             XppPrePostArgs prePostArgs = default(XppPrePostArgs);
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECAccountReportConsolidatedController.xpp", "Dynamics.AX.Application.WELROTECAccountReportConsolidatedController::main", 30);
-                flag = ManagedSessionState.EnterPublisherScope("class:WELROTECAccountReportConsolidatedController.main", 1, "ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("class:WELROTECAccountReportConsolidatedController.main", 1, "ixsalio");
                 if ((mainPreHandler != null) || (mainPostHandler != null))
                 {
                     prePostArgs = new XppPrePostArgs(null);
@@ -268,7 +268,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/DLWIsabelConnector\\AxClass_WELROTECAccountReportConsolidatedController.xpp", "Dynamics.AX.Application.WELROTECAccountReportConsolidatedController::main", 30);
-                if (flag)
+                if (publisherScopeEntered)
                 {
                     ManagedSessionState.LeavePublisherScope("class:WELROTECAccountReportConsolidatedController.main", 1, "ixsalio");
                 }

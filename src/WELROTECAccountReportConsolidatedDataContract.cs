@@ -167,14 +167,14 @@ namespace Dynamics.AX.Application
         {
             XppPrePostArgs __xppPrePostCallArgs = default(XppPrePostArgs);
 
-            bool __xppPrePostCallcalleeEntered = false;
+            bool publisherScopeEntered = false;
 
             NoYes _k__result_local;
 
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECAccountReportConsolidatedDataContract.xpp", "Dynamics.AX.Application.WELROTECAccountReportConsolidatedDataContract::parmProcessBankStatementsAfterImport", 12u);
-                __xppPrePostCallcalleeEntered = ManagedSessionState.EnterPublisherScope("class:WELROTECAccountReportConsolidatedDataContract.parmProcessBankStatementsAfterImport", 1, "ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("class:WELROTECAccountReportConsolidatedDataContract.parmProcessBankStatementsAfterImport", 1, "ixsalio");
 
                 // Pre/post args are built only when a handler is attached. If neither is attached,
                 // no args object is created.
@@ -220,7 +220,7 @@ namespace Dynamics.AX.Application
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECAccountReportConsolidatedDataContract.xpp", "Dynamics.AX.Application.WELROTECAccountReportConsolidatedDataContract::parmProcessBankStatementsAfterImport", 12u);
 
-                if (__xppPrePostCallcalleeEntered)
+                if (publisherScopeEntered)
                 {
                     ManagedSessionState.LeavePublisherScope("class:WELROTECAccountReportConsolidatedDataContract.parmProcessBankStatementsAfterImport", 1, "ixsalio");
                 }
@@ -290,14 +290,14 @@ namespace Dynamics.AX.Application
         {
             XppPrePostArgs __xppPrePostCallArgs = default(XppPrePostArgs);
 
-            bool __xppPrePostCallcalleeEntered = false;
+            bool publisherScopeEntered = false;
 
             NoYes _k__result_local;
 
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECAccountReportConsolidatedDataContract.xpp", "Dynamics.AX.Application.WELROTECAccountReportConsolidatedDataContract::parmEnableCurrencyLookup", 19u);
-                __xppPrePostCallcalleeEntered = ManagedSessionState.EnterPublisherScope("class:WELROTECAccountReportConsolidatedDataContract.parmEnableCurrencyLookup", 1, "ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("class:WELROTECAccountReportConsolidatedDataContract.parmEnableCurrencyLookup", 1, "ixsalio");
 
                 if (WELROTECAccountReportConsolidatedDataContract.parmEnableCurrencyLookupPreHandler != null || WELROTECAccountReportConsolidatedDataContract.parmEnableCurrencyLookupPostHandler != null)
                 {
@@ -335,7 +335,7 @@ namespace Dynamics.AX.Application
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECAccountReportConsolidatedDataContract.xpp", "Dynamics.AX.Application.WELROTECAccountReportConsolidatedDataContract::parmEnableCurrencyLookup", 19u);
 
-                if (__xppPrePostCallcalleeEntered)
+                if (publisherScopeEntered)
                 {
                     ManagedSessionState.LeavePublisherScope("class:WELROTECAccountReportConsolidatedDataContract.parmEnableCurrencyLookup", 1, "ixsalio");
                 }
@@ -344,7 +344,7 @@ namespace Dynamics.AX.Application
             return _k__result_local;
         }
 
-        private Stack<int> getChainStack(String _k_main_a)
+        private Stack<int> getChainStack(String _functionName)
         {
             // The dictionary is created lazily, so objects that are never wrapped carry no map.
             if (chainStacks == null)
@@ -352,25 +352,25 @@ namespace Dynamics.AX.Application
                 chainStacks = new Dictionary<String, Stack<int>>();
             }
 
-            Stack<int> _k_main_result;
+            Stack<int> chainStack;
 
-            if (chainStacks.TryGetValue(_k_main_a, out _k_main_result))
+            if (chainStacks.TryGetValue(_functionName, out chainStack))
             {
-                return _k_main_result;
+                return chainStack;
             }
 
-            _k_main_result = new Stack<int>();
+            chainStack = new Stack<int>();
 
-            chainStacks.Add(_k_main_a, _k_main_result);
+            chainStacks.Add(_functionName, chainStack);
 
-            return _k_main_result;
+            return chainStack;
         }
 
-        private void removeChainStack(String _k_main_a)
+        private void removeChainStack(String _functionName)
         {
             // This is called only after getChainStack has run for the same object, so chainStacks
             // is non-null here.
-            chainStacks.Remove(_k_main_a);
+            chainStacks.Remove(_functionName);
         }
 
         [DebuggerBrowsable(DebuggerBrowsableState.RootHidden)]

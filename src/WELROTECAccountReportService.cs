@@ -160,7 +160,7 @@ namespace Dynamics.AX.Application
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/DLWIsabelConnector\AxClass_WELROTECAccountReportService.xpp", @"Dynamics.AX.Application.WELROTECAccountReportService::getAccountReports", 60U);
-                List _accounts = new List(Microsoft.Dynamics.Ax.Xpp.Types.Container);
+                List accountReports = new List(Microsoft.Dynamics.Ax.Xpp.Types.Container);
                 // The connection is read with forUpdate set, but the update further down rereads
                 // it first, so the stored last report id is taken from the current row.
                 WELROTECConnection            welroTecConnection      = WELROTECConnection.find((string)((Common)CompanyInfo.find()).getFieldValue(@"WELROTECConnectionId"), true);
@@ -170,10 +170,10 @@ namespace Dynamics.AX.Application
 
                 // Asking only for reports after the stored id is what makes each run continue from
                 // the previous one; an empty stored id is passed on unchanged.
-                _accounts = this.isabelConnector.getAccountReportList(lastAccountReportId);
+                accountReports = this.isabelConnector.getAccountReportList(lastAccountReportId);
         
                 // A null list means nothing to fetch and leaves the stored last id as it is.
-                if (TrueFalseHelper.TrueFalse(_accounts))
+                if (TrueFalseHelper.TrueFalse(accountReports))
                 {
                     string newAccountReportId = PredefinedFunctions.GetNullString();
                     {
@@ -181,7 +181,7 @@ namespace Dynamics.AX.Application
                         // that fails rolls back the ones before it and the next run fetches them
                         // again.
                         PredefinedFunctions.ttsbegin();
-                        ListEnumerator enumerator = _accounts.getEnumerator();
+                        ListEnumerator enumerator = accountReports.getEnumerator();
                         while(enumerator.Movenext() )
                         {
                             // Each entry is a container of report id, file name, account data
