@@ -35,14 +35,14 @@ namespace Dynamics.AX.Application
             exprNode notProcessedAndConsolidated = PredefinedFunctions.newBinNode(
                 PredefinedFunctions.newNotNode(PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_Processed_ID)),
                 PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_Consolidated_ID),
-                13);
+                @__ExpressionType.@__And);
 
             exprNode matchingFileFormat = PredefinedFunctions.newBinNode(
                 PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_FileFormat_ID),
                 new valueNode(isabelParameters.AccountReportCodaFileFormat),
-                18);
+                @__ExpressionType.@__Equal);
 
-            PredefinedFunctions.Where(PredefinedFunctions.newBinNode(notProcessedAndConsolidated, matchingFileFormat, 13), accountReport);
+            PredefinedFunctions.Where(PredefinedFunctions.newBinNode(notProcessedAndConsolidated, matchingFileFormat, @__ExpressionType.@__And), accountReport);
 
             FieldList orderFields = new FieldList();
             orderFields.Add(WELROTECAccountReport.__k_Sequence_ID, 1);
@@ -81,7 +81,7 @@ namespace Dynamics.AX.Application
                 PredefinedFunctions.newBinNode(
                     PredefinedFunctions.newFieldExpr(accountReportIbanDetail, WELROTECAccountReportIBANDetail.__k_ReportId_ID),
                     new valueNode(accountReport.ReportId),
-                    18),
+                    @__ExpressionType.@__Equal),
                 accountReportIbanDetail);
 
             while (accountReportIbanDetail.NextRec())
@@ -268,7 +268,7 @@ namespace Dynamics.AX.Application
                 PredefinedFunctions.newBinNode(
                     PredefinedFunctions.newFieldExpr(bankAccountStatement, BankCodaAccountStatement.__k_AccountId_ID),
                     new valueNode(bankAccountTable.AccountID),
-                    18),
+                    @__ExpressionType.@__Equal),
                 bankAccountStatement);
 
             FieldList orderFields = new FieldList();

@@ -13,7 +13,7 @@ namespace Dynamics.AX.Application
 	/// <remarks>
 	/// This class is used when user wants to download an account report.
 	/// </remarks>
-	[Microsoft.Dynamics.Ax.Xpp.CompilerTypeAttribute(default(global::Microsoft.Dynamics.Ax.Xpp.CompilerElementType))]
+	[Microsoft.Dynamics.Ax.Xpp.CompilerTypeAttribute(global::Microsoft.Dynamics.Ax.Xpp.CompilerElementType.Class)]
 	public sealed class WELROTECDownloadAccountReportFileToUser : global::Microsoft.Dynamics.Ax.Xpp.XppObjectBase
 	{
 		[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
