@@ -18,8 +18,8 @@ namespace Dynamics.AX.Application
         public NoYes processBankStatementsAfterImport;
         public NoYes enableCurrencyLookup;
         
-        public static XppPrePostDelegate pz;
-        public static XppPrePostDelegate qa;
+        public static XppPrePostDelegate processPreHandler;
+        public static XppPrePostDelegate processPostHandler;
         
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
         private Dictionary<String, Stack<Int32>> callStacks;
@@ -122,14 +122,14 @@ namespace Dynamics.AX.Application
                 
                 // Pre and post handlers are supported only when delegates are attached. The pre
                 // handler may replace the data contract before it is used.
-                if (pz != null || qa != null)
+                if (processPreHandler != null || processPostHandler != null)
                 {
                     _xppPrePostArgs = new XppPrePostArgs(this);
                     
-                    if (pz != null)
+                    if (processPreHandler != null)
                     {
                         _xppPrePostArgs.addArg("_dataContract", _dataContract);
-                        pz(_xppPrePostArgs);
+                        processPreHandler(_xppPrePostArgs);
                         _dataContract = ((WELROTECBankCodaImportDataContract)(_xppPrePostArgs.getArg("_dataContract")));
                     }
                 }
@@ -215,11 +215,11 @@ namespace Dynamics.AX.Application
                 
                 // The post handler runs only when all accounts completed without an exception
                 // escaping the loop.
-                if (qa != null)
+                if (processPostHandler != null)
                 {
                     _xppPrePostArgs.setArg("_dataContract", _dataContract);
                     _xppPrePostArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                    qa(_xppPrePostArgs);
+                    processPostHandler(_xppPrePostArgs);
                 }
             }
             finally

@@ -24,26 +24,26 @@ namespace Dynamics.AX.Application
 	public static XppPrePostDelegate _postMainHandler;
 	public static XppPrePostDelegate _preRunHandler;
 	public static XppPrePostDelegate _postRunHandler;
-	[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Dictionary<string, Stack<int>> _fsTable4OperationStacks;
+	[DebuggerBrowsable(DebuggerBrowsableState.Never)] private Dictionary<string, Stack<int>> callStacksByMethod;
 
-	private Stack<int> _mGetFSTable4OperationStackByKey(string key)
+	private Stack<int> getCallStack(string key)
 	{
-		if (_fsTable4OperationStacks == null) {
-			_fsTable4OperationStacks = new Dictionary<string, Stack<int>>();
+		if (callStacksByMethod == null) {
+			callStacksByMethod = new Dictionary<string, Stack<int>>();
 		}
 		Stack<int> list;
-		if (_fsTable4OperationStacks.TryGetValue(key, out list))
+		if (callStacksByMethod.TryGetValue(key, out list))
 		{
 			return list;
 		}
 		list = new Stack<int>();
-		_fsTable4OperationStacks.Add(key, list);
+		callStacksByMethod.Add(key, list);
 		return list;
 	}
 
-	private void _mRemoveFSTable4OperationStackByKey(string key)
+	private void removeCallStack(string key)
 	{
-		_fsTable4OperationStacks.Remove(key);
+		callStacksByMethod.Remove(key);
 	}
 
 	[SpecialName]

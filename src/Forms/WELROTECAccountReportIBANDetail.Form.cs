@@ -69,19 +69,19 @@ namespace Dynamics.AX.Application.Forms
                     int indexOccurrence = 0;
                     string str = Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.GetNullString();
                     Microsoft.Dynamics.Ax.Xpp.Common _staging_cast = _staging;
-                    Dynamics.AX.Application.WELROTECAccountReportIBANDetail buf2table;
+                    Dynamics.AX.Application.WELROTECAccountReportIBANDetail ibanDetail;
 
                     if (_staging.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
                     {
-                        buf2table = (Dynamics.AX.Application.WELROTECAccountReportIBANDetail)_staging_cast.GetMapTable();
+                        ibanDetail = (Dynamics.AX.Application.WELROTECAccountReportIBANDetail)_staging_cast.GetMapTable();
                     }
                     else
                     {
-                        buf2table = new Dynamics.AX.Application.WELROTECAccountReportIBANDetail();
-                        buf2table.SetNullCursor();
+                        ibanDetail = new Dynamics.AX.Application.WELROTECAccountReportIBANDetail();
+                        ibanDetail.SetNullCursor();
                     }
 
-                    Dynamics.AX.Application.WELROTECAccountReportIBANDetail _WELROTECAccountReportIBANDetail = buf2table;
+                    Dynamics.AX.Application.WELROTECAccountReportIBANDetail _WELROTECAccountReportIBANDetail = ibanDetail;
 
                     if (!Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(_WELROTECAccountReportIBANDetail.Info, Microsoft.Dynamics.Ax.Xpp.ContainerHelper.connull))
                     {
