@@ -419,24 +419,21 @@ namespace Dynamics.AX.Application
             public static WELROTECBankCodaImportController __xpp_invoker_construct(WELROTECBankCodaImportController _targetInstance, bool arg0, bool arg1)
             {
                 Stack<int> callStack = WELROTECBankCodaImportController.constructCallStack;
-                Stack<int> callStack2 = callStack;
-                if (callStack != null && WELROTECBankCodaImportController.WELROTECBankCodaImportControllerCoCHelper.constructList != null && callStack2.Count > 0)
+                if (callStack != null && WELROTECBankCodaImportController.WELROTECBankCodaImportControllerCoCHelper.constructList != null && callStack.Count > 0)
                 {
                     int num;
                     // The index on top of the stack picks the next extension; it is advanced to
                     // num + 1 before the call so a nested next call reaches the following one.
                     // With 2 extensions: 0 runs the first, 1 the second, 2 falls through to the
                     // body.
-                    if ((num = callStack2.Peek()) < WELROTECBankCodaImportController.WELROTECBankCodaImportControllerCoCHelper.constructList.Count)
+                    if ((num = callStack.Peek()) < WELROTECBankCodaImportController.WELROTECBankCodaImportControllerCoCHelper.constructList.Count)
                     {
                         WELROTECBankCodaImportController.ConstructDelegate construct = WELROTECBankCodaImportController.WELROTECBankCodaImportControllerCoCHelper.constructList[num];
-                        bool arg2 = arg0;
-                        Stack<int> stack = callStack2;
-                        stack.Pop();
-                        stack.Push(num + 1);
+                        callStack.Pop();
+                        callStack.Push(num + 1);
                         // Only the first argument reaches the extension; the dialog flag is
                         // dropped, and the delegate signature leaves no way to pass it on.
-                        return construct(arg2);
+                        return construct(arg0);
                     }
                 }
                 return WELROTECBankCodaImportController.StaticInvocation_construct(arg0, arg1);
@@ -446,11 +443,10 @@ namespace Dynamics.AX.Application
             public static string __xpp_invoker_defaultCaption(WELROTECBankCodaImportController _targetInstance)
             {
                 Stack<int> callStack = _targetInstance.callStacks("defaultCaption");
-                Stack<int> callStack2 = callStack;
-                if (callStack != null && WELROTECBankCodaImportController.WELROTECBankCodaImportControllerCoCHelper.defaultCaptionList != null && callStack2.Count > 0)
+                if (callStack != null && WELROTECBankCodaImportController.WELROTECBankCodaImportControllerCoCHelper.defaultCaptionList != null && callStack.Count > 0)
                 {
                     int num;
-                    if ((num = callStack2.Peek()) < WELROTECBankCodaImportController.WELROTECBankCodaImportControllerCoCHelper.defaultCaptionList.Count)
+                    if ((num = callStack.Peek()) < WELROTECBankCodaImportController.WELROTECBankCodaImportControllerCoCHelper.defaultCaptionList.Count)
                     {
                         // Skips extensions registered for classes that are neither the instance's
                         // type nor a base of it. Example: index 0 registered for an unrelated
@@ -462,16 +458,14 @@ namespace Dynamics.AX.Application
                         if (num < WELROTECBankCodaImportController.WELROTECBankCodaImportControllerCoCHelper.defaultCaptionList.Count)
                         {
                             WELROTECBankCodaImportController.DefaultCaptionDelegate defaultCaption = WELROTECBankCodaImportController.WELROTECBankCodaImportControllerCoCHelper.defaultCaptionList[num];
-                            WELROTECBankCodaImportController targetInstance = _targetInstance;
-                            Stack<int> stack = callStack2;
-                            stack.Pop();
-                            stack.Push(num + 1);
-                            return defaultCaption(targetInstance);
+                            callStack.Pop();
+                            callStack.Push(num + 1);
+                            return defaultCaption(_targetInstance);
                         }
                         // No matching extension is left; the advanced index is stored before
                         // falling through to the body.
-                        callStack2.Pop();
-                        callStack2.Push(num);
+                        callStack.Pop();
+                        callStack.Push(num);
                     }
                 }
                 return _targetInstance.defaultCaptionStatic();
@@ -481,18 +475,15 @@ namespace Dynamics.AX.Application
             public static void __xpp_invoker_main(WELROTECBankCodaImportController _targetInstance, Args arg0)
             {
                 Stack<int> callStack = WELROTECBankCodaImportController.mainCallStack;
-                Stack<int> callStack2 = callStack;
-                if (callStack != null && WELROTECBankCodaImportController.WELROTECBankCodaImportControllerCoCHelper.mainList != null && callStack2.Count > 0)
+                if (callStack != null && WELROTECBankCodaImportController.WELROTECBankCodaImportControllerCoCHelper.mainList != null && callStack.Count > 0)
                 {
                     int num;
-                    if ((num = callStack2.Peek()) < WELROTECBankCodaImportController.WELROTECBankCodaImportControllerCoCHelper.mainList.Count)
+                    if ((num = callStack.Peek()) < WELROTECBankCodaImportController.WELROTECBankCodaImportControllerCoCHelper.mainList.Count)
                     {
                         WELROTECBankCodaImportController.MainDelegate main = WELROTECBankCodaImportController.WELROTECBankCodaImportControllerCoCHelper.mainList[num];
-                        Args arg2 = arg0;
-                        Stack<int> stack = callStack2;
-                        stack.Pop();
-                        stack.Push(num + 1);
-                        main(arg2);
+                        callStack.Pop();
+                        callStack.Push(num + 1);
+                        main(arg0);
                         return;
                     }
                 }

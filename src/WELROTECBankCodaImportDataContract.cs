@@ -299,10 +299,9 @@ namespace Dynamics.AX.Application
             [System.Diagnostics.DebuggerHidden]
             public static Microsoft.Dynamics.Ax.Xpp.NoYes parmProcessBankStatementsAfterImportNext(global::Dynamics.AX.Application.WELROTECBankCodaImportDataContract instance, Microsoft.Dynamics.Ax.Xpp.NoYes _processBankStatementsAfterImport, bool _processBankStatementsAfterImportIsSet)
             {
-                global::System.Collections.Generic.Stack<int> interceptState = instance.__acquireInterceptorListForMethod("parmProcessBankStatementsAfterImport");
-                global::System.Collections.Generic.Stack<int> interceptCallState = interceptState;
+                global::System.Collections.Generic.Stack<int> interceptCallState = instance.__acquireInterceptorListForMethod("parmProcessBankStatementsAfterImport");
 
-                if (((interceptState != null) && (parmProcessBankStatementsAfterImportList != null)) && (interceptCallState.Count > 0))
+                if (((interceptCallState != null) && (parmProcessBankStatementsAfterImportList != null)) && (interceptCallState.Count > 0))
                 {
                     int mi;
                     if ((mi = interceptCallState.Peek()) < parmProcessBankStatementsAfterImportList.Count)
@@ -319,14 +318,9 @@ namespace Dynamics.AX.Application
                         else
                         {
                             WELROTECBankCodaImportDataContract.ProcessBankStatementsAfterImportDelegate real = parmProcessBankStatementsAfterImportList[mi];
-                            global::Dynamics.AX.Application.WELROTECBankCodaImportDataContract xppthis = instance;
-                            Microsoft.Dynamics.Ax.Xpp.NoYes p1 = _processBankStatementsAfterImport;
-                            global::System.Collections.Generic.Stack<int> stack = interceptCallState;
-                            stack.Pop();
-                            stack.Push(mi + 1);
-                            Microsoft.Dynamics.Ax.Xpp.NoYes ter;
-                            ter = real(xppthis, p1);
-                            return ter;
+                            interceptCallState.Pop();
+                            interceptCallState.Push(mi + 1);
+                            return real(instance, _processBankStatementsAfterImport);
                         }
                     }
                 }
@@ -336,10 +330,9 @@ namespace Dynamics.AX.Application
             [System.Diagnostics.DebuggerHidden]
             public static Microsoft.Dynamics.Ax.Xpp.NoYes parmEnableCurrencyLookupNext(global::Dynamics.AX.Application.WELROTECBankCodaImportDataContract instance, Microsoft.Dynamics.Ax.Xpp.NoYes _enableCurrencyLookup, bool _enableCurrencyLookupIsSet)
             {
-                global::System.Collections.Generic.Stack<int> interceptState = instance.__acquireInterceptorListForMethod("parmEnableCurrencyLookup");
-                global::System.Collections.Generic.Stack<int> interceptCallState = interceptState;
+                global::System.Collections.Generic.Stack<int> interceptCallState = instance.__acquireInterceptorListForMethod("parmEnableCurrencyLookup");
 
-                if (((interceptState != null) && (parmEnableCurrencyLookupList != null)) && (interceptCallState.Count > 0))
+                if (((interceptCallState != null) && (parmEnableCurrencyLookupList != null)) && (interceptCallState.Count > 0))
                 {
                     int mi;
                     if ((mi = interceptCallState.Peek()) < parmEnableCurrencyLookupList.Count)
@@ -356,14 +349,9 @@ namespace Dynamics.AX.Application
                         else
                         {
                             WELROTECBankCodaImportDataContract.EnableCurrencyLookupDelegate real = parmEnableCurrencyLookupList[mi];
-                            global::Dynamics.AX.Application.WELROTECBankCodaImportDataContract xppthis = instance;
-                            Microsoft.Dynamics.Ax.Xpp.NoYes p1 = _enableCurrencyLookup;
-                            global::System.Collections.Generic.Stack<int> stack = interceptCallState;
-                            stack.Pop();
-                            stack.Push(mi + 1);
-                            Microsoft.Dynamics.Ax.Xpp.NoYes tes;
-                            tes = real(xppthis, p1);
-                            return tes;
+                            interceptCallState.Pop();
+                            interceptCallState.Push(mi + 1);
+                            return real(instance, _enableCurrencyLookup);
                         }
                     }
                 }

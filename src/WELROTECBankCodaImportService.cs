@@ -145,15 +145,13 @@ namespace Dynamics.AX.Application
                 init();
                 bankAccountTable = new BankAccountTable();
                 bankAccountTable.Search(bankAccountTable.__tablehandle());
-                BankAccountTable searchBankAccountTable = bankAccountTable;
-                fieldExpr fieldExpr1 = PredefinedFunctions.newFieldExpr(searchBankAccountTable, BankAccountTable.__k_IBAN_ID);
-                BankAccountTable secondBankAccountTable = bankAccountTable;
+                fieldExpr fieldExpr1 = PredefinedFunctions.newFieldExpr(bankAccountTable, BankAccountTable.__k_IBAN_ID);
                 
                 // This selects only bank accounts whose IBAN equals their
                 // WELROTECEnableBankStatementIntegration field, using operator 13 as the comparison.
                 // Keep the field pair unchanged unless the selection rule itself is meant to
                 // change.
-                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(fieldExpr1, PredefinedFunctions.newFieldExpr(secondBankAccountTable, PredefinedFunctions.Fieldname2id(secondBankAccountTable.__tablehandle(), "WELROTECEnableBankStatementIntegration")), 13), bankAccountTable);
+                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(fieldExpr1, PredefinedFunctions.newFieldExpr(bankAccountTable, PredefinedFunctions.Fieldname2id(bankAccountTable.__tablehandle(), "WELROTECEnableBankStatementIntegration")), 13), bankAccountTable);
                 
                 while (bankAccountTable.NextRec())
                 {
@@ -271,29 +269,24 @@ namespace Dynamics.AX.Application
                 Exception exception = null;
                 
                 accountReport.Search(accountReport.__tablehandle());
-                WELROTECAccountReport searchAccountReport = accountReport;
                 // Reports are matched on the account's IBAN, not its AccountID. An account whose
                 // IBAN is empty can therefore match reports that carry an empty bank account.
-                binNode binNode1 = PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(searchAccountReport, WELROTECAccountReport.__k_BankAccount_ID), new valueNode(_bankAccountTable.IBAN), 18);
+                binNode binNode1 = PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_BankAccount_ID), new valueNode(_bankAccountTable.IBAN), 18);
                 notNode notNode1 = PredefinedFunctions.newNotNode(new valueNode(((int) enableCurrencyLookup)));
-                WELROTECAccountReport secondAccountReport = accountReport;
                 // When currency lookup is off, the "not enableCurrencyLookup or ..." term is
                 // always true and every currency matches. When it is on, the report currency must
                 // equal the account currency.
-                binNode binNode2 = PredefinedFunctions.newBinNode(binNode1, PredefinedFunctions.newBinNode(notNode1, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(secondAccountReport, WELROTECAccountReport.__k_Currency_ID), new valueNode(_bankAccountTable.CurrencyCode), 18), 14), 13);
+                binNode binNode2 = PredefinedFunctions.newBinNode(binNode1, PredefinedFunctions.newBinNode(notNode1, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_Currency_ID), new valueNode(_bankAccountTable.CurrencyCode), 18), 14), 13);
                 notNode notNode2 = PredefinedFunctions.newNotNode(new valueNode(((int) enableCurrencyLookup)));
-                WELROTECAccountReport thirdAccountReport = accountReport;
                 // When currency lookup is on, the report currency must also be non-empty. Together
                 // with the clause above, reports with no currency are excluded only when lookup is
                 // enabled.
-                binNode binNode3 = PredefinedFunctions.newBinNode(binNode2, PredefinedFunctions.newBinNode(notNode2, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(thirdAccountReport, WELROTECAccountReport.__k_Currency_ID), new valueNode(""), 19), 14), 13);
-                WELROTECAccountReport fourthAccountReport = accountReport;
+                binNode binNode3 = PredefinedFunctions.newBinNode(binNode2, PredefinedFunctions.newBinNode(notNode2, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_Currency_ID), new valueNode(""), 19), 14), 13);
                 // Only reports not yet processed and not consolidated are picked up, so a report
                 // marked processed or failed by setStatus is never fetched again for this account.
-                binNode binNode4 = PredefinedFunctions.newBinNode(binNode3, PredefinedFunctions.newNotNode(PredefinedFunctions.newFieldExpr(fourthAccountReport, WELROTECAccountReport.__k_Processed_ID)), 13);
-                WELROTECAccountReport fifthAccountReport = accountReport;
+                binNode binNode4 = PredefinedFunctions.newBinNode(binNode3, PredefinedFunctions.newNotNode(PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_Processed_ID)), 13);
                 
-                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(binNode4, PredefinedFunctions.newNotNode(PredefinedFunctions.newFieldExpr(fifthAccountReport, WELROTECAccountReport.__k_Consolidated_ID)), 13), accountReport);
+                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(binNode4, PredefinedFunctions.newNotNode(PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_Consolidated_ID)), 13), accountReport);
                 FieldList tmpFieldList_1 = new FieldList();
                 tmpFieldList_1.Add(WELROTECAccountReport.__k_Sequence_ID, ((int) 1));
                 // Reports are imported in ascending Sequence order, so statements for one account
@@ -431,9 +424,8 @@ namespace Dynamics.AX.Application
                     BankCodaAccountStatement bankCodaAccountStatement = new BankCodaAccountStatement();
                     bankCodaAccountStatement.Find(bankCodaAccountStatement.__tablehandle());
                     bankCodaAccountStatement.FirstOnly();
-                    BankCodaAccountStatement searchBankCodaAccountStatement = bankCodaAccountStatement;
                     
-                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(searchBankCodaAccountStatement, BankCodaAccountStatement.__k_AccountId_ID), new valueNode(_bankAccountTable.AccountID), 18), bankCodaAccountStatement);
+                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(bankCodaAccountStatement, BankCodaAccountStatement.__k_AccountId_ID), new valueNode(_bankAccountTable.AccountID), 18), bankCodaAccountStatement);
                     FieldList tmpFieldList_1 = new FieldList();
                     
                     // A sort direction of 0 orders by creation time descending, so with FirstOnly

@@ -68,12 +68,11 @@ namespace Dynamics.AX.Application.Forms
                     ExecutionTraceEndMethodAttributeResult = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReportIBANDetail.logText", 1, "ixsalio");
                     int indexOccurrence = 0;
                     string str = Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.GetNullString();
-                    Microsoft.Dynamics.Ax.Xpp.Common _staging_cast = _staging;
                     Dynamics.AX.Application.WELROTECAccountReportIBANDetail ibanDetail;
 
                     if (_staging.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
                     {
-                        ibanDetail = (Dynamics.AX.Application.WELROTECAccountReportIBANDetail)_staging_cast.GetMapTable();
+                        ibanDetail = (Dynamics.AX.Application.WELROTECAccountReportIBANDetail)_staging.GetMapTable();
                     }
                     else
                     {
@@ -81,15 +80,13 @@ namespace Dynamics.AX.Application.Forms
                         ibanDetail.SetNullCursor();
                     }
 
-                    Dynamics.AX.Application.WELROTECAccountReportIBANDetail _WELROTECAccountReportIBANDetail = ibanDetail;
-
-                    if (!Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(_WELROTECAccountReportIBANDetail.Info, Microsoft.Dynamics.Ax.Xpp.ContainerHelper.connull))
+                    if (!Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(ibanDetail.Info, Microsoft.Dynamics.Ax.Xpp.ContainerHelper.connull))
                     {
                         indexOccurrence = 1;
 
-                        while (indexOccurrence <= Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qlen(_WELROTECAccountReportIBANDetail.Info))
+                        while (indexOccurrence <= Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qlen(ibanDetail.Info))
                         {
-                            str = Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus(str, Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringConcatenated(Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus(Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus("[", Global.con2Str(Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToContainer(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qpeek(_WELROTECAccountReportIBANDetail.Info, indexOccurrence)))), "]"), "SysInfoLogStr", str));
+                            str = Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus(str, Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringConcatenated(Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus(Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus("[", Global.con2Str(Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToContainer(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qpeek(ibanDetail.Info, indexOccurrence)))), "]"), "SysInfoLogStr", str));
                             indexOccurrence++;
                         }
                     }
@@ -218,11 +215,9 @@ namespace Dynamics.AX.Application.Forms
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReportIBANDetail.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReportIBANDetail::__InitMember", 0u);
                 ExecutionTraceEndMethodAttributeResult = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReportIBANDetail.__InitMember", 1, "ixsalio");
-                Dynamics.AX.Application.Forms.WELROTECAccountReportIBANDetail.WELROTECAccountReportIBANDetailDataSource _WELROTECAccountReportIBANDetail_ds_local = (Dynamics.AX.Application.Forms.WELROTECAccountReportIBANDetail.WELROTECAccountReportIBANDetailDataSource)dataSource("WELROTECAccountReportIBANDetail");
-                WELROTECAccountReportIBANDetail_ds = _WELROTECAccountReportIBANDetail_ds_local;
+                WELROTECAccountReportIBANDetail_ds = (Dynamics.AX.Application.Forms.WELROTECAccountReportIBANDetail.WELROTECAccountReportIBANDetailDataSource)dataSource("WELROTECAccountReportIBANDetail");
                 int xxWELROTECAccountReportIBANDetail_LogTextident = controlId("WELROTECAccountReportIBANDetail_LogText");
-                FormStringControl _WELROTECAccountReportIBANDetail_LogText_local = (FormStringControl)control(xxWELROTECAccountReportIBANDetail_LogTextident);
-                WELROTECAccountReportIBANDetail_LogText = _WELROTECAccountReportIBANDetail_LogText_local;
+                WELROTECAccountReportIBANDetail_LogText = (FormStringControl)control(xxWELROTECAccountReportIBANDetail_LogTextident);
             }
             finally
             {
