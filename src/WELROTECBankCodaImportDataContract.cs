@@ -67,7 +67,7 @@ namespace Dynamics.AX.Application
             }
             if ((global::Dynamics.AX.Application.WELROTECBankCodaImportDataContract.WELROTECBankCodaImportDataContractCoCHelper.parmProcessBankStatementsAfterImportList.Count > 0))
             {
-                global::System.Collections.Generic.Stack<int> interceptCallState = (global::System.Collections.Generic.Stack<int>)this.__acquireInterceptorListForMethod("parmProcessBankStatementsAfterImport");
+                global::System.Collections.Generic.Stack<int> interceptCallState = this.__acquireInterceptorListForMethod("parmProcessBankStatementsAfterImport");
                 interceptCallState.Push(0);
                 try
                 {
@@ -161,7 +161,7 @@ namespace Dynamics.AX.Application
             }
             if ((global::Dynamics.AX.Application.WELROTECBankCodaImportDataContract.WELROTECBankCodaImportDataContractCoCHelper.parmEnableCurrencyLookupList.Count > 0))
             {
-                global::System.Collections.Generic.Stack<int> interceptCallState = (global::System.Collections.Generic.Stack<int>)this.__acquireInterceptorListForMethod("parmEnableCurrencyLookup");
+                global::System.Collections.Generic.Stack<int> interceptCallState = this.__acquireInterceptorListForMethod("parmEnableCurrencyLookup");
                 interceptCallState.Push(0);
                 try
                 {
@@ -254,7 +254,7 @@ namespace Dynamics.AX.Application
             {
                 return interceptorList;
             }
-            interceptorList = (global::System.Collections.Generic.Stack<int>)new global::System.Collections.Generic.Stack<int>();
+            interceptorList = new global::System.Collections.Generic.Stack<int>();
             this.interceptorListByMethod.Add(methodName, interceptorList);
             return interceptorList;
         }

@@ -246,7 +246,7 @@ namespace Dynamics.AX.Application
                 // is aborted here instead of failing once for every report.
                 if (isabelParameters.CodaModelMappingId == 0)
                 {
-                    throw XppExceptions.Throw((int)Global.error(LabelHelper.GetLabel("WELROTEC", "WELROTEC00071")));
+                    throw XppExceptions.Throw(Global.error(LabelHelper.GetLabel("WELROTEC", "WELROTEC00071")));
                 }
             }
             finally
@@ -288,7 +288,7 @@ namespace Dynamics.AX.Application
                 
                 PredefinedFunctions.Where(PredefinedFunctions.newBinNode(binNode4, PredefinedFunctions.newNotNode(PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_Consolidated_ID)), 13), accountReport);
                 FieldList tmpFieldList_1 = new FieldList();
-                tmpFieldList_1.Add(WELROTECAccountReport.__k_Sequence_ID, ((int) 1));
+                tmpFieldList_1.Add(WELROTECAccountReport.__k_Sequence_ID, 1);
                 // Reports are imported in ascending Sequence order, so statements for one account
                 // reach the import in the order the bank numbered them.
                 accountReport.Order(tmpFieldList_1);
@@ -431,7 +431,7 @@ namespace Dynamics.AX.Application
                     // A sort direction of 0 orders by creation time descending, so with FirstOnly
                     // this picks the newest CODA statement for the account by AccountID, the one
                     // just imported.
-                    tmpFieldList_1.Add(PredefinedFunctions.Fieldname2id(bankCodaAccountStatement.__tablehandle(), "CreatedDateTime"), ((int) 0));
+                    tmpFieldList_1.Add(PredefinedFunctions.Fieldname2id(bankCodaAccountStatement.__tablehandle(), "CreatedDateTime"), 0);
                     bankCodaAccountStatement.Order(tmpFieldList_1);
                     bankCodaAccountStatement.EndFind();
                     
