@@ -103,7 +103,7 @@ namespace Dynamics.AX.Application
                 
                 bankAccountTable.Find(bankAccountTable.__tablehandle());
                 bankAccountTable.FirstOnly();
-                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(bankAccountTable, BankAccountTable.__k_IBAN_ID), new valueNode(_IBAN), 18), bankAccountTable);
+                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(bankAccountTable, BankAccountTable.__k_IBAN_ID), new valueNode(_IBAN), @__ExpressionType.@__Equal), bankAccountTable);
                 
                 bankAccountTable.EndFind();
                 result = bankAccountTable;
@@ -171,7 +171,7 @@ namespace Dynamics.AX.Application
                 
                 bankAccountTable.Find(bankAccountTable.__tablehandle());
                 bankAccountTable.FirstOnly();
-                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(bankAccountTable, BankAccountTable.__k_IBAN_ID), new valueNode(_IBAN), 18), PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(bankAccountTable, BankAccountTable.__k_CurrencyCode_ID), new valueNode(_currencyCode), 18), 13), bankAccountTable);
+                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(bankAccountTable, BankAccountTable.__k_IBAN_ID), new valueNode(_IBAN), @__ExpressionType.@__Equal), PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(bankAccountTable, BankAccountTable.__k_CurrencyCode_ID), new valueNode(_currencyCode), @__ExpressionType.@__Equal), @__ExpressionType.@__And), bankAccountTable);
                 
                 bankAccountTable.EndFind();
                 result = bankAccountTable;

@@ -147,11 +147,11 @@ namespace Dynamics.AX.Application
                 bankAccountTable.Search(bankAccountTable.__tablehandle());
                 fieldExpr fieldExpr1 = PredefinedFunctions.newFieldExpr(bankAccountTable, BankAccountTable.__k_IBAN_ID);
                 
-                // This selects only bank accounts whose IBAN equals their
-                // WELROTECEnableBankStatementIntegration field, using operator 13 as the comparison.
+                // This selects only bank accounts that have an IBAN and have
+                // WELROTECEnableBankStatementIntegration set, the two fields joined with And.
                 // Keep the field pair unchanged unless the selection rule itself is meant to
                 // change.
-                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(fieldExpr1, PredefinedFunctions.newFieldExpr(bankAccountTable, PredefinedFunctions.Fieldname2id(bankAccountTable.__tablehandle(), "WELROTECEnableBankStatementIntegration")), 13), bankAccountTable);
+                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(fieldExpr1, PredefinedFunctions.newFieldExpr(bankAccountTable, PredefinedFunctions.Fieldname2id(bankAccountTable.__tablehandle(), "WELROTECEnableBankStatementIntegration")), @__ExpressionType.@__And), bankAccountTable);
                 
                 while (bankAccountTable.NextRec())
                 {
@@ -271,22 +271,22 @@ namespace Dynamics.AX.Application
                 accountReport.Search(accountReport.__tablehandle());
                 // Reports are matched on the account's IBAN, not its AccountID. An account whose
                 // IBAN is empty can therefore match reports that carry an empty bank account.
-                binNode binNode1 = PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_BankAccount_ID), new valueNode(_bankAccountTable.IBAN), 18);
+                binNode binNode1 = PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_BankAccount_ID), new valueNode(_bankAccountTable.IBAN), @__ExpressionType.@__Equal);
                 notNode notNode1 = PredefinedFunctions.newNotNode(new valueNode(((int) enableCurrencyLookup)));
                 // When currency lookup is off, the "not enableCurrencyLookup or ..." term is
                 // always true and every currency matches. When it is on, the report currency must
                 // equal the account currency.
-                binNode binNode2 = PredefinedFunctions.newBinNode(binNode1, PredefinedFunctions.newBinNode(notNode1, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_Currency_ID), new valueNode(_bankAccountTable.CurrencyCode), 18), 14), 13);
+                binNode binNode2 = PredefinedFunctions.newBinNode(binNode1, PredefinedFunctions.newBinNode(notNode1, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_Currency_ID), new valueNode(_bankAccountTable.CurrencyCode), @__ExpressionType.@__Equal), @__ExpressionType.@__Or), @__ExpressionType.@__And);
                 notNode notNode2 = PredefinedFunctions.newNotNode(new valueNode(((int) enableCurrencyLookup)));
                 // When currency lookup is on, the report currency must also be non-empty. Together
                 // with the clause above, reports with no currency are excluded only when lookup is
                 // enabled.
-                binNode binNode3 = PredefinedFunctions.newBinNode(binNode2, PredefinedFunctions.newBinNode(notNode2, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_Currency_ID), new valueNode(""), 19), 14), 13);
+                binNode binNode3 = PredefinedFunctions.newBinNode(binNode2, PredefinedFunctions.newBinNode(notNode2, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_Currency_ID), new valueNode(""), @__ExpressionType.@__NotEqual), @__ExpressionType.@__Or), @__ExpressionType.@__And);
                 // Only reports not yet processed and not consolidated are picked up, so a report
                 // marked processed or failed by setStatus is never fetched again for this account.
-                binNode binNode4 = PredefinedFunctions.newBinNode(binNode3, PredefinedFunctions.newNotNode(PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_Processed_ID)), 13);
+                binNode binNode4 = PredefinedFunctions.newBinNode(binNode3, PredefinedFunctions.newNotNode(PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_Processed_ID)), @__ExpressionType.@__And);
                 
-                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(binNode4, PredefinedFunctions.newNotNode(PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_Consolidated_ID)), 13), accountReport);
+                PredefinedFunctions.Where(PredefinedFunctions.newBinNode(binNode4, PredefinedFunctions.newNotNode(PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_Consolidated_ID)), @__ExpressionType.@__And), accountReport);
                 FieldList tmpFieldList_1 = new FieldList();
                 tmpFieldList_1.Add(WELROTECAccountReport.__k_Sequence_ID, 1);
                 // Reports are imported in ascending Sequence order, so statements for one account
@@ -425,7 +425,7 @@ namespace Dynamics.AX.Application
                     bankCodaAccountStatement.Find(bankCodaAccountStatement.__tablehandle());
                     bankCodaAccountStatement.FirstOnly();
                     
-                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(bankCodaAccountStatement, BankCodaAccountStatement.__k_AccountId_ID), new valueNode(_bankAccountTable.AccountID), 18), bankCodaAccountStatement);
+                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(bankCodaAccountStatement, BankCodaAccountStatement.__k_AccountId_ID), new valueNode(_bankAccountTable.AccountID), @__ExpressionType.@__Equal), bankCodaAccountStatement);
                     FieldList tmpFieldList_1 = new FieldList();
                     
                     // A sort direction of 0 orders by creation time descending, so with FirstOnly

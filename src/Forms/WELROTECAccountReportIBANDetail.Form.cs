@@ -3,7 +3,7 @@ namespace Dynamics.AX.Application.Forms
     using System;
     using Dynamics.AX.Application;
 
-    [Microsoft.Dynamics.Ax.Xpp.CompilerTypeAttribute((Microsoft.Dynamics.Ax.Xpp.CompilerElementType)1)]
+    [Microsoft.Dynamics.Ax.Xpp.CompilerTypeAttribute(Microsoft.Dynamics.Ax.Xpp.CompilerElementType.Form)]
     public partial class WELROTECAccountReportIBANDetail : FormRun
     {
         private class WELROTECAccountReportIBANDetailDataSource : FormDataSource
