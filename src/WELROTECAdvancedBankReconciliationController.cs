@@ -110,13 +110,13 @@ namespace Dynamics.AX.Application
 		[global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
 		[global::Microsoft.Dynamics.Ax.Xpp.OptionalParameterGeneratedMethodAttribute]
         [global::System.Diagnostics.DebuggerHidden()]
-		public static global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController construct([global::System.Runtime.InteropServices.InAttribute()] bool _loadFromSyslastValue, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute(true)]  bool @__param3 )
+		public static global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController construct([global::System.Runtime.InteropServices.InAttribute()] bool _loadFromSyslastValue, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute(true)]  bool usedefault )
 		{
 			// The trailing flag is true when the caller left out _loadFromSyslastValue. In that
 			// case the default of true replaces the passed value. For example, construct() passes
 			// (false, true), so the controller does load the last saved values. construct(false)
 			// passes (false, false) and keeps false.
-			if ( @__param3)
+			if ( usedefault)
 			{
 				_loadFromSyslastValue = true;
 			}
@@ -142,7 +142,7 @@ namespace Dynamics.AX.Application
 
 				try
 				{
-					return WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.construct(null, _loadFromSyslastValue, @__param3);
+					return WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.construct(null, _loadFromSyslastValue, usedefault);
 				}
 				finally
 				{
@@ -157,7 +157,7 @@ namespace Dynamics.AX.Application
 			}
 			else
 			{
-				return construct_Original(_loadFromSyslastValue, @__param3);
+				return construct_Original(_loadFromSyslastValue, usedefault);
 			}
 		}
 
@@ -197,7 +197,7 @@ namespace Dynamics.AX.Application
 		/// </remarks>
 		[global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never)]
 		[global::Microsoft.Dynamics.Ax.Xpp.OptionalParameterGeneratedMethodAttribute]
-		public static global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController construct_Original([global::System.Runtime.InteropServices.InAttribute()] bool _loadFromSyslastValue, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute(true)]  bool @__param3 )
+		public static global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController construct_Original([global::System.Runtime.InteropServices.InAttribute()] bool _loadFromSyslastValue, [global::System.Runtime.InteropServices.InAttribute()] [global::System.Runtime.InteropServices.DefaultParameterValueAttribute(true)]  bool usedefault )
 		{
 			 // Stays null unless a pre or post handler is registered. The post block is reached
 			 // only when a post handler exists, so event_ is always set there.
@@ -492,14 +492,14 @@ namespace Dynamics.AX.Application
 			/// <param name="arg0">
 			/// Whether the syslast value should be applied to the controller.
 			/// </param>
-			/// <param name="__param3">
+			/// <param name="usedefault">
 			/// The helper-generated parameter that indicates whether the _loadFromSyslastValue contains the original value or the default value.
 			/// </param>
 			/// <returns>
 			/// The <c>WELROTECAdvancedBankReconciliationController</c> object.
 			/// </returns>
 	        [System.Diagnostics.DebuggerHidden()]
-			public static global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController construct(global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController instance, bool arg0, bool  __param3 )
+			public static global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController construct(global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController instance, bool arg0, bool  usedefault )
 			{
 				System.Collections.Generic.Stack<int> vtableMethodStack = global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.__getConstructVTableMethodStack();
 				System.Collections.Generic.Stack<int> vtableMethodStack_ = vtableMethodStack;
@@ -507,24 +507,24 @@ namespace Dynamics.AX.Application
 				// stack, the code falls back to construct_Original.
 				if (vtableMethodStack != null && global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.constructList != null && vtableMethodStack_.Count != 0)
 				{
-					int currentIndex_ = vtableMethodStack_.Peek();
-					if (currentIndex_ < global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.constructList.Count)
+					int currentIndex = vtableMethodStack_.Peek();
+					if (currentIndex < global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.constructList.Count)
 					{
-						global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.construct_CoCDelegate  vtableDelegate_ = global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.constructList[currentIndex_];
+						global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.construct_CoCDelegate  vtableDelegate = global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.constructList[currentIndex];
 						bool arg0_ = arg0;
 						System.Collections.Generic.Stack<int> __vtableMethodStack0 = vtableMethodStack_;
 						// Replacing the top index with index + 1 means a next call made from
 						// inside the delegate runs the following extension. For example, with 2
 						// extensions the index goes 0, then 1, then 2, and at 2 the original runs.
 						__vtableMethodStack0.Pop();
-						__vtableMethodStack0.Push(currentIndex_+1);
-						return vtableDelegate_(arg0_);
+						__vtableMethodStack0.Push(currentIndex+1);
+						return vtableDelegate(arg0_);
 					}
 				}
 
 				// The flag passed through here is the same caller-omitted flag, so the default of
 				// true is still applied at the end of the chain.
-				return global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.construct_Original(arg0, __param3);
+				return global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.construct_Original(arg0, usedefault);
 			}
 
 			/// <summary>
@@ -543,31 +543,31 @@ namespace Dynamics.AX.Application
 				System.Collections.Generic.Stack<int> vtableMethodStack_ = vtableMethodStack;
 				if (vtableMethodStack != null && global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.defaultCaptionList != null && vtableMethodStack_.Count != 0)
 				{
-					int currentIndex_ = vtableMethodStack_.Peek();
-					if (currentIndex_ < global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.defaultCaptionList.Count)
+					int currentIndex = vtableMethodStack_.Peek();
+					if (currentIndex < global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.defaultCaptionList.Count)
 					{
 						// Skips extensions registered for a type that is neither this instance's
 						// type nor one of its base types. Only matching extensions run.
-						while (currentIndex_ < global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.defaultCaptionTypeList.Count && !(instance.GetType().Equals(global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.defaultCaptionTypeList[currentIndex_]) || instance.GetType().IsSubclassOf(global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.defaultCaptionTypeList[currentIndex_])))
+						while (currentIndex < global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.defaultCaptionTypeList.Count && !(instance.GetType().Equals(global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.defaultCaptionTypeList[currentIndex]) || instance.GetType().IsSubclassOf(global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.defaultCaptionTypeList[currentIndex])))
 						{
-							currentIndex_++;
+							currentIndex++;
 						}
 
-						if (!(currentIndex_ < global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.defaultCaptionList.Count))
+						if (!(currentIndex < global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.defaultCaptionList.Count))
 						{
 							// No matching extension remains, so the index is moved past the end
 							// and any re-entry goes straight to the original.
 							vtableMethodStack_.Pop();
-							vtableMethodStack_.Push(currentIndex_);
+							vtableMethodStack_.Push(currentIndex);
 						}
 						else
 						{
-							global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.defaultCaption_CoCDelegate  vtableDelegate_ = global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.defaultCaptionList[currentIndex_];
+							global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.defaultCaption_CoCDelegate  vtableDelegate = global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.defaultCaptionList[currentIndex];
 							global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController instance_ = instance;
 							System.Collections.Generic.Stack<int> __vtableMethodStack1 = vtableMethodStack_;
 							__vtableMethodStack1.Pop();
-							__vtableMethodStack1.Push(currentIndex_+1);
-							return vtableDelegate_(instance_);
+							__vtableMethodStack1.Push(currentIndex+1);
+							return vtableDelegate(instance_);
 						}
 					}
 				}
@@ -591,17 +591,17 @@ namespace Dynamics.AX.Application
 				System.Collections.Generic.Stack<int> vtableMethodStack_ = vtableMethodStack;
 				if (vtableMethodStack != null && global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.mainList != null && vtableMethodStack_.Count != 0)
 				{
-					int currentIndex_ = vtableMethodStack_.Peek();
-					if (currentIndex_ < global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.mainList.Count)
+					int currentIndex = vtableMethodStack_.Peek();
+					if (currentIndex < global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.mainList.Count)
 					{
-						global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.main_CoCDelegate  vtableDelegate_ = global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.mainList[currentIndex_];
+						global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.main_CoCDelegate  vtableDelegate = global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.mainList[currentIndex];
 						Args arg0_ = arg0;
 						System.Collections.Generic.Stack<int> __vtableMethodStack2 = vtableMethodStack_;
 						__vtableMethodStack2.Pop();
 						// Same index advance as construct, so repeated calls to main walk the list
 						// once and then reach main_Original.
-						__vtableMethodStack2.Push(currentIndex_+1);
-						vtableDelegate_(arg0_);
+						__vtableMethodStack2.Push(currentIndex+1);
+						vtableDelegate(arg0_);
 						return;
 					}
 				}

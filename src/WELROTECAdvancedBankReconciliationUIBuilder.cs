@@ -73,17 +73,17 @@ namespace Dynamics.AX.Application
                 return;
             }
 
-            Stack<int> mk9_coc = CoCHelperMethods("postBuild");
+            Stack<int> chainStack = CoCHelperMethods("postBuild");
             try
             {
-                mk9_coc.Push(0);
+                chainStack.Push(0);
                 WELROTECAdvancedBankReconciliationUIBuilderCoCHelper.InvokeChainOfCommandOnMethod_postBuild3(this /*Current object*/);
             }
             finally
             {
                 // The pop in finally keeps the chain index correct even when an extension throws.
-                mk9_coc.Pop();
-                if (mk9_coc.Count == 0)
+                chainStack.Pop();
+                if (chainStack.Count == 0)
                 {
                     RemoveCoCHelperData("postBuild");
                 }
@@ -97,11 +97,11 @@ namespace Dynamics.AX.Application
             [DebuggerHidden]
             public static void InvokeChainOfCommandOnMethod_postBuild3(WELROTECAdvancedBankReconciliationUIBuilder instance)
             {
-                Stack<int> mk10_coc = instance.CoCHelperMethods("postBuild");
+                Stack<int> chainStack = instance.CoCHelperMethods("postBuild");
                 int localNextSequenceId;
 
-                if (mk10_coc != null && postBuildList != null && mk10_coc.Count != 0
-                    && (localNextSequenceId = mk10_coc.Peek()) < postBuildList.Count)
+                if (chainStack != null && postBuildList != null && chainStack.Count != 0
+                    && (localNextSequenceId = chainStack.Peek()) < postBuildList.Count)
                 {
                     // Extensions registered for other types are skipped. An applicable entry must
                     // equal or be a base of the instance type.
@@ -110,14 +110,14 @@ namespace Dynamics.AX.Application
 
                     if (localNextSequenceId >= postBuildList.Count)
                     {
-                        mk10_coc.Pop();
-                        mk10_coc.Push(localNextSequenceId);
+                        chainStack.Pop();
+                        chainStack.Push(localNextSequenceId);
                     }
                     else
                     {
                         XppCoCChainDelegate_postBuild3 del = postBuildList[localNextSequenceId];
                         WELROTECAdvancedBankReconciliationUIBuilder instance_local = instance;
-                        Stack<int> stack_local = mk10_coc;
+                        Stack<int> stack_local = chainStack;
                         stack_local.Pop();
                         // The advanced index is stored before invoking, so a next call inside the
                         // extension continues with the following entry.
@@ -140,21 +140,21 @@ namespace Dynamics.AX.Application
 
         public void WELROTECAdvancedBankReconciliationUIBuilder_postBuild()
         {
-            bool mk11_contextPushed=false;
+            bool inPublisherScope=false;
             XppPrePostArgs args = null;
 
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECAdvancedBankReconciliationUIBuilder.xpp", "Dynamics.AX.Application.WELROTECAdvancedBankReconciliationUIBuilder::postBuild", 13);
-                mk11_contextPushed = ManagedSessionState.EnterPublisherScope("class:WELROTECAdvancedBankReconciliationUIBuilder.postBuild", (int)XppScopeKind.Method, @"ixsalio");
+                inPublisherScope = ManagedSessionState.EnterPublisherScope("class:WELROTECAdvancedBankReconciliationUIBuilder.postBuild", (int)XppScopeKind.Method, @"ixsalio");
 
-                if (WELROTECAdvancedBankReconciliationUIBuilder.gp != null || WELROTECAdvancedBankReconciliationUIBuilder.gq != null)
+                if (WELROTECAdvancedBankReconciliationUIBuilder.postBuildPreHandler != null || WELROTECAdvancedBankReconciliationUIBuilder.postBuildPostHandler != null)
                 {
                     args = new XppPrePostArgs(this);
 
-                    if (WELROTECAdvancedBankReconciliationUIBuilder.gp != null)
+                    if (WELROTECAdvancedBankReconciliationUIBuilder.postBuildPreHandler != null)
                     {
-                        WELROTECAdvancedBankReconciliationUIBuilder.gp(args);
+                        WELROTECAdvancedBankReconciliationUIBuilder.postBuildPreHandler(args);
                     }
                 }
 
@@ -170,17 +170,17 @@ namespace Dynamics.AX.Application
                 // must keep its name and its FormStringControl signature.
                 this.dfBankStatementFormatId.registerOverrideMethod(@"lookup", @"lookupStatementFormat", this);
 
-                if (WELROTECAdvancedBankReconciliationUIBuilder.gq != null)
+                if (WELROTECAdvancedBankReconciliationUIBuilder.postBuildPostHandler != null)
                 {
                     args.setCalledWhen(XppEventHandlerCalledWhen.Post);
 
-                    WELROTECAdvancedBankReconciliationUIBuilder.gq(args);
+                    WELROTECAdvancedBankReconciliationUIBuilder.postBuildPostHandler(args);
                 }
             }
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECAdvancedBankReconciliationUIBuilder.xpp", "Dynamics.AX.Application.WELROTECAdvancedBankReconciliationUIBuilder::postBuild", 13);
-                if (mk11_contextPushed) ManagedSessionState.LeavePublisherScope("class:WELROTECAdvancedBankReconciliationUIBuilder.postBuild", (int)XppScopeKind.Method, @"ixsalio");
+                if (inPublisherScope) ManagedSessionState.LeavePublisherScope("class:WELROTECAdvancedBankReconciliationUIBuilder.postBuild", (int)XppScopeKind.Method, @"ixsalio");
             }
         }
 
@@ -218,11 +218,11 @@ namespace Dynamics.AX.Application
         #region XDS Fields and properties
 
         /// <summary>
-        /// Pre and post handlers for postBuild, shared by all instances. gq runs after the lookup
-        /// override is registered.
+        /// Pre and post handlers for postBuild, shared by all instances. postBuildPostHandler runs
+        /// after the lookup override is registered.
         /// </summary>
-        public static XppPrePostDelegate gp;
-        public static XppPrePostDelegate gq;
+        public static XppPrePostDelegate postBuildPreHandler;
+        public static XppPrePostDelegate postBuildPostHandler;
 
         #endregion
 
