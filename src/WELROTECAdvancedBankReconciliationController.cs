@@ -502,23 +502,20 @@ namespace Dynamics.AX.Application
 			public static global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController construct(global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController instance, bool arg0, bool  usedefault )
 			{
 				System.Collections.Generic.Stack<int> vtableMethodStack = global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.__getConstructVTableMethodStack();
-				System.Collections.Generic.Stack<int> vtableMethodStack_ = vtableMethodStack;
 				// The chain is taken only while a call is in progress. With no stack or an empty
 				// stack, the code falls back to construct_Original.
-				if (vtableMethodStack != null && global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.constructList != null && vtableMethodStack_.Count != 0)
+				if (vtableMethodStack != null && global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.constructList != null && vtableMethodStack.Count != 0)
 				{
-					int currentIndex = vtableMethodStack_.Peek();
+					int currentIndex = vtableMethodStack.Peek();
 					if (currentIndex < global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.constructList.Count)
 					{
 						global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.construct_CoCDelegate  vtableDelegate = global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.constructList[currentIndex];
-						bool arg0_ = arg0;
-						System.Collections.Generic.Stack<int> __vtableMethodStack0 = vtableMethodStack_;
 						// Replacing the top index with index + 1 means a next call made from
 						// inside the delegate runs the following extension. For example, with 2
 						// extensions the index goes 0, then 1, then 2, and at 2 the original runs.
-						__vtableMethodStack0.Pop();
-						__vtableMethodStack0.Push(currentIndex+1);
-						return vtableDelegate(arg0_);
+						vtableMethodStack.Pop();
+						vtableMethodStack.Push(currentIndex+1);
+						return vtableDelegate(arg0);
 					}
 				}
 
@@ -540,10 +537,9 @@ namespace Dynamics.AX.Application
 			public static string defaultCaption(global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController instance)
 			{
 				System.Collections.Generic.Stack<int> vtableMethodStack = instance.__ensureVTableMethodStack("defaultCaption");
-				System.Collections.Generic.Stack<int> vtableMethodStack_ = vtableMethodStack;
-				if (vtableMethodStack != null && global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.defaultCaptionList != null && vtableMethodStack_.Count != 0)
+				if (vtableMethodStack != null && global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.defaultCaptionList != null && vtableMethodStack.Count != 0)
 				{
-					int currentIndex = vtableMethodStack_.Peek();
+					int currentIndex = vtableMethodStack.Peek();
 					if (currentIndex < global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.defaultCaptionList.Count)
 					{
 						// Skips extensions registered for a type that is neither this instance's
@@ -557,17 +553,15 @@ namespace Dynamics.AX.Application
 						{
 							// No matching extension remains, so the index is moved past the end
 							// and any re-entry goes straight to the original.
-							vtableMethodStack_.Pop();
-							vtableMethodStack_.Push(currentIndex);
+							vtableMethodStack.Pop();
+							vtableMethodStack.Push(currentIndex);
 						}
 						else
 						{
 							global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.defaultCaption_CoCDelegate  vtableDelegate = global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.defaultCaptionList[currentIndex];
-							global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController instance_ = instance;
-							System.Collections.Generic.Stack<int> __vtableMethodStack1 = vtableMethodStack_;
-							__vtableMethodStack1.Pop();
-							__vtableMethodStack1.Push(currentIndex+1);
-							return vtableDelegate(instance_);
+							vtableMethodStack.Pop();
+							vtableMethodStack.Push(currentIndex+1);
+							return vtableDelegate(instance);
 						}
 					}
 				}
@@ -588,20 +582,17 @@ namespace Dynamics.AX.Application
 			public static void main(global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController instance, Args arg0)
 			{
 				System.Collections.Generic.Stack<int> vtableMethodStack = global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.__getMainVTableMethodStack();
-				System.Collections.Generic.Stack<int> vtableMethodStack_ = vtableMethodStack;
-				if (vtableMethodStack != null && global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.mainList != null && vtableMethodStack_.Count != 0)
+				if (vtableMethodStack != null && global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.mainList != null && vtableMethodStack.Count != 0)
 				{
-					int currentIndex = vtableMethodStack_.Peek();
+					int currentIndex = vtableMethodStack.Peek();
 					if (currentIndex < global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.mainList.Count)
 					{
 						global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.main_CoCDelegate  vtableDelegate = global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.WELROTECAdvancedBankReconciliationControllerCoCHelper.mainList[currentIndex];
-						Args arg0_ = arg0;
-						System.Collections.Generic.Stack<int> __vtableMethodStack2 = vtableMethodStack_;
-						__vtableMethodStack2.Pop();
+						vtableMethodStack.Pop();
 						// Same index advance as construct, so repeated calls to main walk the list
 						// once and then reach main_Original.
-						__vtableMethodStack2.Push(currentIndex+1);
-						vtableDelegate(arg0_);
+						vtableMethodStack.Push(currentIndex+1);
+						vtableDelegate(arg0);
 						return;
 					}
 				}

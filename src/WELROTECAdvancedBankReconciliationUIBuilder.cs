@@ -116,14 +116,12 @@ namespace Dynamics.AX.Application
                     else
                     {
                         XppCoCChainDelegate_postBuild3 del = postBuildList[localNextSequenceId];
-                        WELROTECAdvancedBankReconciliationUIBuilder instance_local = instance;
-                        Stack<int> stack_local = chainStack;
-                        stack_local.Pop();
+                        chainStack.Pop();
                         // The advanced index is stored before invoking, so a next call inside the
                         // extension continues with the following entry.
-                        stack_local.Push(localNextSequenceId + 1);
+                        chainStack.Push(localNextSequenceId + 1);
 
-                        del(instance_local);
+                        del(instance);
 
                         return;
                     }
