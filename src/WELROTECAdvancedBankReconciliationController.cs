@@ -228,8 +228,8 @@ namespace Dynamics.AX.Application
 				// the caller passes.
 				controller = new global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController();
 
-				((global::Dynamics.AX.Application.SysOperationController)controller).parmLoadFromSysLastValue(_loadFromSyslastValue);
-				((global::Dynamics.AX.Application.SysOperationController)controller).parmShowDialog(true);
+				controller.parmLoadFromSysLastValue(_loadFromSyslastValue);
+				controller.parmShowDialog(true);
 				controller.parmShowProgressForm(true);
 
 				if (global::Dynamics.AX.Application.WELROTECAdvancedBankReconciliationController.constructPostEventHandler != null)
