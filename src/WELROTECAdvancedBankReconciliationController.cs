@@ -8,7 +8,7 @@ namespace Dynamics.AX.Application
     /// <summary>
     /// The <c>WELROTECAdvancedBankReconciliationController</c> class is the controller that runs the <c>WELROTECAdvancedBankReconciliationService</c> service.
     /// </summary>
-	[Microsoft.Dynamics.Ax.Xpp.CompilerTypeAttribute(default(global::Microsoft.Dynamics.Ax.Xpp.CompilerElementType))]
+	[Microsoft.Dynamics.Ax.Xpp.CompilerTypeAttribute(global::Microsoft.Dynamics.Ax.Xpp.CompilerElementType.Class)]
 	public sealed class WELROTECAdvancedBankReconciliationController : SysOperationServiceController
 	{
 		[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
