@@ -461,7 +461,7 @@ namespace Dynamics.AX.Application
                 return instance.GetType().Equals(extensionType) || instance.GetType().IsSubclassOf(extensionType);
             }
             [System.Diagnostics.DebuggerHidden]
-            public static string method_parmBankStatementFormatId_0(WELROTECAdvancedBankReconciliationContract instance , string arg0, bool _isDefaultArgUsed)
+            public static string method_parmBankStatementFormatId_0(WELROTECAdvancedBankReconciliationContract instance , string _bankStatementFormatId, bool usedefault)
             {
                 System.Collections.Generic.Stack<int> localStack = instance.method_get_callstack_at_level("parmBankStatementFormatId");
                 if (localStack != null && parmBankStatementFormatIdList != null && localStack.Count != 0)
@@ -478,15 +478,15 @@ namespace Dynamics.AX.Application
                         {
                             method_parmBankStatementFormatId_1 target = parmBankStatementFormatIdList[methodIndex];
                             localStack.Push(methodIndex + 1);
-                            return target(instance, arg0);
+                            return target(instance, _bankStatementFormatId);
                         }
                         localStack.Push(methodIndex);
                     }
                 }
-                return instance.parmBankStatementFormatIdImpl(arg0, _isDefaultArgUsed);
+                return instance.parmBankStatementFormatIdImpl(_bankStatementFormatId, usedefault);
             }
             [System.Diagnostics.DebuggerHidden]
-            public static Microsoft.Dynamics.Ax.Xpp.NoYes method_parmMatchAutoAfterImport_0(WELROTECAdvancedBankReconciliationContract instance , Microsoft.Dynamics.Ax.Xpp.NoYes arg0, bool _isDefaultArgUsed)
+            public static Microsoft.Dynamics.Ax.Xpp.NoYes method_parmMatchAutoAfterImport_0(WELROTECAdvancedBankReconciliationContract instance , Microsoft.Dynamics.Ax.Xpp.NoYes _matchAutoAfterImport, bool usedefault)
             {
                 System.Collections.Generic.Stack<int> localStack = instance.method_get_callstack_at_level("parmMatchAutoAfterImport");
                 if (localStack != null && parmMatchAutoAfterImportList != null && localStack.Count != 0)
@@ -503,15 +503,15 @@ namespace Dynamics.AX.Application
                         {
                             method_parmMatchAutoAfterImport_1 target = parmMatchAutoAfterImportList[methodIndex];
                             localStack.Push(methodIndex + 1);
-                            return target(instance, arg0);
+                            return target(instance, _matchAutoAfterImport);
                         }
                         localStack.Push(methodIndex);
                     }
                 }
-                return instance.parmMatchAutoAfterImportImpl(arg0, _isDefaultArgUsed);
+                return instance.parmMatchAutoAfterImportImpl(_matchAutoAfterImport, usedefault);
             }
             [System.Diagnostics.DebuggerHidden]
-            public static Microsoft.Dynamics.Ax.Xpp.NoYes method_parmEnableCurrencyLookup_0(WELROTECAdvancedBankReconciliationContract instance , Microsoft.Dynamics.Ax.Xpp.NoYes arg0, bool _isDefaultArgUsed)
+            public static Microsoft.Dynamics.Ax.Xpp.NoYes method_parmEnableCurrencyLookup_0(WELROTECAdvancedBankReconciliationContract instance , Microsoft.Dynamics.Ax.Xpp.NoYes _enableCurrencyLookup, bool usedefault)
             {
                 System.Collections.Generic.Stack<int> localStack = instance.method_get_callstack_at_level("parmEnableCurrencyLookup");
                 if (localStack != null && parmEnableCurrencyLookupList != null && localStack.Count != 0)
@@ -528,12 +528,12 @@ namespace Dynamics.AX.Application
                         {
                             method_parmEnableCurrencyLookup_1 target = parmEnableCurrencyLookupList[methodIndex];
                             localStack.Push(methodIndex + 1);
-                            return target(instance, arg0);
+                            return target(instance, _enableCurrencyLookup);
                         }
                         localStack.Push(methodIndex);
                     }
                 }
-                return instance.parmEnableCurrencyLookupImpl(arg0, _isDefaultArgUsed);
+                return instance.parmEnableCurrencyLookupImpl(_enableCurrencyLookup, usedefault);
             }
             [System.Diagnostics.DebuggerHidden]
             public static bool method_validate_0(WELROTECAdvancedBankReconciliationContract instance)
