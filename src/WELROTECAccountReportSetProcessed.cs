@@ -98,7 +98,7 @@ namespace Dynamics.AX.Application
 
             if (!TrueFalseHelper.TrueFalse(accountReport))
             {
-                throw XppExceptions.Throw((int)Global.error(Error.missingRecord(Global.classId2Name(__k_WELROTECAccountReportSetProcessedId))));
+                throw XppExceptions.Throw(Global.error(Error.missingRecord(Global.classId2Name(__k_WELROTECAccountReportSetProcessedId))));
             }
 
             accountReport.setStatus(NoYes.No, NoYes.Yes, accountReport.Info);

@@ -154,7 +154,6 @@ namespace Microsoft.Dynamics.Ax.Xpp
 
     public enum __ExpressionType { @__And = 13, @__Or = 14, @__Equal = 18, @__NotEqual = 19 }
 
-    public enum binaryOperation { @and = 13, @or = 14, @__OperatorEquals = 18, @__OperatorNotEqualTo = 19 }
 
     public abstract class exprNode
     {
@@ -203,7 +202,6 @@ namespace Microsoft.Dynamics.Ax.Xpp
     public static partial class PredefinedFunctions
     {
         public static binNode newBinNode(exprNode left, exprNode right, int op) => new binNode(left, right, op);
-        public static binNode newBinNode(exprNode left, exprNode right, binaryOperation op) => new binNode(left, right, (int)op);
         public static binNode newBinNode(exprNode left, exprNode right, __ExpressionType op) => new binNode(left, right, (int)op);
         public static fieldExpr newFieldExpr(Common record, int fieldId) => new fieldExpr(record, fieldId);
         public static notNode newNotNode(exprNode inner) => new notNode(inner);

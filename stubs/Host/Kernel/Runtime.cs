@@ -11,7 +11,7 @@ namespace Microsoft.Dynamics.Ax.Xpp
     public enum CompilerElementType { @class = 1, Class = 1, Table = 2, Form = 3, Query = 4 }
     public enum ClassPropertyType { SessionStaticVariable }
     public enum XppScopeKind { Class = 0, Method = 1 }
-    public enum XppEventHandlerCalledWhen { Pre = 0, Post = 1, POST = 1, post = 1 }
+    public enum XppEventHandlerCalledWhen { Pre = 0, Post = 1 }
     public enum NoYes { No = 0, Yes = 1 }
     public enum Types { Void = 0, String = 0, Integer = 1, Real = 2, Date = 3, Enum = 4, Container = 7, Record = 6, Class = 8, Int64 = 49 }
 
