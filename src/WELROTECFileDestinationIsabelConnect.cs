@@ -126,7 +126,7 @@ namespace Dynamics.AX.Application
                 newFileStreamCounter.Push(0);
                 try
                 {
-                    return WELROTECFileDestinationIsabelConnectCoCHelper.ug(this, _filePath);
+                    return WELROTECFileDestinationIsabelConnectCoCHelper.newFileStreamNext(this, _filePath);
                 }
                 finally
                 {
@@ -193,7 +193,7 @@ namespace Dynamics.AX.Application
                 saveFileCounter.Push(0);
                 try
                 {
-                    return WELROTECFileDestinationIsabelConnectCoCHelper.uh(this, _stream, _filePath);
+                    return WELROTECFileDestinationIsabelConnectCoCHelper.saveFileNext(this, _stream, _filePath);
                 }
                 finally
                 {
@@ -332,7 +332,7 @@ namespace Dynamics.AX.Application
                 parmPaymentRequestIdCounter.Push(0);
                 try
                 {
-                    return WELROTECFileDestinationIsabelConnectCoCHelper.ui(this);
+                    return WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestIdNext(this);
                 }
                 finally
                 {
@@ -396,7 +396,7 @@ namespace Dynamics.AX.Application
                 parmPaymentRequestStatusCounter.Push(0);
                 try
                 {
-                    return WELROTECFileDestinationIsabelConnectCoCHelper.uj(this);
+                    return WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestStatusNext(this);
                 }
                 finally
                 {
@@ -460,7 +460,7 @@ namespace Dynamics.AX.Application
                 parmUploadSucceededCounter.Push(0);
                 try
                 {
-                    return WELROTECFileDestinationIsabelConnectCoCHelper.uk(this);
+                    return WELROTECFileDestinationIsabelConnectCoCHelper.parmUploadSucceededNext(this);
                 }
                 finally
                 {
@@ -524,7 +524,7 @@ namespace Dynamics.AX.Application
                 getXmlFileFromZipStreamCounter.Push(0);
                 try
                 {
-                    return WELROTECFileDestinationIsabelConnectCoCHelper.ul(this, _stream);
+                    return WELROTECFileDestinationIsabelConnectCoCHelper.getXmlFileFromZipStreamNext(this, _stream);
                 }
                 finally
                 {
@@ -674,7 +674,7 @@ namespace Dynamics.AX.Application
 
             [DebuggerHidden()]
             
-            public static System.IO.Stream ug(WELROTECFileDestinationIsabelConnect instance, string arg0)
+            public static System.IO.Stream newFileStreamNext(WELROTECFileDestinationIsabelConnect instance, string arg0)
             {
                 Stack<int> newFileStreamCounter;
                 if ((newFileStreamCounter = instance.getChainCounter("newFileStream")) != null && WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.newFileStreamList != null && newFileStreamCounter.Count != 0)
@@ -711,7 +711,7 @@ namespace Dynamics.AX.Application
 
             [DebuggerHidden()]
             
-            public static System.IO.Stream uh(WELROTECFileDestinationIsabelConnect instance, System.IO.Stream arg0, string arg1)
+            public static System.IO.Stream saveFileNext(WELROTECFileDestinationIsabelConnect instance, System.IO.Stream arg0, string arg1)
             {
                 Stack<int> saveFileCounter;
                 if ((saveFileCounter = instance.getChainCounter("saveFile")) != null && WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.saveFileList != null && saveFileCounter.Count != 0)
@@ -749,7 +749,7 @@ namespace Dynamics.AX.Application
 
             [DebuggerHidden()]
             
-            public static string ui(WELROTECFileDestinationIsabelConnect instance)
+            public static string parmPaymentRequestIdNext(WELROTECFileDestinationIsabelConnect instance)
             {
                 Stack<int> parmPaymentRequestIdCounter;
                 if ((parmPaymentRequestIdCounter = instance.getChainCounter("parmPaymentRequestId")) != null && WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestIdList != null && parmPaymentRequestIdCounter.Count != 0)
@@ -785,7 +785,7 @@ namespace Dynamics.AX.Application
 
             [DebuggerHidden()]
             
-            public static string uj(WELROTECFileDestinationIsabelConnect instance)
+            public static string parmPaymentRequestStatusNext(WELROTECFileDestinationIsabelConnect instance)
             {
                 Stack<int> parmPaymentRequestStatusCounter;
                 if ((parmPaymentRequestStatusCounter = instance.getChainCounter("parmPaymentRequestStatus")) != null && WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestStatusList != null && parmPaymentRequestStatusCounter.Count != 0)
@@ -821,7 +821,7 @@ namespace Dynamics.AX.Application
 
             [DebuggerHidden()]
             
-            public static bool uk(WELROTECFileDestinationIsabelConnect instance)
+            public static bool parmUploadSucceededNext(WELROTECFileDestinationIsabelConnect instance)
             {
                 Stack<int> parmUploadSucceededCounter;
                 if ((parmUploadSucceededCounter = instance.getChainCounter("parmUploadSucceeded")) != null && WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmUploadSucceededList != null && parmUploadSucceededCounter.Count != 0)
@@ -857,7 +857,7 @@ namespace Dynamics.AX.Application
 
             [DebuggerHidden()]
             
-            public static System.IO.Stream ul(WELROTECFileDestinationIsabelConnect instance, System.IO.Stream arg0)
+            public static System.IO.Stream getXmlFileFromZipStreamNext(WELROTECFileDestinationIsabelConnect instance, System.IO.Stream arg0)
             {
                 Stack<int> getXmlFileFromZipStreamCounter;
                 if ((getXmlFileFromZipStreamCounter = instance.getChainCounter("getXmlFileFromZipStream")) != null && WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.getXmlFileFromZipStreamList != null && getXmlFileFromZipStreamCounter.Count != 0)
