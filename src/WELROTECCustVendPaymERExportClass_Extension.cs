@@ -41,8 +41,8 @@ namespace Dynamics.AX.Application
 					{
 						while ( i < WELROTECCustVendPaymERExportClass_Extension.WELROTECCustVendPaymERExportClass_ExtensionCoCHelper.WELROTECParmIsIsabelExportTypeList.Count )
 						{
-                            bool cs2 = ((object)instance).GetType().Equals(WELROTECParmIsIsabelExportTypeList[i]) || ((object)instance).GetType().IsSubclassOf(WELROTECParmIsIsabelExportTypeList[i]);
-							if ( cs2 )
+                            bool typeMatches = ((object)instance).GetType().Equals(WELROTECParmIsIsabelExportTypeList[i]) || ((object)instance).GetType().IsSubclassOf(WELROTECParmIsIsabelExportTypeList[i]);
+							if ( typeMatches )
 							{
 								break;
 							}
@@ -115,11 +115,11 @@ namespace Dynamics.AX.Application
 
         public static void execute([In] CustVendPaymERExport _this)
         {
-            bool flag = false;
+            bool publisherScopeEntered = false;
             try
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECCustVendPaymERExportClass_Extension.xpp", "Dynamics.AX.Application.WELROTECCustVendPaymERExportClass_Extension::execute", 15u);
-                flag = ManagedSessionState.EnterPublisherScope("class:WELROTECCustVendPaymERExportClass_Extension.execute", 1, "ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("class:WELROTECCustVendPaymERExportClass_Extension.execute", 1, "ixsalio");
                 XppPrePostArgs xppPrePostArgs = default(XppPrePostArgs);
                 if (WELROTECCustVendPaymERExportClass_Extension.executePreHandler != null || WELROTECCustVendPaymERExportClass_Extension.executePostHandler != null)
                 {
@@ -145,7 +145,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECCustVendPaymERExportClass_Extension.xpp", "Dynamics.AX.Application.WELROTECCustVendPaymERExportClass_Extension::execute", 15u);
-                if (flag)
+                if (publisherScopeEntered)
                 {
                     ManagedSessionState.LeavePublisherScope("class:WELROTECCustVendPaymERExportClass_Extension.execute", 1, "ixsalio");
                 }
@@ -274,12 +274,12 @@ namespace Dynamics.AX.Application
         public static bool WELROTECParmIsIsabelExportBase([In] CustVendPaymERExport _this, [In] bool _isIsabelExport, [In, Optional, DefaultParameterValue(true)] bool useCurrentValue)
         {
             XppPrePostArgs xppPrePostArgs = default(XppPrePostArgs);
-            bool flag = false;
+            bool publisherScopeEntered = false;
             bool result;
             try
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECCustVendPaymERExportClass_Extension.xpp", "Dynamics.AX.Application.WELROTECCustVendPaymERExportClass_Extension::WELROTECParmIsIsabelExport", 43u);
-                flag = ManagedSessionState.EnterPublisherScope("class:WELROTECCustVendPaymERExportClass_Extension.WELROTECParmIsIsabelExport", 1, "ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("class:WELROTECCustVendPaymERExportClass_Extension.WELROTECParmIsIsabelExport", 1, "ixsalio");
                 if (WELROTECCustVendPaymERExportClass_Extension.parmIsIsabelExportPreHandler != null || WELROTECCustVendPaymERExportClass_Extension.parmIsIsabelExportPostHandler != null)
                 {
                     xppPrePostArgs = new XppPrePostArgs(_this);
@@ -315,7 +315,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECCustVendPaymERExportClass_Extension.xpp", "Dynamics.AX.Application.WELROTECCustVendPaymERExportClass_Extension::WELROTECParmIsIsabelExport", 43u);
-                if (flag)
+                if (publisherScopeEntered)
                 {
                     ManagedSessionState.LeavePublisherScope("class:WELROTECCustVendPaymERExportClass_Extension.WELROTECParmIsIsabelExport", 1, "ixsalio");
                 }
@@ -325,11 +325,11 @@ namespace Dynamics.AX.Application
 
         public static void updateLedgerJournalTransPaymentStatusToSent([In] CustVendPaymERExport _this, [In] LedgerJournalTrans _ledgerJournalTrans)
         {
-            bool flag = false;
+            bool publisherScopeEntered = false;
             try
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECCustVendPaymERExportClass_Extension.xpp", "Dynamics.AX.Application.WELROTECCustVendPaymERExportClass_Extension::updateLedgerJournalTransPaymentStatusToSent", 53u);
-                flag = ManagedSessionState.EnterPublisherScope("class:WELROTECCustVendPaymERExportClass_Extension.updateLedgerJournalTransPaymentStatusToSent", 1, "ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("class:WELROTECCustVendPaymERExportClass_Extension.updateLedgerJournalTransPaymentStatusToSent", 1, "ixsalio");
                 CustVendPaymERExport _this2 = _this;
                 if (object.Equals(_this, null))
                 {
@@ -351,7 +351,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECCustVendPaymERExportClass_Extension.xpp", "Dynamics.AX.Application.WELROTECCustVendPaymERExportClass_Extension::updateLedgerJournalTransPaymentStatusToSent", 53u);
-                if (flag)
+                if (publisherScopeEntered)
                 {
                     ManagedSessionState.LeavePublisherScope("class:WELROTECCustVendPaymERExportClass_Extension.updateLedgerJournalTransPaymentStatusToSent", 1, "ixsalio");
                 }
@@ -361,12 +361,12 @@ namespace Dynamics.AX.Application
         public static object[] pack([In] CustVendPaymERExport _this)
         {
             XppPrePostArgs xppPrePostArgs = default(XppPrePostArgs);
-            bool flag = false;
+            bool publisherScopeEntered = false;
             object[] result;
             try
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECCustVendPaymERExportClass_Extension.xpp", "Dynamics.AX.Application.WELROTECCustVendPaymERExportClass_Extension::pack", 83u);
-                flag = ManagedSessionState.EnterPublisherScope("class:WELROTECCustVendPaymERExportClass_Extension.pack", 1, "ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("class:WELROTECCustVendPaymERExportClass_Extension.pack", 1, "ixsalio");
                 if (WELROTECCustVendPaymERExportClass_Extension.packPreHandler != null || WELROTECCustVendPaymERExportClass_Extension.packPostHandler != null)
                 {
                     xppPrePostArgs = new XppPrePostArgs(_this);
@@ -462,7 +462,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECCustVendPaymERExportClass_Extension.xpp", "Dynamics.AX.Application.WELROTECCustVendPaymERExportClass_Extension::pack", 83u);
-                if (flag)
+                if (publisherScopeEntered)
                 {
                     ManagedSessionState.LeavePublisherScope("class:WELROTECCustVendPaymERExportClass_Extension.pack", 1, "ixsalio");
                 }
@@ -473,12 +473,12 @@ namespace Dynamics.AX.Application
         public static bool unpack([In] CustVendPaymERExport _this, [In] object[] packedClass)
         {
             XppPrePostArgs xppPrePostArgs = default(XppPrePostArgs);
-            bool flag = false;
+            bool publisherScopeEntered = false;
             bool result;
             try
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECCustVendPaymERExportClass_Extension.xpp", "Dynamics.AX.Application.WELROTECCustVendPaymERExportClass_Extension::unpack", 105u);
-                flag = ManagedSessionState.EnterPublisherScope("class:WELROTECCustVendPaymERExportClass_Extension.unpack", 1, "ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("class:WELROTECCustVendPaymERExportClass_Extension.unpack", 1, "ixsalio");
                 if (WELROTECCustVendPaymERExportClass_Extension.unpackPreHandler != null || WELROTECCustVendPaymERExportClass_Extension.unpackPostHandler != null)
                 {
                     xppPrePostArgs = new XppPrePostArgs(_this);
@@ -540,7 +540,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECCustVendPaymERExportClass_Extension.xpp", "Dynamics.AX.Application.WELROTECCustVendPaymERExportClass_Extension::unpack", 105u);
-                if (flag)
+                if (publisherScopeEntered)
                 {
                     ManagedSessionState.LeavePublisherScope("class:WELROTECCustVendPaymERExportClass_Extension.unpack", 1, "ixsalio");
                 }

@@ -68,7 +68,7 @@ namespace Dynamics.AX.Application
 		public static CustVendPaymERExport initERPaymentExport([In()] CustVendSumForPaym _this, [In()] long _eRFormatMappingID)
 		{
 			bool publisherScopeEntered = false;
-			CustVendPaymERExport RESULT;
+			CustVendPaymERExport ret;
 			try
 			{
 				Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/EvvoDor\\AxClass_WELROTECCustVendSumForPaymClass_Extension.xpp", "Dynamics.AX.Application.WELROTECCustVendSumForPaymClass_Extension::initERPaymentExport", 15u);
@@ -83,7 +83,7 @@ namespace Dynamics.AX.Application
 					creditTransferERExport.parmFileDestination(new WELROTECFileDestinationIsabelConnect());
 					WELROTECCustVendPaymERExportClass_Extension.WELROTECParmIsIsabelExport(creditTransferERExport, true);
 				}
-				RESULT = creditTransferERExport;
+				ret = creditTransferERExport;
 			}
 			finally
 			{
@@ -93,33 +93,33 @@ namespace Dynamics.AX.Application
 					ManagedSessionState.LeavePublisherScope("class:WELROTECCustVendSumForPaymClass_Extension.initERPaymentExport", 1, "ixsalio");
 				}
 			}
-			return RESULT;
+			return ret;
 		}
 
 		private static bool WELROTECIntegrationEnabled([In()] CustVendSumForPaym _this)
 		{
-			bool RESULT;
+			bool ret;
 			try
 			{
 				Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/EvvoDor\\AxClass_WELROTECCustVendSumForPaymClass_Extension.xpp", "Dynamics.AX.Application.WELROTECCustVendSumForPaymClass_Extension::WELROTECIntegrationEnabled", 30u);
 				if (_this is CustSumForPaym)
 				{
-					RESULT = CastHelper.ToBoolean((int)(NoYes)CustPaymModeTable.find(_this.paymMode).getFieldValue("WELROTECEnableIntegration"));
+					ret = CastHelper.ToBoolean((int)(NoYes)CustPaymModeTable.find(_this.paymMode).getFieldValue("WELROTECEnableIntegration"));
 				}
 				else if (_this is VendSumForPaym)
 				{
-					RESULT = CastHelper.ToBoolean((int)(NoYes)VendPaymModeTable.find(_this.paymMode).getFieldValue("WELROTECEnableIntegration"));
+					ret = CastHelper.ToBoolean((int)(NoYes)VendPaymModeTable.find(_this.paymMode).getFieldValue("WELROTECEnableIntegration"));
 				}
 				else
 				{
-					RESULT = false;
+					ret = false;
 				}
 			}
 			finally
 			{
 				Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/EvvoDor\\AxClass_WELROTECCustVendSumForPaymClass_Extension.xpp", "Dynamics.AX.Application.WELROTECCustVendSumForPaymClass_Extension::WELROTECIntegrationEnabled", 30u);
 			}
-			return RESULT;
+			return ret;
 		}
 	}
 }
