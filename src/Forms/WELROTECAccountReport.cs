@@ -74,12 +74,12 @@ namespace Dynamics.AX.Application.Forms
         }
         public void initImplementation()
         {
-            bool runBase = false;
+            bool publisherScopeEntered = false;
             Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs args = default(Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs);
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReport.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReport::init", 9u);
-                runBase = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReport.init", 1, "ixsalio");
+                publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReport.init", 1, "ixsalio");
                 Microsoft.Dynamics.Ax.Xpp.ReflectionCallHelper.TrackFormInitializationMethodStarted("`" + "init", this);
                 try
                 {
@@ -111,7 +111,7 @@ namespace Dynamics.AX.Application.Forms
             finally
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReport.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReport::init", 9u);
-                if (runBase)
+                if (publisherScopeEntered)
                 {
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("form:WELROTECAccountReport.init", 1, "ixsalio");
                 }
@@ -120,11 +120,11 @@ namespace Dynamics.AX.Application.Forms
         [System.CodeDom.Compiler.GeneratedCode("xppc", "7.0.0.0")]
         public override void __InitMember()
         {
-            bool runbase = false;
+            bool publisherScopeEntered = false;
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReport.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReport::__InitMember", 0u);
-                runbase = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReport.__InitMember", 1, "ixsalio");
+                publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReport.__InitMember", 1, "ixsalio");
                 this.WELROTECAccountReport_ds = (WELROTECAccountReportDataSource)this.dataSource("WELROTECAccountReport");
                 int showErrorMessageId = this.controlId("ShowErrorMessage");
                 this.ShowErrorMessage = (FormStringControl)this.control(showErrorMessageId);
@@ -132,7 +132,7 @@ namespace Dynamics.AX.Application.Forms
             finally
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReport.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReport::__InitMember", 0u);
-                if (runbase)
+                if (publisherScopeEntered)
                 {
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("form:WELROTECAccountReport.__InitMember", 1, "ixsalio");
                 }
@@ -141,11 +141,11 @@ namespace Dynamics.AX.Application.Forms
         [System.CodeDom.Compiler.GeneratedCode("xppc", "7.0.0.0")]
         public override void __InitDataMethods()
         {
-            bool runbase = false;
+            bool publisherScopeEntered = false;
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReport.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReport::__InitDataMethods", 0u);
-                runbase = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReport.__InitDataMethods", 1, "ixsalio");
+                publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReport.__InitDataMethods", 1, "ixsalio");
                 this.addDisplayMethod("MainDataChangeCommon_ApplicationCommon_Extension.changeState_MDCF", 1, 0, 0, 0, "WELROTECAccountReport", true);
                 this.addDisplayMethod("logText", 3, 16, Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Typename2id("SysInfoLogStr"), Microsoft.Dynamics.Ax.Xpp.Common.__k_CommonId, "WELROTECAccountReport", false);
                 if (CreateFunctionForRegisteringExtensionDataMethodsUsedByFormExtensions == null)
@@ -157,7 +157,7 @@ namespace Dynamics.AX.Application.Forms
             finally
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReport.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReport::__InitDataMethods", 0u);
-                if (runbase)
+                if (publisherScopeEntered)
                 {
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("form:WELROTECAccountReport.__InitDataMethods", 1, "ixsalio");
                 }
@@ -268,12 +268,12 @@ namespace Dynamics.AX.Application.Forms
         }
         internal static Form __InitializeExtDesign([System.Runtime.InteropServices.In] FormRun _formRun)
         {
-            bool runbase = false;
+            bool publisherScopeEntered = false;
             Form ret;
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReport.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReport::__InitializeExtDesign", 65u);
-                runbase = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReport.__InitializeExtDesign", 1, "ixsalio");
+                publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReport.__InitializeExtDesign", 1, "ixsalio");
                 Form _form = _formRun.form();
                 FormBuildDesign design = null;
                 FormBuildControl quickFilterGroup = null;
@@ -289,7 +289,7 @@ namespace Dynamics.AX.Application.Forms
             finally
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReport.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReport::__InitializeExtDesign", 65u);
-                if (runbase)
+                if (publisherScopeEntered)
                 {
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("form:WELROTECAccountReport.__InitializeExtDesign", 1, "ixsalio");
                 }
@@ -346,19 +346,19 @@ namespace Dynamics.AX.Application.Forms
                 }
                 else
                 {
-                    return this.__n1aaeb2996232859e971530e8(_staging);
+                    return this.logTextImplementation(_staging);
                 }
             }
-            public string __n1aaeb2996232859e971530e8([System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.Common _staging)
+            public string logTextImplementation([System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.Common _staging)
             {
-                bool runbase = false;
+                bool publisherScopeEntered = false;
                 string ret;
                 try
                 {
                     Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReport.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReport+WELROTECAccountReport::logText", 30u);
-                    runbase = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReport.logText", 1, "ixsalio");
-                    int _loglen = 0;
-                    string _logstr = Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.GetNullString();
+                    publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReport.logText", 1, "ixsalio");
+                    int indexOccurrence = 0;
+                    string str = Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.GetNullString();
                     Dynamics.AX.Application.WELROTECAccountReport accountReport;
                     if (_staging.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
                     {
@@ -371,17 +371,17 @@ namespace Dynamics.AX.Application.Forms
                     }
                     if (!Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(accountReport.Info, Microsoft.Dynamics.Ax.Xpp.ContainerHelper.connull))
                     {
-                        for (_loglen = 1; _loglen <= Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qlen(accountReport.Info); _loglen++)
+                        for (indexOccurrence = 1; indexOccurrence <= Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qlen(accountReport.Info); indexOccurrence++)
                         {
-                            _logstr = Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus(_logstr, Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringConcatenated(Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus(Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus("[", Global.con2Str(Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToContainer(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qpeek(accountReport.Info, _loglen)))), "]"), "SysInfoLogStr", _logstr));
+                            str = Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus(str, Microsoft.Dynamics.Ax.Xpp.EdtHelper.GetEdtStringConcatenated(Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus(Microsoft.Dynamics.Ax.Xpp.PlusHelper.Plus("[", Global.con2Str(Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToContainer(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.qpeek(accountReport.Info, indexOccurrence)))), "]"), "SysInfoLogStr", str));
                         }
                     }
-                    ret = _logstr;
+                    ret = str;
                 }
                 finally
                 {
                     Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReport.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReport+WELROTECAccountReport::logText", 30u);
-                    if (runbase)
+                    if (publisherScopeEntered)
                     {
                         Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("form:WELROTECAccountReport.logText", 1, "ixsalio");
                     }

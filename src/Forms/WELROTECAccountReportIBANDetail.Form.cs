@@ -54,18 +54,18 @@ namespace Dynamics.AX.Application.Forms
                     };
                     return (Microsoft.Dynamics.Ax.Xpp.CastHelper.ObjectToString((Microsoft.Dynamics.Ax.Xpp.FormNestedElementsCoCSubscriptionsManager.MakeCoCNextCallOnNonOverridenMethod("logText", CoCArguments))));
                 }
-                return __n1aaeb2996232859e971530e8(_staging);
+                return logTextImplementation(_staging);
             }
 
-            public string __n1aaeb2996232859e971530e8([System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.Common _staging)
+            public string logTextImplementation([System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.Common _staging)
             {
-                bool ExecutionTraceEndMethodAttributeResult = false;
+                bool publisherScopeEntered = false;
                 string ReturnXpp = default(string);
 
                 try
                 {
                     Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReportIBANDetail.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReportIBANDetail+WELROTECAccountReportIBANDetail::logText", 23u);
-                    ExecutionTraceEndMethodAttributeResult = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReportIBANDetail.logText", 1, "ixsalio");
+                    publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReportIBANDetail.logText", 1, "ixsalio");
                     int indexOccurrence = 0;
                     string str = Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.GetNullString();
                     Dynamics.AX.Application.WELROTECAccountReportIBANDetail ibanDetail;
@@ -97,7 +97,7 @@ namespace Dynamics.AX.Application.Forms
                 {
                     Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReportIBANDetail.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReportIBANDetail+WELROTECAccountReportIBANDetail::logText", 23u);
 
-                    if (ExecutionTraceEndMethodAttributeResult)
+                    if (publisherScopeEntered)
                     {
                         Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("form:WELROTECAccountReportIBANDetail.logText", 1, "ixsalio");
                     }
@@ -209,21 +209,21 @@ namespace Dynamics.AX.Application.Forms
         [System.CodeDom.Compiler.GeneratedCode("xppc", "7.0.0.0")]
         public override void __InitMember()
         {
-            bool ExecutionTraceEndMethodAttributeResult = false;
+            bool publisherScopeEntered = false;
 
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReportIBANDetail.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReportIBANDetail::__InitMember", 0u);
-                ExecutionTraceEndMethodAttributeResult = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReportIBANDetail.__InitMember", 1, "ixsalio");
+                publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReportIBANDetail.__InitMember", 1, "ixsalio");
                 WELROTECAccountReportIBANDetail_ds = (Dynamics.AX.Application.Forms.WELROTECAccountReportIBANDetail.WELROTECAccountReportIBANDetailDataSource)dataSource("WELROTECAccountReportIBANDetail");
-                int xxWELROTECAccountReportIBANDetail_LogTextident = controlId("WELROTECAccountReportIBANDetail_LogText");
-                WELROTECAccountReportIBANDetail_LogText = (FormStringControl)control(xxWELROTECAccountReportIBANDetail_LogTextident);
+                int logTextId = controlId("WELROTECAccountReportIBANDetail_LogText");
+                WELROTECAccountReportIBANDetail_LogText = (FormStringControl)control(logTextId);
             }
             finally
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReportIBANDetail.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReportIBANDetail::__InitMember", 0u);
 
-                if (ExecutionTraceEndMethodAttributeResult)
+                if (publisherScopeEntered)
                 {
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("form:WELROTECAccountReportIBANDetail.__InitMember", 1, "ixsalio");
                 }
@@ -235,12 +235,12 @@ namespace Dynamics.AX.Application.Forms
         [System.CodeDom.Compiler.GeneratedCode("xppc", "7.0.0.0")]
         public override void __InitDataMethods()
         {
-            bool ExecutionTraceEndMethodAttributeResult = false;
+            bool publisherScopeEntered = false;
 
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReportIBANDetail.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReportIBANDetail::__InitDataMethods", 0u);
-                ExecutionTraceEndMethodAttributeResult = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReportIBANDetail.__InitDataMethods", 1, "ixsalio");
+                publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReportIBANDetail.__InitDataMethods", 1, "ixsalio");
                 this.addDisplayMethod("MainDataChangeCommon_ApplicationCommon_Extension.changeState_MDCF", 1, 0, 0, 0, "WELROTECAccountReportIBANDetail", true);
                 this.addDisplayMethod("logText", 3, 16, Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.Typename2id(@"SysInfoLogStr"), Microsoft.Dynamics.Ax.Xpp.Common.__k_CommonId, "WELROTECAccountReportIBANDetail", false);
 
@@ -255,7 +255,7 @@ namespace Dynamics.AX.Application.Forms
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReportIBANDetail.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReportIBANDetail::__InitDataMethods", 0u);
 
-                if (ExecutionTraceEndMethodAttributeResult)
+                if (publisherScopeEntered)
                 {
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("form:WELROTECAccountReportIBANDetail.__InitDataMethods", 1, "ixsalio");
                 }
@@ -266,12 +266,12 @@ namespace Dynamics.AX.Application.Forms
         #region Init Method 
         public override void init()
         {
-            bool ExecutionTraceEndMethodAttributeResult = false;
+            bool publisherScopeEntered = false;
 
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReportIBANDetail.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReportIBANDetail::init", 0u);
-                ExecutionTraceEndMethodAttributeResult = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReportIBANDetail.init", 1, "ixsalio");
+                publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReportIBANDetail.init", 1, "ixsalio");
                 Microsoft.Dynamics.Ax.Xpp.ReflectionCallHelper.TrackFormInitializationMethodStarted("init", (xFormRun)this);
 
                 try
@@ -292,7 +292,7 @@ namespace Dynamics.AX.Application.Forms
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReportIBANDetail.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReportIBANDetail::init", 0u);
 
-                if (ExecutionTraceEndMethodAttributeResult)
+                if (publisherScopeEntered)
                 {
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("form:WELROTECAccountReportIBANDetail.init", 1, "ixsalio");
                 }
@@ -335,13 +335,13 @@ namespace Dynamics.AX.Application.Forms
             #region WELROTECAccountReportIBANDetail Methods 
                 internal static Form __InitializeExtDesign([System.Runtime.InteropServices.In] FormRun formRun)
                 {
-                    bool ExecutionTraceEndMethodAttributeResult = false;
-                    Form ReturnXppTypeFormTypeLookup = default(Form);
+                    bool publisherScopeEntered = false;
+                    Form ret = default(Form);
 
                     try
                     {
                         Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReportIBANDetail.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReportIBANDetail::__InitializeExtDesign", 39u);
-                        ExecutionTraceEndMethodAttributeResult = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReportIBANDetail.__InitializeExtDesign", 1, "ixsalio");
+                        publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECAccountReportIBANDetail.__InitializeExtDesign", 1, "ixsalio");
                         Form newMainForm = formRun.form();
                         FormBuildDesign design = null;
                         FormBuildControl control = null;
@@ -360,19 +360,19 @@ namespace Dynamics.AX.Application.Forms
                         quickfilterControl.name("QuickFilter");
                         quickfilterControl.targetControlName("Grid");
                         quickfilterControl.defaultColumnName("WELROTECAccountReportConsolidatedLogs_BankAccount");
-                        ReturnXppTypeFormTypeLookup = newMainForm;
+                        ret = newMainForm;
                     }
                     finally
                     {
                         Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECAccountReportIBANDetail.xpp", "Dynamics.AX.Application.Forms.WELROTECAccountReportIBANDetail::__InitializeExtDesign", 39u);
 
-                        if (ExecutionTraceEndMethodAttributeResult)
+                        if (publisherScopeEntered)
                         {
                             Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("form:WELROTECAccountReportIBANDetail.__InitializeExtDesign", 1, "ixsalio");
                         }
                     }
 
-                    return ReturnXppTypeFormTypeLookup;
+                    return ret;
                 }
             #endregion
         #endregion

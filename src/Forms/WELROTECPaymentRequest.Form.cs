@@ -107,19 +107,19 @@ namespace Dynamics.AX.Application.Forms
         [System.CodeDom.Compiler.GeneratedCode("xppc", "7.0.0.0")]
         public override void __InitMember()
         {
-            bool ExecutionTraceEndMethodAttributeResult = false;
+            bool publisherScopeEntered = false;
 
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECPaymentRequest.xpp", "Dynamics.AX.Application.Forms.WELROTECPaymentRequest::__InitMember", 0u);
-                ExecutionTraceEndMethodAttributeResult = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECPaymentRequest.__InitMember", 1, "ixsalio");
+                publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECPaymentRequest.__InitMember", 1, "ixsalio");
                 WELROTECPaymentRequest_ds = (FormDataSource)dataSource("WELROTECPaymentRequest");
             }
             finally
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECPaymentRequest.xpp", "Dynamics.AX.Application.Forms.WELROTECPaymentRequest::__InitMember", 0u);
 
-                if (ExecutionTraceEndMethodAttributeResult)
+                if (publisherScopeEntered)
                 {
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("form:WELROTECPaymentRequest.__InitMember", 1, "ixsalio");
                 }
@@ -131,12 +131,12 @@ namespace Dynamics.AX.Application.Forms
         [System.CodeDom.Compiler.GeneratedCode("xppc", "7.0.0.0")]
         public override void __InitDataMethods()
         {
-            bool ExecutionTraceEndMethodAttributeResult = false;
+            bool publisherScopeEntered = false;
 
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECPaymentRequest.xpp", "Dynamics.AX.Application.Forms.WELROTECPaymentRequest::__InitDataMethods", 0u);
-                ExecutionTraceEndMethodAttributeResult = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECPaymentRequest.__InitDataMethods", 1, "ixsalio");
+                publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECPaymentRequest.__InitDataMethods", 1, "ixsalio");
                 this.addDisplayMethod("MainDataChangeCommon_ApplicationCommon_Extension.changeState_MDCF", 1, 0, 0, 0, "WELROTECPaymentRequest", true);
 
                 if (CreateFunctionForRegisteringExtensionDataMethodsUsedByFormExtensions == null)
@@ -150,7 +150,7 @@ namespace Dynamics.AX.Application.Forms
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECPaymentRequest.xpp", "Dynamics.AX.Application.Forms.WELROTECPaymentRequest::__InitDataMethods", 0u);
 
-                if (ExecutionTraceEndMethodAttributeResult)
+                if (publisherScopeEntered)
                 {
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("form:WELROTECPaymentRequest.__InitDataMethods", 1, "ixsalio");
                 }
@@ -161,12 +161,12 @@ namespace Dynamics.AX.Application.Forms
         #region Init Method 
         public override void init()
         {
-            bool ExecutionTraceEndMethodAttributeResult = false;
+            bool publisherScopeEntered = false;
 
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECPaymentRequest.xpp", "Dynamics.AX.Application.Forms.WELROTECPaymentRequest::init", 0u);
-                ExecutionTraceEndMethodAttributeResult = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECPaymentRequest.init", 1, "ixsalio");
+                publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECPaymentRequest.init", 1, "ixsalio");
                 Microsoft.Dynamics.Ax.Xpp.ReflectionCallHelper.TrackFormInitializationMethodStarted("init", (xFormRun)this);
 
                 try
@@ -187,7 +187,7 @@ namespace Dynamics.AX.Application.Forms
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECPaymentRequest.xpp", "Dynamics.AX.Application.Forms.WELROTECPaymentRequest::init", 0u);
 
-                if (ExecutionTraceEndMethodAttributeResult)
+                if (publisherScopeEntered)
                 {
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("form:WELROTECPaymentRequest.init", 1, "ixsalio");
                 }
@@ -230,13 +230,13 @@ namespace Dynamics.AX.Application.Forms
             #region WELROTECPaymentRequest Methods 
                 internal static Form __InitializeExtDesign([System.Runtime.InteropServices.In] FormRun formRun)
                 {
-                    bool ExecutionTraceEndMethodAttributeResult = false;
-                    Form ReturnXppTypeFormTypeLookup = default(Form);
+                    bool publisherScopeEntered = false;
+                    Form ret = default(Form);
 
                     try
                     {
                         Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECPaymentRequest.xpp", "Dynamics.AX.Application.Forms.WELROTECPaymentRequest::__InitializeExtDesign", 31u);
-                        ExecutionTraceEndMethodAttributeResult = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECPaymentRequest.__InitializeExtDesign", 1, "ixsalio");
+                        publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("form:WELROTECPaymentRequest.__InitializeExtDesign", 1, "ixsalio");
                         Form newMainForm = formRun.form();
                         FormBuildDesign design = null;
                         FormBuildControl control = null;
@@ -251,19 +251,19 @@ namespace Dynamics.AX.Application.Forms
                         FormBuildDateTimeControl dateTimeControl_1 = null;
                         design = newMainForm.design();
                         dataBinding = newMainForm.dataSource("WELROTECPaymentRequest");
-                        ReturnXppTypeFormTypeLookup = newMainForm;
+                        ret = newMainForm;
                     }
                     finally
                     {
                         Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxForm_WELROTECPaymentRequest.xpp", "Dynamics.AX.Application.Forms.WELROTECPaymentRequest::__InitializeExtDesign", 31u);
 
-                        if (ExecutionTraceEndMethodAttributeResult)
+                        if (publisherScopeEntered)
                         {
                             Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("form:WELROTECPaymentRequest.__InitializeExtDesign", 1, "ixsalio");
                         }
                     }
 
-                    return ReturnXppTypeFormTypeLookup;
+                    return ret;
                 }
             #endregion
         #endregion
