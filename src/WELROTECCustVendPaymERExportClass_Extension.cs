@@ -32,9 +32,8 @@ namespace Dynamics.AX.Application
 			[DebuggerHidden]
 			public static bool callNext( CustVendPaymERExport instance, bool arg0, bool useCurrentValue )
 			{
-				Stack <Int32> st1 = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(instance).getCallStack("WELROTECParmIsIsabelExport");
-				Stack <Int32> stack = st1;
-				if ( st1 != null && WELROTECCustVendPaymERExportClass_Extension.WELROTECCustVendPaymERExportClass_ExtensionCoCHelper.WELROTECParmIsIsabelExportList != null && stack.Count != 0 )
+				Stack <Int32> stack = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(instance).getCallStack("WELROTECParmIsIsabelExport");
+				if ( stack != null && WELROTECCustVendPaymERExportClass_Extension.WELROTECCustVendPaymERExportClass_ExtensionCoCHelper.WELROTECParmIsIsabelExportList != null && stack.Count != 0 )
 				{
 					int i;
 					if ( ( i = stack.Peek() ) < WELROTECCustVendPaymERExportClass_Extension.WELROTECCustVendPaymERExportClass_ExtensionCoCHelper.WELROTECParmIsIsabelExportList.Count )
@@ -492,38 +491,37 @@ namespace Dynamics.AX.Application
                 object[] array = ContainerHelper.connull;
                 if (PredefinedFunctions.qlen(packedClass) > 7)
                 {
-                    object[] array2 = packedClass;
-                    _this.erBinding = CastHelper.ObjectToInt64(PredefinedFunctions.qpeek(array2, 1));
-                    _this.ledgerJournalId = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(array2, 2)), "LedgerJournalId");
-                    _this.bankAccountID = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(array2, 3)), "CompanyBankAccountId");
-                    array = CastHelper.ObjectToContainer(PredefinedFunctions.qpeek(array2, 4));
-                    ((Common)_this.custVendPaymModeTable).TableId = CastHelper.ObjectToInt(PredefinedFunctions.qpeek(array2, 5));
-                    _this.custVendPaymModeTable.PaymMode = CastHelper.ObjectToString(PredefinedFunctions.qpeek(array2, 6));
-                    _this.postERExportDataUpdateRequiredForCustomerRemittance = CastHelper.ToBoolean(PredefinedFunctions.qpeek(array2, 7));
+                    _this.erBinding = CastHelper.ObjectToInt64(PredefinedFunctions.qpeek(packedClass, 1));
+                    _this.ledgerJournalId = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(packedClass, 2)), "LedgerJournalId");
+                    _this.bankAccountID = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(packedClass, 3)), "CompanyBankAccountId");
+                    array = CastHelper.ObjectToContainer(PredefinedFunctions.qpeek(packedClass, 4));
+                    ((Common)_this.custVendPaymModeTable).TableId = CastHelper.ObjectToInt(PredefinedFunctions.qpeek(packedClass, 5));
+                    _this.custVendPaymModeTable.PaymMode = CastHelper.ObjectToString(PredefinedFunctions.qpeek(packedClass, 6));
+                    _this.postERExportDataUpdateRequiredForCustomerRemittance = CastHelper.ToBoolean(PredefinedFunctions.qpeek(packedClass, 7));
                     CustVendPaymERExport _this2 = _this;
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this2).isIsabelExport = CastHelper.ToBoolean(PredefinedFunctions.qpeek(array2, 8));
+                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this2).isIsabelExport = CastHelper.ToBoolean(PredefinedFunctions.qpeek(packedClass, 8));
                     CustVendPaymERExport _this3 = _this;
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this3).paymentRequestId = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(array2, 9)), "WELROTECPaymentRequestId");
+                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this3).paymentRequestId = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(packedClass, 9)), "WELROTECPaymentRequestId");
                     CustVendPaymERExport _this4 = _this;
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this4).paymentRequestStatus = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(array2, 10)), "WELROTECPaymentRequestStatus");
+                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this4).paymentRequestStatus = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(packedClass, 10)), "WELROTECPaymentRequestStatus");
                     CustVendPaymERExport _this5 = _this;
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this5).uploadSucceeded = CastHelper.ToBoolean(PredefinedFunctions.qpeek(array2, 11));
+                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this5).uploadSucceeded = CastHelper.ToBoolean(PredefinedFunctions.qpeek(packedClass, 11));
                 }
                 bool unpacked = CustVendPaymERExport.CustVendPaymERExportCoCHelper.__ne7dcc215f2c2c36f477bf7b5(_this, packedClass);
                 bool returnValue = unpacked;
