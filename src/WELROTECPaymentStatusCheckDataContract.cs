@@ -72,18 +72,18 @@ namespace Dynamics.AX.Application
 
             // The stack holds the index of the next extension to run. Nested or re-entrant calls
             // of getQuery on the same object push their own entry.
-            Stack<int> mk2_coc = CoCHelperMethods("getQuery");
+            Stack<int> chainStack = CoCHelperMethods("getQuery");
             try
             {
-                mk2_coc.Push(0);
+                chainStack.Push(0);
                 return WELROTECPaymentStatusCheckDataContractCoCHelper.InvokeChainOfCommandOnMethod_getQuery0(this /*Current object*/);
             }
             finally
             {
                 // The pop must run in finally so an exception inside an extension does not leave a
                 // stale index for the next call.
-                mk2_coc.Pop();
-                if (mk2_coc.Count == 0)
+                chainStack.Pop();
+                if (chainStack.Count == 0)
                 {
                     // Dropped once the outermost call unwinds, so the dictionary keeps no entries
                     // for finished calls.
@@ -98,14 +98,14 @@ namespace Dynamics.AX.Application
         /// </summary>
         public Query WELROTECPaymentStatusCheckDataContract_getQuery()
         {
-            Query mk1_chain_result__;
+            Query ret;
             XppPrePostArgs args = null;
-            bool mk3_contextPushed=false;
+            bool publisherScopeEntered=false;
 
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECPaymentStatusCheckDataContract.xpp", "Dynamics.AX.Application.WELROTECPaymentStatusCheckDataContract::getQuery", 9);
-                mk3_contextPushed = ManagedSessionState.EnterPublisherScope("class:WELROTECPaymentStatusCheckDataContract.getQuery", (int)XppScopeKind.Method, @"ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("class:WELROTECPaymentStatusCheckDataContract.getQuery", (int)XppScopeKind.Method, @"ixsalio");
                 // Args are built only when a handler exists. The post branch reuses the same args,
                 // which is always assigned here whenever getQueryPostHandler is set.
                 if (getQueryPreHandler != null || getQueryPostHandler != null)
@@ -120,26 +120,26 @@ namespace Dynamics.AX.Application
 
                 // Each call decodes a new Query object. Changes made to the returned query are not
                 // stored back unless setQuery is called with it.
-                mk1_chain_result__ = ((Query)(new Query(SysOperationHelper.base64Decode(this.packedQuery))).VerifyKernelClass());
+                ret = ((Query)(new Query(SysOperationHelper.base64Decode(this.packedQuery))).VerifyKernelClass());
 
                 if (getQueryPostHandler != null)
                 {
                     args.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                    args.setReturnValue(mk1_chain_result__);
+                    args.setReturnValue(ret);
 
                     getQueryPostHandler(args);
 
                     // A post handler may replace the returned query. Whatever it leaves in the
                     // return value is what callers get.
-                    mk1_chain_result__ = ((Query)(args.getReturnValue()));
+                    ret = ((Query)(args.getReturnValue()));
                 }
 
-                return mk1_chain_result__;
+                return ret;
             }
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECPaymentStatusCheckDataContract.xpp", "Dynamics.AX.Application.WELROTECPaymentStatusCheckDataContract::getQuery", 9);
-                if (mk3_contextPushed) ManagedSessionState.LeavePublisherScope("class:WELROTECPaymentStatusCheckDataContract.getQuery", (int)XppScopeKind.Method, @"ixsalio");
+                if (publisherScopeEntered) ManagedSessionState.LeavePublisherScope("class:WELROTECPaymentStatusCheckDataContract.getQuery", (int)XppScopeKind.Method, @"ixsalio");
             }
         }
         public delegate Query XppCoCChainDelegate_getQuery0(WELROTECPaymentStatusCheckDataContract _this);
@@ -162,16 +162,16 @@ namespace Dynamics.AX.Application
                 return WELROTECPaymentStatusCheckDataContract_parmQuery(_packedQuery, _parmOptimized);
             }
 
-            Stack<int> mk4_coc = CoCHelperMethods("parmQuery");
+            Stack<int> chainStack = CoCHelperMethods("parmQuery");
             try
             {
-                mk4_coc.Push(0);
+                chainStack.Push(0);
                 return WELROTECPaymentStatusCheckDataContractCoCHelper.InvokeChainOfCommandOnMethod_parmQuery1(this /*Current object*/, _packedQuery, _parmOptimized);
             }
             finally
             {
-                mk4_coc.Pop();
-                if (mk4_coc.Count == 0)
+                chainStack.Pop();
+                if (chainStack.Count == 0)
                 {
                     RemoveCoCHelperData("parmQuery");
                 }
@@ -182,14 +182,14 @@ namespace Dynamics.AX.Application
         [OptionalParameterGeneratedMethodAttribute()]
         public string WELROTECPaymentStatusCheckDataContract_parmQuery([In] string _packedQuery, [In, DefaultParameterValueAttribute(true)] bool _parmOptimized)
         {
-            string mk5_chain_result__;
+            string ret;
             XppPrePostArgs args = null;
-            bool mk6_contextPushed=false;
+            bool publisherScopeEntered=false;
 
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECPaymentStatusCheckDataContract.xpp", "Dynamics.AX.Application.WELROTECPaymentStatusCheckDataContract::parmQuery", 16);
-                mk6_contextPushed = ManagedSessionState.EnterPublisherScope("class:WELROTECPaymentStatusCheckDataContract.parmQuery", (int)XppScopeKind.Method, @"ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("class:WELROTECPaymentStatusCheckDataContract.parmQuery", (int)XppScopeKind.Method, @"ixsalio");
                 // The pre handler parmQueryPreHandler may rewrite _packedQuery before it is stored. The post
                 // handler parmQueryPostHandler sees the stored value and may change what is returned, though not the
                 // field.
@@ -209,25 +209,25 @@ namespace Dynamics.AX.Application
 
                 // Always assigns, so the getter form also runs through the same path as a set.
                 this.packedQuery = _packedQuery;
-                mk5_chain_result__ = this.packedQuery;
+                ret = this.packedQuery;
 
                 if (parmQueryPostHandler != null)
                 {
                     args.setArg("_packedQuery", _packedQuery);
                     args.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                    args.setReturnValue(mk5_chain_result__);
+                    args.setReturnValue(ret);
 
                     parmQueryPostHandler(args);
 
-                    mk5_chain_result__ = CastHelper.ObjectToString(args.getReturnValue());
+                    ret = CastHelper.ObjectToString(args.getReturnValue());
                 }
 
-                return mk5_chain_result__;
+                return ret;
             }
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECPaymentStatusCheckDataContract.xpp", "Dynamics.AX.Application.WELROTECPaymentStatusCheckDataContract::parmQuery", 16);
-                if (mk6_contextPushed) ManagedSessionState.LeavePublisherScope("class:WELROTECPaymentStatusCheckDataContract.parmQuery", (int)XppScopeKind.Method, @"ixsalio");
+                if (publisherScopeEntered) ManagedSessionState.LeavePublisherScope("class:WELROTECPaymentStatusCheckDataContract.parmQuery", (int)XppScopeKind.Method, @"ixsalio");
             }
         }
         /// <summary>
@@ -248,16 +248,16 @@ namespace Dynamics.AX.Application
                 return;
             }
 
-            Stack<int> mk7_coc = CoCHelperMethods("setQuery");
+            Stack<int> chainStack = CoCHelperMethods("setQuery");
             try
             {
-                mk7_coc.Push(0);
+                chainStack.Push(0);
                 WELROTECPaymentStatusCheckDataContractCoCHelper.InvokeChainOfCommandOnMethod_setQuery2(this /*Current object*/, _query);
             }
             finally
             {
-                mk7_coc.Pop();
-                if (mk7_coc.Count == 0)
+                chainStack.Pop();
+                if (chainStack.Count == 0)
                 {
                     RemoveCoCHelperData("setQuery");
                 }
@@ -266,13 +266,13 @@ namespace Dynamics.AX.Application
 
         public void WELROTECPaymentStatusCheckDataContract_setQuery([In] Query _query)
         {
-            bool mk8_contextPushed=false;
+            bool publisherScopeEntered=false;
             XppPrePostArgs args = null;
 
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECPaymentStatusCheckDataContract.xpp", "Dynamics.AX.Application.WELROTECPaymentStatusCheckDataContract::setQuery", 21);
-                mk8_contextPushed = ManagedSessionState.EnterPublisherScope("class:WELROTECPaymentStatusCheckDataContract.setQuery", (int)XppScopeKind.Method, @"ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("class:WELROTECPaymentStatusCheckDataContract.setQuery", (int)XppScopeKind.Method, @"ixsalio");
                 if (setQueryPreHandler != null || setQueryPostHandler != null)
                 {
                     args = new XppPrePostArgs(this);
@@ -302,7 +302,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECPaymentStatusCheckDataContract.xpp", "Dynamics.AX.Application.WELROTECPaymentStatusCheckDataContract::setQuery", 21);
-                if (mk8_contextPushed) ManagedSessionState.LeavePublisherScope("class:WELROTECPaymentStatusCheckDataContract.setQuery", (int)XppScopeKind.Method, @"ixsalio");
+                if (publisherScopeEntered) ManagedSessionState.LeavePublisherScope("class:WELROTECPaymentStatusCheckDataContract.setQuery", (int)XppScopeKind.Method, @"ixsalio");
             }
         }
         public delegate void XppCoCChainDelegate_setQuery2(WELROTECPaymentStatusCheckDataContract _this, Query _query);
@@ -316,11 +316,11 @@ namespace Dynamics.AX.Application
             [DebuggerHidden]
             public static Query InvokeChainOfCommandOnMethod_getQuery0(WELROTECPaymentStatusCheckDataContract instance)
             {
-                Stack<int> mk3_coc = instance.CoCHelperMethods("getQuery");
+                Stack<int> chainStack = instance.CoCHelperMethods("getQuery");
                 int localNextSequenceId;
 
-                if (mk3_coc != null && getQueryList != null && mk3_coc.Count != 0
-                    && (localNextSequenceId = mk3_coc.Peek()) < getQueryList.Count)
+                if (chainStack != null && getQueryList != null && chainStack.Count != 0
+                    && (localNextSequenceId = chainStack.Peek()) < getQueryList.Count)
                 {
                     // Extensions registered for an unrelated class are skipped. Only entries whose
                     // type equals or is a base of the instance's type run.
@@ -331,14 +331,14 @@ namespace Dynamics.AX.Application
                     // through to the base implementation.
                     if (localNextSequenceId >= getQueryList.Count)
                     {
-                        mk3_coc.Pop();
-                        mk3_coc.Push(localNextSequenceId);
+                        chainStack.Pop();
+                        chainStack.Push(localNextSequenceId);
                     }
                     else
                     {
                         XppCoCChainDelegate_getQuery0 del = getQueryList[localNextSequenceId];
                         WELROTECPaymentStatusCheckDataContract instance_local = instance;
-                        Stack<int> stack_local = mk3_coc;
+                        Stack<int> stack_local = chainStack;
                         stack_local.Pop();
                         // The next index is stored before the delegate runs, so when the extension
                         // calls next, the recursion resumes at the following entry.
@@ -353,26 +353,26 @@ namespace Dynamics.AX.Application
             [DebuggerHidden]
             public static string InvokeChainOfCommandOnMethod_parmQuery1(WELROTECPaymentStatusCheckDataContract instance, string arg0, bool _parmOptimized)
             {
-                Stack<int> mk5_coc = instance.CoCHelperMethods("parmQuery");
+                Stack<int> chainStack = instance.CoCHelperMethods("parmQuery");
                 int localNextSequenceId;
 
-                if (mk5_coc != null && parmQueryList != null && mk5_coc.Count != 0
-                    && (localNextSequenceId = mk5_coc.Peek()) < parmQueryList.Count)
+                if (chainStack != null && parmQueryList != null && chainStack.Count != 0
+                    && (localNextSequenceId = chainStack.Peek()) < parmQueryList.Count)
                 {
                     while (localNextSequenceId < parmQueryTypeList.Count && (!instance.GetType().Equals(parmQueryTypeList[localNextSequenceId]) && !instance.GetType().IsSubclassOf(parmQueryTypeList[localNextSequenceId])))
                         localNextSequenceId++;
 
                     if (localNextSequenceId >= parmQueryList.Count)
                     {
-                        mk5_coc.Pop();
-                        mk5_coc.Push(localNextSequenceId);
+                        chainStack.Pop();
+                        chainStack.Push(localNextSequenceId);
                     }
                     else
                     {
                         XppCoCChainDelegate_parmQuery1 del = parmQueryList[localNextSequenceId];
                         WELROTECPaymentStatusCheckDataContract instance_local = instance;
                         string arg0_local = arg0;
-                        Stack<int> stack_local = mk5_coc;
+                        Stack<int> stack_local = chainStack;
                         stack_local.Pop();
                         stack_local.Push(localNextSequenceId + 1);
 
@@ -387,26 +387,26 @@ namespace Dynamics.AX.Application
             [DebuggerHidden]
             public static void InvokeChainOfCommandOnMethod_setQuery2(WELROTECPaymentStatusCheckDataContract instance, Query arg0)
             {
-                Stack<int> mk7_coc = instance.CoCHelperMethods("setQuery");
+                Stack<int> chainStack = instance.CoCHelperMethods("setQuery");
                 int localNextSequenceId;
 
-                if (mk7_coc != null && setQueryList != null && mk7_coc.Count != 0
-                    && (localNextSequenceId = mk7_coc.Peek()) < setQueryList.Count)
+                if (chainStack != null && setQueryList != null && chainStack.Count != 0
+                    && (localNextSequenceId = chainStack.Peek()) < setQueryList.Count)
                 {
                     while (localNextSequenceId < setQueryTypeList.Count && (!instance.GetType().Equals(setQueryTypeList[localNextSequenceId]) && !instance.GetType().IsSubclassOf(setQueryTypeList[localNextSequenceId])))
                         localNextSequenceId++;
 
                     if (localNextSequenceId >= setQueryList.Count)
                     {
-                        mk7_coc.Pop();
-                        mk7_coc.Push(localNextSequenceId);
+                        chainStack.Pop();
+                        chainStack.Push(localNextSequenceId);
                     }
                     else
                     {
                         XppCoCChainDelegate_setQuery2 del = setQueryList[localNextSequenceId];
                         WELROTECPaymentStatusCheckDataContract instance_local = instance;
                         Query arg0_local = arg0;
-                        Stack<int> stack_local = mk7_coc;
+                        Stack<int> stack_local = chainStack;
                         stack_local.Pop();
                         stack_local.Push(localNextSequenceId + 1);
 
