@@ -84,7 +84,7 @@ namespace Dynamics.AX.Application.Forms
 
         public class WELROTECParametersCoCHelper
         {
-            public static List<d> initList = new List<d>(4);
+            public static List<InitDelegate> initList = new List<InitDelegate>(4);
 
             public static List<Type> initTypeList = new List<Type>(4);
 
@@ -122,7 +122,7 @@ namespace Dynamics.AX.Application.Forms
             }
         }
 
-        public delegate void d(WELROTECParameters sender);
+        public delegate void InitDelegate(WELROTECParameters sender);
 
         /// <summary>
         /// Initializes the form when it is opened.
@@ -157,11 +157,11 @@ namespace Dynamics.AX.Application.Forms
         /// </summary>
         public void initImplementation()
         {
-            bool condition = false;
+            bool publisherScopeEntered = false;
             try
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/DLWIsabelConnector\AxForm_WELROTECParameters.xpp", @"Dynamics.AX.Application.Forms.WELROTECParameters::init", 9u);
-                condition = ManagedSessionState.EnterPublisherScope(@"form:WELROTECParameters.init", 1, @"ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope(@"form:WELROTECParameters.init", 1, @"ixsalio");
                 ReflectionCallHelper.TrackFormInitializationMethodStarted("`init", this);
                 try
                 {
@@ -194,7 +194,7 @@ namespace Dynamics.AX.Application.Forms
             finally
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/DLWIsabelConnector\AxForm_WELROTECParameters.xpp", @"Dynamics.AX.Application.Forms.WELROTECParameters::init", 9u);
-                if (condition)
+                if (publisherScopeEntered)
                 {
                     ManagedSessionState.LeavePublisherScope(@"form:WELROTECParameters.init", 1, @"ixsalio");
                 }
@@ -207,11 +207,11 @@ namespace Dynamics.AX.Application.Forms
         [GeneratedCode("xppc", "7.0.0.0")]
         public override void __InitMember()
         {
-            bool condition = false;
+            bool publisherScopeEntered = false;
             try
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/DLWIsabelConnector\AxForm_WELROTECParameters.xpp", @"Dynamics.AX.Application.Forms.WELROTECParameters::__InitMember", 0u);
-                condition = ManagedSessionState.EnterPublisherScope(@"form:WELROTECParameters.__InitMember", 1, @"ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope(@"form:WELROTECParameters.__InitMember", 1, @"ixsalio");
                 this.WELROTECParameters_ds = (FormDataSource)base.dataSource(@"WELROTECParameters");
                 this.WELROTECPaymentRequestStatusMapping_ds = (FormDataSource)base.dataSource(@"WELROTECPaymentRequestStatusMapping");
                 this.WELROTECAdvBankReconciliationFormat_ds = (FormDataSource)base.dataSource(@"WELROTECAdvBankReconciliationFormat");
@@ -221,7 +221,7 @@ namespace Dynamics.AX.Application.Forms
             finally
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/DLWIsabelConnector\AxForm_WELROTECParameters.xpp", @"Dynamics.AX.Application.Forms.WELROTECParameters::__InitMember", 0u);
-                if (condition)
+                if (publisherScopeEntered)
                 {
                     ManagedSessionState.LeavePublisherScope(@"form:WELROTECParameters.__InitMember", 1, @"ixsalio");
                 }
@@ -234,11 +234,11 @@ namespace Dynamics.AX.Application.Forms
         [GeneratedCode("xppc", "7.0.0.0")]
         public override void __InitDataMethods()
         {
-            bool condition = false;
+            bool publisherScopeEntered = false;
             try
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/DLWIsabelConnector\AxForm_WELROTECParameters.xpp", @"Dynamics.AX.Application.Forms.WELROTECParameters::__InitDataMethods", 0u);
-                condition = ManagedSessionState.EnterPublisherScope(@"form:WELROTECParameters.__InitDataMethods", 1, @"ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope(@"form:WELROTECParameters.__InitDataMethods", 1, @"ixsalio");
                 base.addDisplayMethod(@"MainDataChangeCommon_ApplicationCommon_Extension.changeState_MDCF", 1, 0, 0, 0, @"WELROTECParameters", true);
                 base.addDisplayMethod(@"MainDataChangeCommon_ApplicationCommon_Extension.changeState_MDCF", 1, 0, 0, 0, @"WELROTECPaymentRequestStatusMapping", true);
                 base.addDisplayMethod(@"MainDataChangeCommon_ApplicationCommon_Extension.changeState_MDCF", 1, 0, 0, 0, @"WELROTECAdvBankReconciliationFormat", true);
@@ -251,7 +251,7 @@ namespace Dynamics.AX.Application.Forms
             finally
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/DLWIsabelConnector\AxForm_WELROTECParameters.xpp", @"Dynamics.AX.Application.Forms.WELROTECParameters::__InitDataMethods", 0u);
-                if (condition)
+                if (publisherScopeEntered)
                 {
                     ManagedSessionState.LeavePublisherScope(@"form:WELROTECParameters.__InitDataMethods", 1, @"ixsalio");
                 }
@@ -276,12 +276,12 @@ namespace Dynamics.AX.Application.Forms
             {
                 if (_WELROTECParameters == null)
                 {
-                    FormObjectSet fbsn = this.dataSource(@"WELROTECParameters");
-                    if(fbsn == null)
+                    FormObjectSet dataSource = this.dataSource(@"WELROTECParameters");
+                    if(dataSource == null)
                     {
                         return new Dynamics.AX.Application.WELROTECParameters();
                     }
-                    _WELROTECParameters = fbsn.cursor() as Dynamics.AX.Application.WELROTECParameters;
+                    _WELROTECParameters = dataSource.cursor() as Dynamics.AX.Application.WELROTECParameters;
                 }
                 return _WELROTECParameters;
             }
@@ -308,8 +308,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if (_WELROTECParameters_q == null)
                 {
-                    FormObjectSet fbsn = this.dataSource(@"WELROTECParameters");
-                    _WELROTECParameters_q = ((FormDataSource)fbsn).query() as Query;
+                    FormObjectSet dataSource = this.dataSource(@"WELROTECParameters");
+                    _WELROTECParameters_q = ((FormDataSource)dataSource).query() as Query;
                 }
                 return _WELROTECParameters_q;
             }
@@ -334,8 +334,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if (_WELROTECParameters_qr == null)
                 {
-                    FormObjectSet fbsn = this.dataSource(@"WELROTECParameters");
-                    _WELROTECParameters_qr = ((FormDataSource)fbsn).queryRun() as QueryRun;
+                    FormObjectSet dataSource = this.dataSource(@"WELROTECParameters");
+                    _WELROTECParameters_qr = ((FormDataSource)dataSource).queryRun() as QueryRun;
                 }
                 return _WELROTECParameters_qr;
             }
@@ -360,12 +360,12 @@ namespace Dynamics.AX.Application.Forms
             {
                 if (_WELROTECPaymentRequestStatusMapping == null)
                 {
-                    FormObjectSet fbsn = this.dataSource(@"WELROTECPaymentRequestStatusMapping");
-                    if(fbsn == null)
+                    FormObjectSet dataSource = this.dataSource(@"WELROTECPaymentRequestStatusMapping");
+                    if(dataSource == null)
                     {
                         return new WELROTECPaymentRequestStatusMapping();
                     }
-                    _WELROTECPaymentRequestStatusMapping = fbsn.cursor() as WELROTECPaymentRequestStatusMapping;
+                    _WELROTECPaymentRequestStatusMapping = dataSource.cursor() as WELROTECPaymentRequestStatusMapping;
                 }
                 return _WELROTECPaymentRequestStatusMapping;
             }
@@ -392,8 +392,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if (_WELROTECPaymentRequestStatusMapping_q == null)
                 {
-                    FormObjectSet fbsn = this.dataSource(@"WELROTECPaymentRequestStatusMapping");
-                    _WELROTECPaymentRequestStatusMapping_q = ((FormDataSource)fbsn).query() as Query;
+                    FormObjectSet dataSource = this.dataSource(@"WELROTECPaymentRequestStatusMapping");
+                    _WELROTECPaymentRequestStatusMapping_q = ((FormDataSource)dataSource).query() as Query;
                 }
                 return _WELROTECPaymentRequestStatusMapping_q;
             }
@@ -418,8 +418,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if (_WELROTECPaymentRequestStatusMapping_qr == null)
                 {
-                    FormObjectSet fbsn = this.dataSource(@"WELROTECPaymentRequestStatusMapping");
-                    _WELROTECPaymentRequestStatusMapping_qr = ((FormDataSource)fbsn).queryRun() as QueryRun;
+                    FormObjectSet dataSource = this.dataSource(@"WELROTECPaymentRequestStatusMapping");
+                    _WELROTECPaymentRequestStatusMapping_qr = ((FormDataSource)dataSource).queryRun() as QueryRun;
                 }
                 return _WELROTECPaymentRequestStatusMapping_qr;
             }
@@ -444,12 +444,12 @@ namespace Dynamics.AX.Application.Forms
             {
                 if (_WELROTECAdvBankReconciliationFormat == null)
                 {
-                    FormObjectSet fbsn = this.dataSource(@"WELROTECAdvBankReconciliationFormat");
-                    if(fbsn == null)
+                    FormObjectSet dataSource = this.dataSource(@"WELROTECAdvBankReconciliationFormat");
+                    if(dataSource == null)
                     {
                         return new WELROTECAdvBankReconciliationFormat();
                     }
-                    _WELROTECAdvBankReconciliationFormat = fbsn.cursor() as WELROTECAdvBankReconciliationFormat;
+                    _WELROTECAdvBankReconciliationFormat = dataSource.cursor() as WELROTECAdvBankReconciliationFormat;
                 }
                 return _WELROTECAdvBankReconciliationFormat;
             }
@@ -476,8 +476,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if (_WELROTECAdvBankReconciliationFormat_q == null)
                 {
-                    FormObjectSet fbsn = this.dataSource(@"WELROTECAdvBankReconciliationFormat");
-                    _WELROTECAdvBankReconciliationFormat_q = ((FormDataSource)fbsn).query() as Query;
+                    FormObjectSet dataSource = this.dataSource(@"WELROTECAdvBankReconciliationFormat");
+                    _WELROTECAdvBankReconciliationFormat_q = ((FormDataSource)dataSource).query() as Query;
                 }
                 return _WELROTECAdvBankReconciliationFormat_q;
             }
@@ -502,8 +502,8 @@ namespace Dynamics.AX.Application.Forms
             {
                 if (_WELROTECAdvBankReconciliationFormat_qr == null)
                 {
-                    FormObjectSet fbsn = this.dataSource(@"WELROTECAdvBankReconciliationFormat");
-                    _WELROTECAdvBankReconciliationFormat_qr = ((FormDataSource)fbsn).queryRun() as QueryRun;
+                    FormObjectSet dataSource = this.dataSource(@"WELROTECAdvBankReconciliationFormat");
+                    _WELROTECAdvBankReconciliationFormat_qr = ((FormDataSource)dataSource).queryRun() as QueryRun;
                 }
                 return _WELROTECAdvBankReconciliationFormat_qr;
             }
@@ -631,17 +631,17 @@ namespace Dynamics.AX.Application.Forms
             /// </returns>
             public override Common lookupReference()
             {
-                bool condition = false;
+                bool publisherScopeEntered = false;
                 try
                 {
                     XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/DLWIsabelConnector\AxForm_WELROTECParameters.xpp", @"Dynamics.AX.Application.Forms.WELROTECParameters+Coda_CodaModelMappingId::lookupReference", 18u);
-                    condition = ManagedSessionState.EnterPublisherScope(@"form:WELROTECParameters.lookupReference", 1, @"ixsalio");
+                    publisherScopeEntered = ManagedSessionState.EnterPublisherScope(@"form:WELROTECParameters.lookupReference", 1, @"ixsalio");
                     return Dynamics.AX.Application.ERModelMappingTable.lookup(this, PlusHelper.Plus(PlusHelper.Plus(@"ERTableDestination", @"#"), @"BankCodaAccountStatementEntity"));
                 }
                 finally
                 {
                     XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/DLWIsabelConnector\AxForm_WELROTECParameters.xpp", @"Dynamics.AX.Application.Forms.WELROTECParameters+Coda_CodaModelMappingId::lookupReference", 18u);
-                    if (condition)
+                    if (publisherScopeEntered)
                     {
                         ManagedSessionState.LeavePublisherScope(@"form:WELROTECParameters.lookupReference", 1, @"ixsalio");
                     }
@@ -655,11 +655,11 @@ namespace Dynamics.AX.Application.Forms
 
         internal static Form __InitializeExtDesign([In] FormRun formRun)
         {
-            bool condition = false;
+            bool publisherScopeEntered = false;
             try
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/DLWIsabelConnector\AxForm_WELROTECParameters.xpp", @"Dynamics.AX.Application.Forms.WELROTECParameters::__InitializeExtDesign", 71u);
-                condition = ManagedSessionState.EnterPublisherScope(@"form:WELROTECParameters.__InitializeExtDesign", 1, @"ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope(@"form:WELROTECParameters.__InitializeExtDesign", 1, @"ixsalio");
                 Form form = ((xFormRun)formRun).form();
                 FormBuildDesign dDesign = null;
                 FormBuildDataSource fbdWELROTECParameters = null;
@@ -674,7 +674,7 @@ namespace Dynamics.AX.Application.Forms
             finally
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/DLWIsabelConnector\AxForm_WELROTECParameters.xpp", @"Dynamics.AX.Application.Forms.WELROTECParameters::__InitializeExtDesign", 71u);
-                if (condition)
+                if (publisherScopeEntered)
                 {
                     ManagedSessionState.LeavePublisherScope(@"form:WELROTECParameters.__InitializeExtDesign", 1, @"ixsalio");
                 }
