@@ -102,27 +102,27 @@ namespace Dynamics.AX.Application
                 QueryRun WELROTECPaymentRequestQueryRun  = (QueryRun)ReflectionCallHelper.MakeNewQueryRunObj(@"", new Args(null, (XppObjectBase)paymentRequestQuery));
                 while(WELROTECPaymentRequestQueryRun.next())
                 {
-                    Microsoft.Dynamics.Ax.Xpp.Common tmpVariable0 = WELROTECPaymentRequestQueryRun.get(Dynamics.AX.Application.WELROTECPaymentRequest.__k_WELROTECPaymentRequestId);
-                    if (null == tmpVariable0)
+                    Microsoft.Dynamics.Ax.Xpp.Common paymentRequestRecord = WELROTECPaymentRequestQueryRun.get(Dynamics.AX.Application.WELROTECPaymentRequest.__k_WELROTECPaymentRequestId);
+                    if (null == paymentRequestRecord)
                     {
-                        tmpVariable0 = new Microsoft.Dynamics.Ax.Xpp.Common();
-                        tmpVariable0.SetNullCursor();
+                        paymentRequestRecord = new Microsoft.Dynamics.Ax.Xpp.Common();
+                        paymentRequestRecord.SetNullCursor();
                     }
-                    Dynamics.AX.Application.WELROTECPaymentRequest tmpVariable1 = null;
-                    if (tmpVariable0.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
+                    Dynamics.AX.Application.WELROTECPaymentRequest paymentRequest = null;
+                    if (paymentRequestRecord.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
                     {
-                        tmpVariable1 = (Dynamics.AX.Application.WELROTECPaymentRequest)tmpVariable0.GetMapTable();
+                        paymentRequest = (Dynamics.AX.Application.WELROTECPaymentRequest)paymentRequestRecord.GetMapTable();
                     }
                     else
                     {
-                        tmpVariable1 = new Dynamics.AX.Application.WELROTECPaymentRequest();
-                        tmpVariable1.SetNullCursor();
+                        paymentRequest = new Dynamics.AX.Application.WELROTECPaymentRequest();
+                        paymentRequest.SetNullCursor();
                     }
-                    this.isabelPaymentRequest = tmpVariable1;
+                    this.isabelPaymentRequest = paymentRequest;
                     System.Object[] tmpVariable2 = new System.Object[1];
-                    System.String tmpVariable3 = LabelHelper.GetLabel(@"WELROTEC", @"WELROTEC00047");
+                    System.String messageFormat = LabelHelper.GetLabel(@"WELROTEC", @"WELROTEC00047");
                     tmpVariable2[0] = this.isabelPaymentRequest.PaymentRequestId;
-                    Global.info(PredefinedFunctions.strfmt(tmpVariable3, tmpVariable2));
+                    Global.info(PredefinedFunctions.strfmt(messageFormat, tmpVariable2));
                     this.updateStatus();
                 }
                 if (null != WELROTECPaymentStatusCheckService.processPostHandler)
@@ -181,27 +181,27 @@ namespace Dynamics.AX.Application
 
         void updateLedgerJournalTrans()
         {
-            Dynamics.AX.Application.LedgerJournalTrans tmpVariable0 = null;
+            Dynamics.AX.Application.LedgerJournalTrans ledgerJournalTrans = null;
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/DLWIsabelConnector\AxClass_WELROTECPaymentStatusCheckService.xpp", @"Dynamics.AX.Application.WELROTECPaymentStatusCheckService::updateLedgerJournalTrans", 76);
-                tmpVariable0 = new Dynamics.AX.Application.LedgerJournalTrans();
+                ledgerJournalTrans = new Dynamics.AX.Application.LedgerJournalTrans();
                 Dynamics.AX.Application.WELROTECPaymentRequestStatusMapping isabelStatusMapping = new Dynamics.AX.Application.WELROTECPaymentRequestStatusMapping();
                 isabelStatusMapping = Dynamics.AX.Application.WELROTECPaymentRequestStatusMapping.find(this.isabelPaymentRequest.Status);
                 if (TrueFalseHelper.TrueFalse(isabelStatusMapping.RecId) && (isabelStatusMapping.PaymStatus != ExtensibleEnumValues.CustVendPaymStatus_Values.None) && (isabelStatusMapping.PaymStatus != ExtensibleEnumValues.CustVendPaymStatus_Values.Sent))
                 {
-                    tmpVariable0.UpdateStart();
-                    PredefinedFunctions.Where((new Microsoft.Dynamics.Ax.Xpp.valueNode((int)(isabelStatusMapping.PaymStatus))), (Microsoft.Dynamics.Ax.Xpp.Common)tmpVariable0);
-                    tmpVariable0.UpdateField(Dynamics.AX.Application.LedgerJournalTrans.__k_PaymentStatus_ID);
-                    Microsoft.Dynamics.Ax.Xpp.exprNode paymentRequestIdExpr = PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(tmpVariable0, PredefinedFunctions.Fieldname2id(tmpVariable0.__tablehandle(), @"WELROTECPaymentRequestId")), (new Microsoft.Dynamics.Ax.Xpp.valueNode(this.isabelPaymentRequest.PaymentRequestId)), Microsoft.Dynamics.Ax.Xpp.__ExpressionType.@__Equal);
-                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(paymentRequestIdExpr, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(tmpVariable0, Dynamics.AX.Application.LedgerJournalTrans.__k_PaymentStatus_ID), (new Microsoft.Dynamics.Ax.Xpp.valueNode((int)(isabelStatusMapping.PaymStatus))), Microsoft.Dynamics.Ax.Xpp.__ExpressionType.@__NotEqual), Microsoft.Dynamics.Ax.Xpp.__ExpressionType.@__And), tmpVariable0);
-                    tmpVariable0.UpdateAll();
+                    ledgerJournalTrans.UpdateStart();
+                    PredefinedFunctions.Where((new Microsoft.Dynamics.Ax.Xpp.valueNode((int)(isabelStatusMapping.PaymStatus))), (Microsoft.Dynamics.Ax.Xpp.Common)ledgerJournalTrans);
+                    ledgerJournalTrans.UpdateField(Dynamics.AX.Application.LedgerJournalTrans.__k_PaymentStatus_ID);
+                    Microsoft.Dynamics.Ax.Xpp.exprNode paymentRequestIdExpr = PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(ledgerJournalTrans, PredefinedFunctions.Fieldname2id(ledgerJournalTrans.__tablehandle(), @"WELROTECPaymentRequestId")), (new Microsoft.Dynamics.Ax.Xpp.valueNode(this.isabelPaymentRequest.PaymentRequestId)), Microsoft.Dynamics.Ax.Xpp.__ExpressionType.@__Equal);
+                    PredefinedFunctions.Where(PredefinedFunctions.newBinNode(paymentRequestIdExpr, PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(ledgerJournalTrans, Dynamics.AX.Application.LedgerJournalTrans.__k_PaymentStatus_ID), (new Microsoft.Dynamics.Ax.Xpp.valueNode((int)(isabelStatusMapping.PaymStatus))), Microsoft.Dynamics.Ax.Xpp.__ExpressionType.@__NotEqual), Microsoft.Dynamics.Ax.Xpp.__ExpressionType.@__And), ledgerJournalTrans);
+                    ledgerJournalTrans.UpdateAll();
                 }
             }
             finally
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/DLWIsabelConnector\AxClass_WELROTECPaymentStatusCheckService.xpp", @"Dynamics.AX.Application.WELROTECPaymentStatusCheckService::updateLedgerJournalTrans", 76);
-                tmpVariable0?.dispose();
+                ledgerJournalTrans?.dispose();
             }
         }
 
@@ -238,7 +238,7 @@ namespace Dynamics.AX.Application
         // This class used in CoC to extend base class functionality.
         public class WELROTECPaymentStatusCheckServiceCoCHelper
         {
-            public static System.Collections.Generic.List<WELROTECPaymentStatusCheckService.f> processList = new System.Collections.Generic.List<WELROTECPaymentStatusCheckService.f>(4);
+            public static System.Collections.Generic.List<WELROTECPaymentStatusCheckService.ProcessDelegate> processList = new System.Collections.Generic.List<WELROTECPaymentStatusCheckService.ProcessDelegate>(4);
             public static System.Collections.Generic.List<System.Type> processTypeList = new System.Collections.Generic.List<System.Type>(4);
             [DebuggerHidden()]
             public static void nextProcess(WELROTECPaymentStatusCheckService instance, WELROTECPaymentStatusCheckDataContract arg0)
@@ -271,6 +271,6 @@ namespace Dynamics.AX.Application
             }
         }
 
-        public delegate void f(WELROTECPaymentStatusCheckService p0, WELROTECPaymentStatusCheckDataContract p1);
+        public delegate void ProcessDelegate(WELROTECPaymentStatusCheckService p0, WELROTECPaymentStatusCheckDataContract p1);
     }
 }
