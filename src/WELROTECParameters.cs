@@ -252,19 +252,19 @@ namespace Dynamics.AX.Application
                     args.setReturnValue(tmp_result);
 
                     WELROTECParameters.@__WELROTECParameters_Extension_PostHandler(args);
-                    Microsoft.Dynamics.Ax.Xpp.Common tmp_ret = CastHelper.ObjectToCommon(args.getReturnValue());
-                    WELROTECParameters tmp_1;
-                    if (((tmp_ret != null) && (tmp_ret.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))))
+                    Microsoft.Dynamics.Ax.Xpp.Common postRecord = CastHelper.ObjectToCommon(args.getReturnValue());
+                    WELROTECParameters postParameters;
+                    if (((postRecord != null) && (postRecord.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))))
                     {
-                        tmp_1 = ((WELROTECParameters)tmp_ret.GetMapTable());
+                        postParameters = ((WELROTECParameters)postRecord.GetMapTable());
                     }
                     else
                     {
-                        tmp_1 = new WELROTECParameters();
-                        tmp_1.SetNullCursor();
+                        postParameters = new WELROTECParameters();
+                        postParameters.SetNullCursor();
                     }
 
-                    tmp_result = tmp_1;
+                    tmp_result = postParameters;
                 }
             }
             finally

@@ -235,12 +235,12 @@ namespace Dynamics.AX.Application
         {
             WELROTECPaymentRequestStatusMapping returnValue;
             Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs xppPrePostArgs = null;
-            bool en = false;
+            bool publisherScopeEntered = false;
             
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxTable_WELROTECPaymentRequestStatusMapping.xpp", "Dynamics.AX.Application.WELROTECPaymentRequestStatusMapping::find", 20U);
-                en = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("table:WELROTECPaymentRequestStatusMapping.find", 1, "ixsalio");
+                publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("table:WELROTECPaymentRequestStatusMapping.find", 1, "ixsalio");
                 if (WELROTECPaymentRequestStatusMapping.findPreHandler != null || WELROTECPaymentRequestStatusMapping.findPostHandler != null)
                 {
                     xppPrePostArgs = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs((object)null);
@@ -294,7 +294,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxTable_WELROTECPaymentRequestStatusMapping.xpp", "Dynamics.AX.Application.WELROTECPaymentRequestStatusMapping::find", 20U);
-                if (en)
+                if (publisherScopeEntered)
                 {
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("table:WELROTECPaymentRequestStatusMapping.find", 1, "ixsalio");
                 }
