@@ -111,11 +111,11 @@ namespace Dynamics.AX.Application
             // Init local parameters and variables
             Microsoft.Dynamics.Ax.Xpp.NoYes _return;
             Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs xppPrePostArgs = default(Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs);
-            bool managedXppScopeTest = false;
+            bool publisherScopeEntered = false;
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECBankCodaImportDataContract.xpp", "Dynamics.AX.Application.WELROTECBankCodaImportDataContract::parmProcessBankStatementsAfterImport", 12u);
-                managedXppScopeTest = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:WELROTECBankCodaImportDataContract.parmProcessBankStatementsAfterImport", 1, "ixsalio");
+                publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:WELROTECBankCodaImportDataContract.parmProcessBankStatementsAfterImport", 1, "ixsalio");
                 if (((object)WELROTECBankCodaImportDataContract.parmProcessBankStatementsAfterImportPreHandler != null) || ((object)WELROTECBankCodaImportDataContract.parmProcessBankStatementsAfterImportPostHandler != null))
                 {
                     xppPrePostArgs = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs(this);
@@ -141,7 +141,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECBankCodaImportDataContract.xpp", "Dynamics.AX.Application.WELROTECBankCodaImportDataContract::parmProcessBankStatementsAfterImport", 12u);
-                if (managedXppScopeTest)
+                if (publisherScopeEntered)
                 {
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("class:WELROTECBankCodaImportDataContract.parmProcessBankStatementsAfterImport", 1, "ixsalio");
                 }
@@ -205,11 +205,11 @@ namespace Dynamics.AX.Application
             // Init local parameters and variables
             Microsoft.Dynamics.Ax.Xpp.NoYes _return;
             Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs xppPrePostArgs = default(Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs);
-            bool managedXppScopeTest = false;
+            bool publisherScopeEntered = false;
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECBankCodaImportDataContract.xpp", "Dynamics.AX.Application.WELROTECBankCodaImportDataContract::parmEnableCurrencyLookup", 19u);
-                managedXppScopeTest = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:WELROTECBankCodaImportDataContract.parmEnableCurrencyLookup", 1, "ixsalio");
+                publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope("class:WELROTECBankCodaImportDataContract.parmEnableCurrencyLookup", 1, "ixsalio");
                 if (((object)WELROTECBankCodaImportDataContract.parmEnableCurrencyLookupPreHandler != null) || ((object)WELROTECBankCodaImportDataContract.parmEnableCurrencyLookupPostHandler != null))
                 {
                     xppPrePostArgs = new Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs(this);
@@ -235,7 +235,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECBankCodaImportDataContract.xpp", "Dynamics.AX.Application.WELROTECBankCodaImportDataContract::parmEnableCurrencyLookup", 19u);
-                if (managedXppScopeTest)
+                if (publisherScopeEntered)
                 {
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope("class:WELROTECBankCodaImportDataContract.parmEnableCurrencyLookup", 1, "ixsalio");
                 }

@@ -27,12 +27,12 @@ namespace Dynamics.AX.Application
         public class WELROTECBankCodaImportServiceCoCHelper
         {
         
-            public static List<cf> processList = new List<cf>(4);
+            public static List<ProcessDelegate> processList = new List<ProcessDelegate>(4);
             
             public static List<Type> processTypeList = new List<Type>(4);
             
             [System.Diagnostics.DebuggerHidden]
-            public static void vb(WELROTECBankCodaImportService instance, WELROTECBankCodaImportDataContract arg0)
+            public static void nextProcess(WELROTECBankCodaImportService instance, WELROTECBankCodaImportDataContract arg0)
             {
                 Stack<Int32> stack = instance.getCallStack("process");
                 
@@ -50,7 +50,7 @@ namespace Dynamics.AX.Application
                         
                         if (stackTop < processList.Count)
                         {
-                            cf next = processList[stackTop];
+                            ProcessDelegate next = processList[stackTop];
                             stack.Pop();
                             // The index is advanced before the wrapper is invoked, so a call back
                             // into process from that wrapper continues with the following wrapper.
@@ -66,7 +66,7 @@ namespace Dynamics.AX.Application
                 }
                 
                 // When no wrappers remain, the base implementation runs.
-                instance.qc(arg0);
+                instance.processImpl(arg0);
             }
         }
 
@@ -87,7 +87,7 @@ namespace Dynamics.AX.Application
                     // walk the chain independently. The frame is popped in finally even if an
                     // exception is thrown.
                     stack.Push(0);
-                    WELROTECBankCodaImportServiceCoCHelper.vb(this, _dataContract);
+                    WELROTECBankCodaImportServiceCoCHelper.nextProcess(this, _dataContract);
                 }
                 finally
                 {
@@ -103,13 +103,13 @@ namespace Dynamics.AX.Application
             }
             else
             {
-                this.qc(_dataContract);
+                this.processImpl(_dataContract);
             }
         }
         
-        public void qc([In]WELROTECBankCodaImportDataContract _dataContract)
+        public void processImpl([In]WELROTECBankCodaImportDataContract _dataContract)
         {
-            bool _isInSequence = false;
+            bool publisherScopeEntered = false;
             XppPrePostArgs _xppPrePostArgs = null;
             BankAccountTable bankAccountTable;
             
@@ -117,7 +117,7 @@ namespace Dynamics.AX.Application
             {
                 #region To support Execution Trace
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECBankCodaImportService.xpp", "Dynamics.AX.Application.WELROTECBankCodaImportService::process", 34);
-                _isInSequence = ManagedSessionState.EnterPublisherScope(@"class:WELROTECBankCodaImportService.process", 1, "ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope(@"class:WELROTECBankCodaImportService.process", 1, "ixsalio");
                 #endregion
                 
                 // Pre and post handlers are supported only when delegates are attached. The pre
@@ -165,23 +165,23 @@ namespace Dynamics.AX.Application
                         _xppContext.PushPrefix(PredefinedFunctions.strfmt(tmpX1ResourceString, tmpX1Reference));
                         
                         Int32 retryCount = PredefinedFunctions.SwapOutRetryCount();
-                        IntPtr tmpXppTryStart_1 = IntPtr.Zero;
-                        Int32 tmpX2Flag = PredefinedFunctions.TryStart(ref tmpXppTryStart_1);
-                        Int32 tmpXppTryBlockLvl_1 = 0;
+                        IntPtr tryPrefix = IntPtr.Zero;
+                        Int32 nestedTryFlag = PredefinedFunctions.TryStart(ref tryPrefix);
+                        Int32 tryBlockLevel = 0;
                         
                         try
                         {
-                            tmpXppTryBlockLvl_1 = PredefinedFunctions.TryBlockLevelCount();
+                            tryBlockLevel = PredefinedFunctions.TryBlockLevelCount();
                             
                             try
                             {
                                 PredefinedFunctions.EnterTryBlock();
                                 processBankAccount(bankAccountTable);
                             }
-                            catch (Exception tmpXppCatchedException1)
+                            catch (Exception exception)
                             {
-                                PredefinedFunctions.SetTryBlockLevelCount(tmpXppTryBlockLvl_1);
-                                CLRInterop.setCLRException(tmpXppCatchedException1);
+                                PredefinedFunctions.SetTryBlockLevelCount(tryBlockLevel);
+                                CLRInterop.setCLRException(exception);
                                 // Any open transaction is rolled back before the error is logged,
                                 // so a failed account leaves no partial import behind.
                                 PredefinedFunctions.ttsabort();
@@ -189,7 +189,7 @@ namespace Dynamics.AX.Application
                                 // A nonzero flag means this try is nested inside an outer X++
                                 // transaction or try context, so the exception is passed on
                                 // instead of being logged here.
-                                if (tmpX2Flag != 0)
+                                if (nestedTryFlag != 0)
                                 {
                                     throw;
                                 }
@@ -204,8 +204,8 @@ namespace Dynamics.AX.Application
                         }
                         finally
                         {
-                            IntPtr tmpXppTryDisposal_1 = PredefinedFunctions.delprefix(tmpXppTryStart_1);
-                            PredefinedFunctions.SetTryBlockLevelCount(tmpXppTryBlockLvl_1);
+                            IntPtr removedPrefix = PredefinedFunctions.delprefix(tryPrefix);
+                            PredefinedFunctions.SetTryBlockLevelCount(tryBlockLevel);
                             PredefinedFunctions.ReplaceRetryCount(retryCount);
                         }
                     }
@@ -224,7 +224,7 @@ namespace Dynamics.AX.Application
             {
                 #region To support Execution Trace
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECBankCodaImportService.xpp", "Dynamics.AX.Application.WELROTECBankCodaImportService::process", 34);
-                if (_isInSequence)
+                if (publisherScopeEntered)
                 {
                     ManagedSessionState.LeavePublisherScope(@"class:WELROTECBankCodaImportService.process", 1, "ixsalio");
                 }
@@ -329,7 +329,7 @@ namespace Dynamics.AX.Application
                                 
                                 exceptionOccured = true;
                                 // The exception is rethrown after the flag is set. The status
-                                // write below still runs, and the exception then propagates to qc,
+                                // write below still runs, and the exception then propagates to processImpl,
                                 // which stops the remaining reports of this account.
                                 throw;
                             }
@@ -462,17 +462,17 @@ namespace Dynamics.AX.Application
                 callStacks = new Dictionary<String, Stack<Int32>>();
             }
             
-            Stack<Int32> instanceList;
+            Stack<Int32> callStack;
             
-            if (callStacks.TryGetValue(_funcName, out instanceList))
+            if (callStacks.TryGetValue(_funcName, out callStack))
             {
-                return instanceList;
+                return callStack;
             }
             else
             {
-                instanceList = new Stack<Int32>();
-                callStacks.Add(_funcName, instanceList);
-                return instanceList;
+                callStack = new Stack<Int32>();
+                callStacks.Add(_funcName, callStack);
+                return callStack;
             }
         }
         
@@ -508,6 +508,6 @@ namespace Dynamics.AX.Application
             }
         }
         
-        public delegate void cf(WELROTECBankCodaImportService p0, WELROTECBankCodaImportDataContract p1);
+        public delegate void ProcessDelegate(WELROTECBankCodaImportService p0, WELROTECBankCodaImportDataContract p1);
     }
 }

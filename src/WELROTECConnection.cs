@@ -524,12 +524,12 @@ namespace Dynamics.AX.Application
         public static WELROTECConnection findImpl([In] string _connectionId, [In] bool _forUpdate, [In] [DefaultParameterValue(true)] bool _useDefaultForUpdate)
         {
             XppPrePostArgs _xppCallArgs = null;
-            bool _managedSessionStateEntered = false;
+            bool publisherScopeEntered = false;
             WELROTECConnection _result;
             try
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxTable_WELROTECConnection.xpp", "Dynamics.AX.Application.WELROTECConnection::find", 16U);
-                _managedSessionStateEntered = ManagedSessionState.EnterPublisherScope("table:WELROTECConnection.find", 1, "ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("table:WELROTECConnection.find", 1, "ixsalio");
                 if (WELROTECConnection.preFindHandler != null || WELROTECConnection.postFindHandler != null)
                 {
                     _xppCallArgs = new XppPrePostArgs((object) null);
@@ -575,7 +575,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxTable_WELROTECConnection.xpp", "Dynamics.AX.Application.WELROTECConnection::find", 16U);
-                if (_managedSessionStateEntered)
+                if (publisherScopeEntered)
                     ManagedSessionState.LeavePublisherScope("table:WELROTECConnection.find", 1, "ixsalio");
             }
             return _result;
@@ -626,12 +626,12 @@ namespace Dynamics.AX.Application
         public static WELROTECConnection findByClientIdImpl([In] string _clientId, [In] bool _forUpdate, [In] [DefaultParameterValue(true)] bool _useDefaultForUpdate)
         {
             XppPrePostArgs _xppCallArgs = null;
-            bool _managedSessionStateEntered = false;
+            bool publisherScopeEntered = false;
             WELROTECConnection _result;
             try
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxTable_WELROTECConnection.xpp", "Dynamics.AX.Application.WELROTECConnection::findByClientId", 31U);
-                _managedSessionStateEntered = ManagedSessionState.EnterPublisherScope("table:WELROTECConnection.findByClientId", 1, "ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("table:WELROTECConnection.findByClientId", 1, "ixsalio");
                 if (WELROTECConnection.preFindByClientIdHandler != null || WELROTECConnection.postFindByClientIdHandler != null)
                 {
                     _xppCallArgs = new XppPrePostArgs((object) null);
@@ -677,7 +677,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxTable_WELROTECConnection.xpp", "Dynamics.AX.Application.WELROTECConnection::findByClientId", 31U);
-                if (_managedSessionStateEntered)
+                if (publisherScopeEntered)
                     ManagedSessionState.LeavePublisherScope("table:WELROTECConnection.findByClientId", 1, "ixsalio");
             }
             return _result;
@@ -689,16 +689,16 @@ namespace Dynamics.AX.Application
         {
             if (WELROTECConnection.WELROTECConnectionCoCHelper.RefreshTokenEditList.Count > 0)
             {
-                Stack<int> _coc_sm = this.getCoCCallStack("RefreshTokenEdit");
+                Stack<int> chainStack = this.getCoCCallStack("RefreshTokenEdit");
                 try
                 {
-                    _coc_sm.Push(0);
+                    chainStack.Push(0);
                     return WELROTECConnection.WELROTECConnectionCoCHelper.callNextRefreshTokenEdit(this, _set, _value);
                 }
                 finally
                 {
-                    _coc_sm.Pop();
-                    if (_coc_sm.Count <= 0)
+                    chainStack.Pop();
+                    if (chainStack.Count <= 0)
                         this.removeCoCCallStack("RefreshTokenEdit");
                 }
             }
@@ -709,12 +709,12 @@ namespace Dynamics.AX.Application
         public string refreshTokenEditImpl([In] bool _set, [In] string _value)
         {
             XppPrePostArgs _xppCallArgs = null;
-            bool _managedSessionStateEntered = false;
+            bool publisherScopeEntered = false;
             string _result;
             try
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxTable_WELROTECConnection.xpp", "Dynamics.AX.Application.WELROTECConnection::RefreshTokenEdit", 44U);
-                _managedSessionStateEntered = ManagedSessionState.EnterPublisherScope("table:WELROTECConnection.RefreshTokenEdit", 1, "ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("table:WELROTECConnection.RefreshTokenEdit", 1, "ixsalio");
                 if (WELROTECConnection.preRefreshTokenEditHandler != null || WELROTECConnection.postRefreshTokenEditHandler != null)
                 {
                     _xppCallArgs = new XppPrePostArgs((object) this);
@@ -744,7 +744,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxTable_WELROTECConnection.xpp", "Dynamics.AX.Application.WELROTECConnection::RefreshTokenEdit", 44U);
-                if (_managedSessionStateEntered)
+                if (publisherScopeEntered)
                     ManagedSessionState.LeavePublisherScope("table:WELROTECConnection.RefreshTokenEdit", 1, "ixsalio");
             }
             return _result;
@@ -756,17 +756,17 @@ namespace Dynamics.AX.Application
         {
             if (WELROTECConnection.WELROTECConnectionCoCHelper.initValueList.Count > 0)
             {
-                Stack<int> _coc_sm = this.getCoCCallStack("initValue");
+                Stack<int> chainStack = this.getCoCCallStack("initValue");
                 try
                 {
-                    _coc_sm.Push(0);
+                    chainStack.Push(0);
                     WELROTECConnection.WELROTECConnectionCoCHelper.callNextInitValue(this);
                     return;
                 }
                 finally
                 {
-                    _coc_sm.Pop();
-                    if (_coc_sm.Count <= 0)
+                    chainStack.Pop();
+                    if (chainStack.Count <= 0)
                         this.removeCoCCallStack("initValue");
                 }
             }
@@ -779,12 +779,12 @@ namespace Dynamics.AX.Application
 
         public void initValueImpl()
         {
-            bool _managedSessionStateEntered = false;
+            bool publisherScopeEntered = false;
             XppPrePostArgs _xppCallArgs = null;
             try
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxTable_WELROTECConnection.xpp", "Dynamics.AX.Application.WELROTECConnection::initValue", 53U);
-                _managedSessionStateEntered = ManagedSessionState.EnterPublisherScope("table:WELROTECConnection.initValue", 1, "ixsalio");
+                publisherScopeEntered = ManagedSessionState.EnterPublisherScope("table:WELROTECConnection.initValue", 1, "ixsalio");
                 if (WELROTECConnection.preInitValueHandler != null || WELROTECConnection.postInitValueHandler != null)
                 {
                     _xppCallArgs = new XppPrePostArgs((object) this);
@@ -804,7 +804,7 @@ namespace Dynamics.AX.Application
             finally
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit("xppSource://Source/BRALERIXIsabelConnector\\AxTable_WELROTECConnection.xpp", "Dynamics.AX.Application.WELROTECConnection::initValue", 53U);
-                if (_managedSessionStateEntered)
+                if (publisherScopeEntered)
                     ManagedSessionState.LeavePublisherScope("table:WELROTECConnection.initValue", 1, "ixsalio");
             }
         }
@@ -844,14 +844,14 @@ namespace Dynamics.AX.Application
             [DebuggerHidden]
             public static WELROTECConnection callNextFind(WELROTECConnection instance, string arg0, bool arg1, bool _useDefaultForUpdate)
             {
-                Stack<int> _coc_sm = WELROTECConnection.getFindCallStack();
-                if (_coc_sm != null && WELROTECConnection.WELROTECConnectionCoCHelper.findList != null && _coc_sm.Count > 0)
+                Stack<int> chainStack = WELROTECConnection.getFindCallStack();
+                if (chainStack != null && WELROTECConnection.WELROTECConnectionCoCHelper.findList != null && chainStack.Count > 0)
                 {
                     int _pos;
-                    if ((_pos = _coc_sm.Peek()) < WELROTECConnection.WELROTECConnectionCoCHelper.findList.Count)
+                    if ((_pos = chainStack.Peek()) < WELROTECConnection.WELROTECConnectionCoCHelper.findList.Count)
                     {
-                        _coc_sm.Pop();
-                        _coc_sm.Push(_pos + 1);
+                        chainStack.Pop();
+                        chainStack.Push(_pos + 1);
                         return WELROTECConnection.WELROTECConnectionCoCHelper.findList[_pos](arg0, arg1);
                     }
                 }
@@ -861,14 +861,14 @@ namespace Dynamics.AX.Application
             [DebuggerHidden]
             public static WELROTECConnection callNextFindByClientId(WELROTECConnection instance, string arg0, bool arg1, bool _useDefaultForUpdate)
             {
-                Stack<int> _coc_sm = WELROTECConnection.getFindByClientIdCallStack();
-                if (_coc_sm != null && WELROTECConnection.WELROTECConnectionCoCHelper.findByClientIdList != null && _coc_sm.Count > 0)
+                Stack<int> chainStack = WELROTECConnection.getFindByClientIdCallStack();
+                if (chainStack != null && WELROTECConnection.WELROTECConnectionCoCHelper.findByClientIdList != null && chainStack.Count > 0)
                 {
                     int _pos;
-                    if ((_pos = _coc_sm.Peek()) < WELROTECConnection.WELROTECConnectionCoCHelper.findByClientIdList.Count)
+                    if ((_pos = chainStack.Peek()) < WELROTECConnection.WELROTECConnectionCoCHelper.findByClientIdList.Count)
                     {
-                        _coc_sm.Pop();
-                        _coc_sm.Push(_pos + 1);
+                        chainStack.Pop();
+                        chainStack.Push(_pos + 1);
                         return WELROTECConnection.WELROTECConnectionCoCHelper.findByClientIdList[_pos](arg0, arg1);
                     }
                 }
@@ -878,22 +878,22 @@ namespace Dynamics.AX.Application
             [DebuggerHidden]
             public static string callNextRefreshTokenEdit(WELROTECConnection instance, bool arg0, string arg1)
             {
-                Stack<int> _coc_sm = instance.getCoCCallStack("RefreshTokenEdit");
-                if (_coc_sm != null && WELROTECConnection.WELROTECConnectionCoCHelper.RefreshTokenEditList != null && _coc_sm.Count > 0)
+                Stack<int> chainStack = instance.getCoCCallStack("RefreshTokenEdit");
+                if (chainStack != null && WELROTECConnection.WELROTECConnectionCoCHelper.RefreshTokenEditList != null && chainStack.Count > 0)
                 {
                     int _pos;
-                    if ((_pos = _coc_sm.Peek()) < WELROTECConnection.WELROTECConnectionCoCHelper.RefreshTokenEditList.Count)
+                    if ((_pos = chainStack.Peek()) < WELROTECConnection.WELROTECConnectionCoCHelper.RefreshTokenEditList.Count)
                     {
                         for (; _pos < WELROTECConnection.WELROTECConnectionCoCHelper.RefreshTokenEditTypeList.Count && !instance.GetType().Equals(WELROTECConnection.WELROTECConnectionCoCHelper.RefreshTokenEditTypeList[_pos]) && !instance.GetType().IsSubclassOf(WELROTECConnection.WELROTECConnectionCoCHelper.RefreshTokenEditTypeList[_pos]); ++_pos)
                             ;
                         if (_pos < WELROTECConnection.WELROTECConnectionCoCHelper.RefreshTokenEditList.Count)
                         {
-                            _coc_sm.Pop();
-                            _coc_sm.Push(_pos + 1);
+                            chainStack.Pop();
+                            chainStack.Push(_pos + 1);
                             return WELROTECConnection.WELROTECConnectionCoCHelper.RefreshTokenEditList[_pos](instance, arg0, arg1);
                         }
-                        _coc_sm.Pop();
-                        _coc_sm.Push(_pos);
+                        chainStack.Pop();
+                        chainStack.Push(_pos);
                     }
                 }
                 return instance.refreshTokenEditImpl(arg0, arg1);
@@ -902,23 +902,23 @@ namespace Dynamics.AX.Application
             [DebuggerHidden]
             public static void callNextInitValue(WELROTECConnection instance)
             {
-                Stack<int> _coc_sm = instance.getCoCCallStack("initValue");
-                if (_coc_sm != null && WELROTECConnection.WELROTECConnectionCoCHelper.initValueList != null && _coc_sm.Count > 0)
+                Stack<int> chainStack = instance.getCoCCallStack("initValue");
+                if (chainStack != null && WELROTECConnection.WELROTECConnectionCoCHelper.initValueList != null && chainStack.Count > 0)
                 {
                     int _pos;
-                    if ((_pos = _coc_sm.Peek()) < WELROTECConnection.WELROTECConnectionCoCHelper.initValueList.Count)
+                    if ((_pos = chainStack.Peek()) < WELROTECConnection.WELROTECConnectionCoCHelper.initValueList.Count)
                     {
                         for (; _pos < WELROTECConnection.WELROTECConnectionCoCHelper.initValueTypeList.Count && !instance.GetType().Equals(WELROTECConnection.WELROTECConnectionCoCHelper.initValueTypeList[_pos]) && !instance.GetType().IsSubclassOf(WELROTECConnection.WELROTECConnectionCoCHelper.initValueTypeList[_pos]); ++_pos)
                             ;
                         if (_pos < WELROTECConnection.WELROTECConnectionCoCHelper.initValueList.Count)
                         {
-                            _coc_sm.Pop();
-                            _coc_sm.Push(_pos + 1);
+                            chainStack.Pop();
+                            chainStack.Push(_pos + 1);
                             WELROTECConnection.WELROTECConnectionCoCHelper.initValueList[_pos](instance);
                             return;
                         }
-                        _coc_sm.Pop();
-                        _coc_sm.Push(_pos);
+                        chainStack.Pop();
+                        chainStack.Push(_pos);
                     }
                 }
                 instance.initValueImpl();

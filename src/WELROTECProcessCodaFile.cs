@@ -47,25 +47,25 @@ namespace Dynamics.AX.Application
 	}
 
 	[SpecialName]
-	public static Stack<int> _stGetAllWELROTECProcessCodaFileReferenceCountStack()
+	public static Stack<int> getMainCallIndexes()
 	{
 		return (Stack<int>)(XppSessionStaticVariableHelper.GetObjectInSession(XppSessionStaticVariableHelper.GetKey((long)typeof(WELROTECProcessCodaFile).TypeHandle.Value, 1)));
 	}
 
 	[SpecialName]
-	public static void _stSetAllWELROTECProcessCodaFileReferenceCountStack(Stack<int> value)
+	public static void setMainCallIndexes(Stack<int> value)
 	{
 		XppSessionStaticVariableHelper.SetObjectInSession(XppSessionStaticVariableHelper.GetKey((long)typeof(WELROTECProcessCodaFile).TypeHandle.Value, 1), value);
 	}
 
 	[SpecialName]
-	public static Stack<int> _stGetAllWELROTECProcessCodaFileReferenceCountStack2()
+	public static Stack<int> getRunCallIndexes()
 	{
 		return (Stack<int>)(XppSessionStaticVariableHelper.GetObjectInSession(XppSessionStaticVariableHelper.GetKey((long)typeof(WELROTECProcessCodaFile).TypeHandle.Value, 2)));
 	}
 
 	[SpecialName]
-	public static void _stSetAllWELROTECProcessCodaFileReferenceCountStack2(Stack<int> value)
+	public static void setRunCallIndexes(Stack<int> value)
 	{
 		XppSessionStaticVariableHelper.SetObjectInSession(XppSessionStaticVariableHelper.GetKey((long)typeof(WELROTECProcessCodaFile).TypeHandle.Value, 2), value);
 	}
@@ -79,20 +79,20 @@ namespace Dynamics.AX.Application
 		}
 	}
 
-	public delegate void _delegateWELROTECProcessCodaFileDelegateActivePtr_public_void_main(Args _args);
+	public delegate void MainDelegate(Args _args);
 
-	public delegate void _delegateWELROTECProcessCodaFileDelegateActivePtr_public_void_run(FileUploadTemporaryStorageResult _file);
+	public delegate void RunDelegate(FileUploadTemporaryStorageResult _file);
 
 	public class WELROTECProcessCodaFileCoCHelper
 	{
-		public static List<WELROTECProcessCodaFile._delegateWELROTECProcessCodaFileDelegateActivePtr_public_void_main> mainList = new List<WELROTECProcessCodaFile._delegateWELROTECProcessCodaFileDelegateActivePtr_public_void_main>(4);
-		public static List<WELROTECProcessCodaFile._delegateWELROTECProcessCodaFileDelegateActivePtr_public_void_run> runList = new List<WELROTECProcessCodaFile._delegateWELROTECProcessCodaFileDelegateActivePtr_public_void_run>(4);
+		public static List<WELROTECProcessCodaFile.MainDelegate> mainList = new List<WELROTECProcessCodaFile.MainDelegate>(4);
+		public static List<WELROTECProcessCodaFile.RunDelegate> runList = new List<WELROTECProcessCodaFile.RunDelegate>(4);
 
 		[DebuggerHidden]
 		public static void CoC_main(WELROTECProcessCodaFile instance, Args arg0)
 		{
 			Stack<int> stack;
-			if (null != (stack = WELROTECProcessCodaFile._stGetAllWELROTECProcessCodaFileReferenceCountStack()) && null != mainList && 0 != stack.Count && stack.Peek() < mainList.Count)
+			if (null != (stack = WELROTECProcessCodaFile.getMainCallIndexes()) && null != mainList && 0 != stack.Count && stack.Peek() < mainList.Count)
 			{
 				int index = stack.Peek();
 				stack.Pop();
@@ -109,7 +109,7 @@ namespace Dynamics.AX.Application
 		public static void CoC_run(WELROTECProcessCodaFile instance, FileUploadTemporaryStorageResult arg0)
 		{
 			Stack<int> stack;
-			if (null != (stack = WELROTECProcessCodaFile._stGetAllWELROTECProcessCodaFileReferenceCountStack2()) && null != runList && 0 != stack.Count && stack.Peek() < runList.Count)
+			if (null != (stack = WELROTECProcessCodaFile.getRunCallIndexes()) && null != runList && 0 != stack.Count && stack.Peek() < runList.Count)
 			{
 				int index = stack.Peek();
 				stack.Pop();
@@ -149,23 +149,23 @@ namespace Dynamics.AX.Application
 		{
 			try
 			{
-				Stack<int> stack = _stGetAllWELROTECProcessCodaFileReferenceCountStack();
+				Stack<int> stack = getMainCallIndexes();
 				if (null == stack)
 				{
-					_stSetAllWELROTECProcessCodaFileReferenceCountStack(new Stack<int>());
+					setMainCallIndexes(new Stack<int>());
 				}
-				stack = _stGetAllWELROTECProcessCodaFileReferenceCountStack();
+				stack = getMainCallIndexes();
 				stack.Push(0);
 				WELROTECProcessCodaFile.WELROTECProcessCodaFileCoCHelper.CoC_main(null, _args);
 			}
 			finally
 			{
 				Stack<int> stack;
-				stack = _stGetAllWELROTECProcessCodaFileReferenceCountStack();
+				stack = getMainCallIndexes();
 				stack.Pop();
 				if (0 >= stack.Count)
 				{
-					_stSetAllWELROTECProcessCodaFileReferenceCountStack(null);
+					setMainCallIndexes(null);
 				}
 			}
 		}
@@ -219,23 +219,23 @@ namespace Dynamics.AX.Application
 		{
 			try
 			{
-				Stack<int> stack = _stGetAllWELROTECProcessCodaFileReferenceCountStack2();
+				Stack<int> stack = getRunCallIndexes();
 				if (null == stack)
 				{
-					_stSetAllWELROTECProcessCodaFileReferenceCountStack2(new Stack<int>());
+					setRunCallIndexes(new Stack<int>());
 				}
-				stack = _stGetAllWELROTECProcessCodaFileReferenceCountStack2();
+				stack = getRunCallIndexes();
 				stack.Push(0);
 				WELROTECProcessCodaFile.WELROTECProcessCodaFileCoCHelper.CoC_run(null, _file);
 			}
 			finally
 			{
 				Stack<int> stack;
-				stack = _stGetAllWELROTECProcessCodaFileReferenceCountStack2();
+				stack = getRunCallIndexes();
 				stack.Pop();
 				if (0 >= stack.Count)
 				{
-					_stSetAllWELROTECProcessCodaFileReferenceCountStack2(null);
+					setRunCallIndexes(null);
 				}
 			}
 		}
@@ -394,17 +394,17 @@ namespace Dynamics.AX.Application
 				}
 				streamWriter.Flush();
 				CodeAccessPermission.revertAssert();
-				BankAccountTable _bankAccountTable = WELROTECBankAccountTableTable_Extension.WELROTECFindIbanCurrencyCrossCompany(_iban, _currency);
-				System.String fileName = WELROTECProcessCodaFile.createFileName(_bankAccountTable, _statementNumber);
+				BankAccountTable bankAccountTable = WELROTECBankAccountTableTable_Extension.WELROTECFindIbanCurrencyCrossCompany(_iban, _currency);
+				System.String fileName = WELROTECProcessCodaFile.createFileName(bankAccountTable, _statementNumber);
 				prefixGuard.PushPrefix(fileName);
-				if (TrueFalseHelper.TrueFalse(_bankAccountTable))
+				if (TrueFalseHelper.TrueFalse(bankAccountTable))
 				{
-					IDisposable disposable = PredefinedFunctions.changecompany(_bankAccountTable.dataAreaId);
+					IDisposable disposable = PredefinedFunctions.changecompany(bankAccountTable.dataAreaId);
 					try
 					{
-						if (!WELROTECProcessCodaFile.isBankCodaStatementAlreadyImported(_bankAccountTable, _statementNumber, _Date))
+						if (!WELROTECProcessCodaFile.isBankCodaStatementAlreadyImported(bankAccountTable, _statementNumber, _Date))
 						{
-							WELROTECProcessCodaFile.codaImportStatement(_bankAccountTable, memoryStream);
+							WELROTECProcessCodaFile.codaImportStatement(bankAccountTable, memoryStream);
 						}
 						else
 						{
