@@ -157,12 +157,9 @@ namespace Dynamics.AX.Application
                 {
                     using (SetPrefixGuard _xppContext = SetPrefixGuard.CreateSetPrefixGuard())
                     {
-                        object[] tmpX1Reference = new object[1];
-                        string tmpX1ResourceString = LabelHelper.GetLabel("WELROTEC", "WELROTEC00073");
-                        tmpX1Reference[0] = ((object)bankAccountTable.AccountID);
                         // The infolog prefix carries the account ID, so every message logged while
                         // this account is processed is grouped under it.
-                        _xppContext.PushPrefix(PredefinedFunctions.strfmt(tmpX1ResourceString, tmpX1Reference));
+                        _xppContext.PushPrefix(PredefinedFunctions.strfmt(LabelHelper.GetLabel("WELROTEC", "WELROTEC00073"), new object[] { bankAccountTable.AccountID }));
                         
                         Int32 retryCount = PredefinedFunctions.SwapOutRetryCount();
                         IntPtr tryPrefix = IntPtr.Zero;
@@ -194,12 +191,9 @@ namespace Dynamics.AX.Application
                                     throw;
                                 }
                                 
-                                object[] tmpX2Reference = new object[1];
-                                string tmpX2ResourceString = LabelHelper.GetLabel("WELROTEC", "WELROTEC00088");
-                                tmpX2Reference[0] = ((object)bankAccountTable.AccountID);
                                 // The error is logged and the loop moves on to the next account,
                                 // so one failing account does not stop the batch.
-                                Global.error(PredefinedFunctions.strfmt(tmpX2ResourceString, tmpX2Reference));
+                                Global.error(PredefinedFunctions.strfmt(LabelHelper.GetLabel("WELROTEC", "WELROTEC00088"), new object[] { bankAccountTable.AccountID }));
                             }
                         }
                         finally
