@@ -410,11 +410,10 @@ namespace Dynamics.AX.Application
             public static NoYes chainParmProcessBankStatementsAfterImport(WELROTECAccountReportConsolidatedDataContract _this, NoYes _processBankStatementsAfterImport, bool _k__chain)
             {
                 Stack<int> _k_main_stack = null;
-                Stack<int> _k_main_top = null;
-                if ((_k_main_stack = _this.getChainStack("parmProcessBankStatementsAfterImport")) != null && parmProcessBankStatementsAfterImportList != null && (_k_main_top = _k_main_stack).Count != 0)
+                if ((_k_main_stack = _this.getChainStack("parmProcessBankStatementsAfterImport")) != null && parmProcessBankStatementsAfterImportList != null && _k_main_stack.Count != 0)
                 {
                     int _k_main_i;
-                    if ((_k_main_i = _k_main_top.Peek()) < parmProcessBankStatementsAfterImportList.Count)
+                    if ((_k_main_i = _k_main_stack.Peek()) < parmProcessBankStatementsAfterImportList.Count)
                     {
                         // Wrappers registered for a type that this object neither is nor derives
                         // from are skipped. For example, with top index 0 and only entry 2
@@ -428,20 +427,20 @@ namespace Dynamics.AX.Application
                         {
                             ParmProcessBankStatementsAfterImportDelegate _k_main_f = parmProcessBankStatementsAfterImportList[_k_main_i];
 
-                            _k_main_top.Pop();
+                            _k_main_stack.Pop();
 
                             // The frame is advanced past the chosen wrapper before it runs, so its
                             // call to next continues with the following entry.
-                            _k_main_top.Push(_k_main_i + 1);
+                            _k_main_stack.Push(_k_main_i + 1);
 
                             return _k_main_f(_this, _processBankStatementsAfterImport);
                         }
 
                         // No matching wrapper remains. The frame records the scanned position, and
                         // the call falls through to Core.
-                        _k_main_top.Pop();
+                        _k_main_stack.Pop();
 
-                        _k_main_top.Push(_k_main_i);
+                        _k_main_stack.Push(_k_main_i);
                     }
                 }
 
@@ -452,11 +451,10 @@ namespace Dynamics.AX.Application
             public static NoYes chainParmEnableCurrencyLookup(WELROTECAccountReportConsolidatedDataContract _this, NoYes _enableCurrencyLookup, bool _k__chain)
             {
                 Stack<int> _k_main_stack = null;
-                Stack<int> _k_main_top = null;
-                if ((_k_main_stack = _this.getChainStack("parmEnableCurrencyLookup")) != null && parmEnableCurrencyLookupList != null && (_k_main_top = _k_main_stack).Count != 0)
+                if ((_k_main_stack = _this.getChainStack("parmEnableCurrencyLookup")) != null && parmEnableCurrencyLookupList != null && _k_main_stack.Count != 0)
                 {
                     int _k_main_i;
-                    if ((_k_main_i = _k_main_top.Peek()) < parmEnableCurrencyLookupList.Count)
+                    if ((_k_main_i = _k_main_stack.Peek()) < parmEnableCurrencyLookupList.Count)
                     {
                         // This applies the same type filter as for
                         // parmProcessBankStatementsAfterImport, using the currency lookup type
@@ -470,18 +468,18 @@ namespace Dynamics.AX.Application
                         {
                             ParmEnableCurrencyLookupDelegate _k_main_f = parmEnableCurrencyLookupList[_k_main_i];
 
-                            _k_main_top.Pop();
+                            _k_main_stack.Pop();
 
                             // The frame is advanced before the wrapper is invoked, so a nested
                             // next call moves on to the following wrapper.
-                            _k_main_top.Push(_k_main_i + 1);
+                            _k_main_stack.Push(_k_main_i + 1);
 
                             return _k_main_f(_this, _enableCurrencyLookup);
                         }
 
-                        _k_main_top.Pop();
+                        _k_main_stack.Pop();
 
-                        _k_main_top.Push(_k_main_i);
+                        _k_main_stack.Push(_k_main_i);
                     }
                 }
 
