@@ -78,15 +78,15 @@ namespace Dynamics.AX.Application
         }
 
         [GeneratedCode("xppc", "7.0.0.0"), DebuggerHidden, EditorBrowsable(EditorBrowsableState.Never), OptionalParameterGeneratedMethod]
-        public static WELROTECAccountReportConsolidatedController construct([In] bool _loadFromSyslastValue, [In, DefaultParameterValue(true)] bool __useDefault)
+        public static WELROTECAccountReportConsolidatedController construct([In] bool _loadFromSyslastValue, [In, DefaultParameterValue(true)] bool usedefault)
         {
-            if (__useDefault)
+            if (usedefault)
             {
                 _loadFromSyslastValue = true;
             }
             if (WELROTECAccountReportConsolidatedController.WELROTECAccountReportConsolidatedControllerCoCHelper.constructList.Count <= 0)
             {
-                return constructImpl(_loadFromSyslastValue, __useDefault);
+                return constructImpl(_loadFromSyslastValue, usedefault);
             }
             try
             {
@@ -95,7 +95,7 @@ namespace Dynamics.AX.Application
                     setConstructChainStack(new Stack<int>());
                 }
                 getConstructChainStack().Push(0);
-                return WELROTECAccountReportConsolidatedController.WELROTECAccountReportConsolidatedControllerCoCHelper.invokeConstruct(null, _loadFromSyslastValue, __useDefault);
+                return WELROTECAccountReportConsolidatedController.WELROTECAccountReportConsolidatedControllerCoCHelper.invokeConstruct(null, _loadFromSyslastValue, usedefault);
             }
             finally
             {
@@ -120,7 +120,7 @@ namespace Dynamics.AX.Application
         }
 
         [EditorBrowsable(EditorBrowsableState.Never), OptionalParameterGeneratedMethod]
-        public static WELROTECAccountReportConsolidatedController constructImpl([In] bool _loadFromSyslastValue, [In, DefaultParameterValue(true)] bool __useDefault)
+        public static WELROTECAccountReportConsolidatedController constructImpl([In] bool _loadFromSyslastValue, [In, DefaultParameterValue(true)] bool usedefault)
         {
             XppPrePostArgs prePostArgs = default(XppPrePostArgs);
             bool publisherScopeEntered = false;

@@ -27,7 +27,7 @@ namespace Dynamics.AX.Application
         {
             get
             {
-                // Reading goes through the parameterless accessor, which passes chain=true and
+                // Reading goes through the parameterless accessor, which passes usedefault=true and
                 // returns the stored field.
                 return parmProcessBankStatementsAfterImport();
             }
@@ -101,12 +101,12 @@ namespace Dynamics.AX.Application
         [Attributes.DataMemberAttribute]
         [OptionalParameterGeneratedMethod]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public NoYes parmProcessBankStatementsAfterImport([In] NoYes _processBankStatementsAfterImport, [In] [DefaultParameterValue(true)] bool _k__chain)
+        public NoYes parmProcessBankStatementsAfterImport([In] NoYes _processBankStatementsAfterImport, [In] [DefaultParameterValue(true)] bool usedefault)
         {
-            if (_k__chain)
+            if (usedefault)
             {
-                // With chain=true this is a read. The argument is replaced by the current field,
-                // so the Core call writes back the same value unchanged.
+                // With usedefault=true this is a read. The argument is replaced by the current
+                // field, so the Core call writes back the same value unchanged.
                 _processBankStatementsAfterImport = processBankStatementsAfterImport;
             }
 
@@ -114,28 +114,28 @@ namespace Dynamics.AX.Application
             // straight to Core.
             if (WELROTECAccountReportConsolidatedDataContractCoCHelper.parmProcessBankStatementsAfterImportList.Count <= 0)
             {
-                return this.parmProcessBankStatementsAfterImportCore(_processBankStatementsAfterImport, _k__chain);
+                return this.parmProcessBankStatementsAfterImportCore(_processBankStatementsAfterImport, usedefault);
             }
 
-            Stack<int> _k_main_stack = null;
+            Stack<int> chainStack = null;
 
             try
             {
-                _k_main_stack = this.getChainStack("parmProcessBankStatementsAfterImport");
+                chainStack = this.getChainStack("parmProcessBankStatementsAfterImport");
 
                 // Each nested call on the same object and member pushes its own frame starting at
                 // index 0.
-                _k_main_stack.Push(0);
+                chainStack.Push(0);
 
-                return WELROTECAccountReportConsolidatedDataContractCoCHelper.chainParmProcessBankStatementsAfterImport(this, _processBankStatementsAfterImport, _k__chain);
+                return WELROTECAccountReportConsolidatedDataContractCoCHelper.chainParmProcessBankStatementsAfterImport(this, _processBankStatementsAfterImport, usedefault);
             }
             finally
             {
-                _k_main_stack.Pop();
+                chainStack.Pop();
 
                 // The stack entry is removed once the outermost call finishes, so chainStacks
                 // holds only members currently in a call.
-                if (_k_main_stack.Count <= 0)
+                if (chainStack.Count <= 0)
                 {
                     this.removeChainStack("parmProcessBankStatementsAfterImport");
                 }
@@ -146,7 +146,7 @@ namespace Dynamics.AX.Application
         [Attributes.DataMemberAttribute]
         public NoYes parmProcessBankStatementsAfterImport()
         {
-            // The default NoYes value is a placeholder here. The chain=true path overwrites it
+            // The default NoYes value is a placeholder here. The usedefault=true path overwrites it
             // with the field before use.
             NoYes _processBankStatementsAfterImport = new NoYes();
 
@@ -157,13 +157,14 @@ namespace Dynamics.AX.Application
         [Attributes.DataMemberAttribute]
         public NoYes parmProcessBankStatementsAfterImport([In] NoYes _processBankStatementsAfterImport)
         {
-            // This overload is the setter. chain=false keeps the caller's value so Core stores it.
+            // This overload is the setter. usedefault=false keeps the caller's value so Core
+            // stores it.
             return parmProcessBankStatementsAfterImport(_processBankStatementsAfterImport, false);
         }
 
         [EditorBrowsable(EditorBrowsableState.Never)]
         [OptionalParameterGeneratedMethod]
-        public NoYes parmProcessBankStatementsAfterImportCore([In] NoYes _processBankStatementsAfterImport, [In] [DefaultParameterValue(true)] bool _k__chain)
+        public NoYes parmProcessBankStatementsAfterImportCore([In] NoYes _processBankStatementsAfterImport, [In] [DefaultParameterValue(true)] bool usedefault)
         {
             XppPrePostArgs __xppPrePostCallArgs = default(XppPrePostArgs);
 
@@ -233,35 +234,35 @@ namespace Dynamics.AX.Application
         [Attributes.DataMemberAttribute]
         [OptionalParameterGeneratedMethod]
         [EditorBrowsable(EditorBrowsableState.Never)]
-        public NoYes parmEnableCurrencyLookup([In] NoYes _enableCurrencyLookup, [In] [DefaultParameterValue(true)] bool _k__chain)
+        public NoYes parmEnableCurrencyLookup([In] NoYes _enableCurrencyLookup, [In] [DefaultParameterValue(true)] bool usedefault)
         {
             // The same read/write split applies as for parmProcessBankStatementsAfterImport.
-            // chain=true reads, and the field feeds Core unchanged.
-            if (_k__chain)
+            // usedefault=true reads, and the field feeds Core unchanged.
+            if (usedefault)
             {
                 _enableCurrencyLookup = enableCurrencyLookup;
             }
 
             if (WELROTECAccountReportConsolidatedDataContractCoCHelper.parmEnableCurrencyLookupList.Count <= 0)
             {
-                return this.parmEnableCurrencyLookupCore(_enableCurrencyLookup, _k__chain);
+                return this.parmEnableCurrencyLookupCore(_enableCurrencyLookup, usedefault);
             }
 
-            Stack<int> _k_main_stack = null;
+            Stack<int> chainStack = null;
 
             try
             {
-                _k_main_stack = this.getChainStack("parmEnableCurrencyLookup");
+                chainStack = this.getChainStack("parmEnableCurrencyLookup");
 
-                _k_main_stack.Push(0);
+                chainStack.Push(0);
 
-                return WELROTECAccountReportConsolidatedDataContractCoCHelper.chainParmEnableCurrencyLookup(this, _enableCurrencyLookup, _k__chain);
+                return WELROTECAccountReportConsolidatedDataContractCoCHelper.chainParmEnableCurrencyLookup(this, _enableCurrencyLookup, usedefault);
             }
             finally
             {
-                _k_main_stack.Pop();
+                chainStack.Pop();
 
-                if (_k_main_stack.Count <= 0)
+                if (chainStack.Count <= 0)
                 {
                     this.removeChainStack("parmEnableCurrencyLookup");
                 }
@@ -286,7 +287,7 @@ namespace Dynamics.AX.Application
 
         [EditorBrowsable(EditorBrowsableState.Never)]
         [OptionalParameterGeneratedMethod]
-        public NoYes parmEnableCurrencyLookupCore([In] NoYes _enableCurrencyLookup, [In] [DefaultParameterValue(true)] bool _k__chain)
+        public NoYes parmEnableCurrencyLookupCore([In] NoYes _enableCurrencyLookup, [In] [DefaultParameterValue(true)] bool usedefault)
         {
             XppPrePostArgs __xppPrePostCallArgs = default(XppPrePostArgs);
 
@@ -407,83 +408,83 @@ namespace Dynamics.AX.Application
             public static List<System.Type> parmEnableCurrencyLookupTypeList = new List<System.Type>(4);
 
             [DebuggerHidden]
-            public static NoYes chainParmProcessBankStatementsAfterImport(WELROTECAccountReportConsolidatedDataContract _this, NoYes _processBankStatementsAfterImport, bool _k__chain)
+            public static NoYes chainParmProcessBankStatementsAfterImport(WELROTECAccountReportConsolidatedDataContract _this, NoYes _processBankStatementsAfterImport, bool usedefault)
             {
-                Stack<int> _k_main_stack = null;
-                if ((_k_main_stack = _this.getChainStack("parmProcessBankStatementsAfterImport")) != null && parmProcessBankStatementsAfterImportList != null && _k_main_stack.Count != 0)
+                Stack<int> chainStack = null;
+                if ((chainStack = _this.getChainStack("parmProcessBankStatementsAfterImport")) != null && parmProcessBankStatementsAfterImportList != null && chainStack.Count != 0)
                 {
-                    int _k_main_i;
-                    if ((_k_main_i = _k_main_stack.Peek()) < parmProcessBankStatementsAfterImportList.Count)
+                    int index;
+                    if ((index = chainStack.Peek()) < parmProcessBankStatementsAfterImportList.Count)
                     {
                         // Wrappers registered for a type that this object neither is nor derives
                         // from are skipped. For example, with top index 0 and only entry 2
                         // matching, wrapper 2 runs and the frame becomes 3.
-                        while (_k_main_i < parmProcessBankStatementsAfterImportTypeList.Count && !_this.GetType().Equals(parmProcessBankStatementsAfterImportTypeList[_k_main_i]) && !_this.GetType().IsSubclassOf(parmProcessBankStatementsAfterImportTypeList[_k_main_i]))
+                        while (index < parmProcessBankStatementsAfterImportTypeList.Count && !_this.GetType().Equals(parmProcessBankStatementsAfterImportTypeList[index]) && !_this.GetType().IsSubclassOf(parmProcessBankStatementsAfterImportTypeList[index]))
                         {
-                            _k_main_i++;
+                            index++;
                         }
 
-                        if (_k_main_i < parmProcessBankStatementsAfterImportList.Count)
+                        if (index < parmProcessBankStatementsAfterImportList.Count)
                         {
-                            ParmProcessBankStatementsAfterImportDelegate _k_main_f = parmProcessBankStatementsAfterImportList[_k_main_i];
+                            ParmProcessBankStatementsAfterImportDelegate wrapper = parmProcessBankStatementsAfterImportList[index];
 
-                            _k_main_stack.Pop();
+                            chainStack.Pop();
 
                             // The frame is advanced past the chosen wrapper before it runs, so its
                             // call to next continues with the following entry.
-                            _k_main_stack.Push(_k_main_i + 1);
+                            chainStack.Push(index + 1);
 
-                            return _k_main_f(_this, _processBankStatementsAfterImport);
+                            return wrapper(_this, _processBankStatementsAfterImport);
                         }
 
                         // No matching wrapper remains. The frame records the scanned position, and
                         // the call falls through to Core.
-                        _k_main_stack.Pop();
+                        chainStack.Pop();
 
-                        _k_main_stack.Push(_k_main_i);
+                        chainStack.Push(index);
                     }
                 }
 
-                return _this.parmProcessBankStatementsAfterImportCore(_processBankStatementsAfterImport, _k__chain);
+                return _this.parmProcessBankStatementsAfterImportCore(_processBankStatementsAfterImport, usedefault);
             }
 
             [DebuggerHidden]
-            public static NoYes chainParmEnableCurrencyLookup(WELROTECAccountReportConsolidatedDataContract _this, NoYes _enableCurrencyLookup, bool _k__chain)
+            public static NoYes chainParmEnableCurrencyLookup(WELROTECAccountReportConsolidatedDataContract _this, NoYes _enableCurrencyLookup, bool usedefault)
             {
-                Stack<int> _k_main_stack = null;
-                if ((_k_main_stack = _this.getChainStack("parmEnableCurrencyLookup")) != null && parmEnableCurrencyLookupList != null && _k_main_stack.Count != 0)
+                Stack<int> chainStack = null;
+                if ((chainStack = _this.getChainStack("parmEnableCurrencyLookup")) != null && parmEnableCurrencyLookupList != null && chainStack.Count != 0)
                 {
-                    int _k_main_i;
-                    if ((_k_main_i = _k_main_stack.Peek()) < parmEnableCurrencyLookupList.Count)
+                    int index;
+                    if ((index = chainStack.Peek()) < parmEnableCurrencyLookupList.Count)
                     {
                         // This applies the same type filter as for
                         // parmProcessBankStatementsAfterImport, using the currency lookup type
                         // list.
-                        while (_k_main_i < parmEnableCurrencyLookupTypeList.Count && !_this.GetType().Equals(parmEnableCurrencyLookupTypeList[_k_main_i]) && !_this.GetType().IsSubclassOf(parmEnableCurrencyLookupTypeList[_k_main_i]))
+                        while (index < parmEnableCurrencyLookupTypeList.Count && !_this.GetType().Equals(parmEnableCurrencyLookupTypeList[index]) && !_this.GetType().IsSubclassOf(parmEnableCurrencyLookupTypeList[index]))
                         {
-                            _k_main_i++;
+                            index++;
                         }
 
-                        if (_k_main_i < parmEnableCurrencyLookupList.Count)
+                        if (index < parmEnableCurrencyLookupList.Count)
                         {
-                            ParmEnableCurrencyLookupDelegate _k_main_f = parmEnableCurrencyLookupList[_k_main_i];
+                            ParmEnableCurrencyLookupDelegate wrapper = parmEnableCurrencyLookupList[index];
 
-                            _k_main_stack.Pop();
+                            chainStack.Pop();
 
                             // The frame is advanced before the wrapper is invoked, so a nested
                             // next call moves on to the following wrapper.
-                            _k_main_stack.Push(_k_main_i + 1);
+                            chainStack.Push(index + 1);
 
-                            return _k_main_f(_this, _enableCurrencyLookup);
+                            return wrapper(_this, _enableCurrencyLookup);
                         }
 
-                        _k_main_stack.Pop();
+                        chainStack.Pop();
 
-                        _k_main_stack.Push(_k_main_i);
+                        chainStack.Push(index);
                     }
                 }
 
-                return _this.parmEnableCurrencyLookupCore(_enableCurrencyLookup, _k__chain);
+                return _this.parmEnableCurrencyLookupCore(_enableCurrencyLookup, usedefault);
             }
         }
 

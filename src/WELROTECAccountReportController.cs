@@ -82,12 +82,12 @@ namespace Dynamics.AX.Application
 
         [EditorBrowsable(EditorBrowsableState.Never), OptionalParameterGeneratedMethod()]
         [DebuggerHidden()]
-        public static WELROTECAccountReportController construct([In()] bool _loadFromSyslastValue, [In()] [DefaultParameterValue(true)] bool _localCallToken0)
+        public static WELROTECAccountReportController construct([In()] bool _loadFromSyslastValue, [In()] [DefaultParameterValue(true)] bool usedefault)
         {
-            if (_localCallToken0) { _loadFromSyslastValue = true; }
+            if (usedefault) { _loadFromSyslastValue = true; }
             if (WELROTECAccountReportControllerCoCHelper.constructList.Count <= 0)
             {
-                return construct__NextCoCMethod(_loadFromSyslastValue, _localCallToken0);
+                return construct__NextCoCMethod(_loadFromSyslastValue, usedefault);
             }
             try
             {
@@ -96,7 +96,7 @@ namespace Dynamics.AX.Application
                     constructCallStack = new Stack<int>();
                 }
                 constructCallStack.Push(0);
-                return WELROTECAccountReportControllerCoCHelper.callConstruct(null, _loadFromSyslastValue, _localCallToken0);
+                return WELROTECAccountReportControllerCoCHelper.callConstruct(null, _loadFromSyslastValue, usedefault);
             }
             finally
             {
@@ -122,7 +122,7 @@ namespace Dynamics.AX.Application
         }
 
         [EditorBrowsable(EditorBrowsableState.Never), OptionalParameterGeneratedMethod()]
-        public static WELROTECAccountReportController construct__NextCoCMethod([In()] bool _loadFromSyslastValue, [In()] [DefaultParameterValue(true)] bool _localCallToken0)
+        public static WELROTECAccountReportController construct__NextCoCMethod([In()] bool _loadFromSyslastValue, [In()] [DefaultParameterValue(true)] bool usedefault)
         {
             XppPrePostArgs xppPrePostArgs = default;
             bool publisherScopeEntered = false;
@@ -318,7 +318,7 @@ namespace Dynamics.AX.Application
             public static List<MainDelegate> mainList = new List<MainDelegate>(4);
 
             [DebuggerHidden()]
-            public static WELROTECAccountReportController callConstruct(WELROTECAccountReportController instance, bool arg0, bool _localCallToken0)
+            public static WELROTECAccountReportController callConstruct(WELROTECAccountReportController instance, bool arg0, bool usedefault)
             {
                 Stack<int> __CallStack = WELROTECAccountReportController.constructCallStack;
 
@@ -333,7 +333,7 @@ namespace Dynamics.AX.Application
                         return __CoCDelegate(arg0);
                     }
                 }
-                return WELROTECAccountReportController.construct__NextCoCMethod(arg0, _localCallToken0);
+                return WELROTECAccountReportController.construct__NextCoCMethod(arg0, usedefault);
             }
 
             [DebuggerHidden()]
