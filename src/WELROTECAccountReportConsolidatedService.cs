@@ -166,7 +166,7 @@ namespace Dynamics.AX.Application
 
         private void importAccountReportIbanDetail()
         {
-            string              s;
+            string              line;
             string              recordType;
             string              ibanNumber = PredefinedFunctions.GetNullString();
             List                accountReportLines = new List(Types.String);
@@ -180,16 +180,16 @@ namespace Dynamics.AX.Application
 
             System.IO.StreamReader  sr = new System.IO.StreamReader(ms);
 
-            s = sr.ReadLine();
+            line = sr.ReadLine();
 
             // An empty line ends reading just like end of stream, so any lines after a blank line
             // are never read.
-            while (!string.IsNullOrEmpty(s))
+            while (!string.IsNullOrEmpty(line))
             {
                 // The first character of each line is its record type: "0" starts a new statement,
                 // so earlier lines collected for another account are dropped; "1" carries the IBAN
                 // at positions 6–21 (16 characters).
-                recordType = PredefinedFunctions.Substr(s, 1, 1);
+                recordType = PredefinedFunctions.Substr(line, 1, 1);
 
                 switch (recordType)
                 {
@@ -198,11 +198,11 @@ namespace Dynamics.AX.Application
                         break;
 
                     case "1":
-                        ibanNumber  = PredefinedFunctions.Substr(s, 6, 16);
+                        ibanNumber  = PredefinedFunctions.Substr(line, 6, 16);
                         break;
                 }
 
-                accountReportLines.addEnd(s);
+                accountReportLines.addEnd(line);
 
                 // Collection stops at the first "9" record whose preceding "1" record matched this
                 // detail's IBAN, so the list holds exactly that account's statement from its "0"
@@ -213,7 +213,7 @@ namespace Dynamics.AX.Application
                     break;
                 }
 
-                s   = sr.ReadLine();
+                line = sr.ReadLine();
             }
 
             sr.Close();

@@ -87,13 +87,13 @@ namespace Dynamics.AX.Application
         }
         public void processreal( [In]WELROTECAccountReportDataContract _contract)
         {
-            bool traceEnabled  = false;
+            bool publisherScopeEntered  = false;
 
             XppPrePostArgs args = null;
             try
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter(@"xppSource://Source/DLWIsabelConnector\AxClass_WELROTECAccountReportService.xpp", @"Dynamics.AX.Application.WELROTECAccountReportService::process", 10U);
-                traceEnabled = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope(@"class:WELROTECAccountReportService.process", 1, @"ixsalio");
+                publisherScopeEntered = Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.EnterPublisherScope(@"class:WELROTECAccountReportService.process", 1, @"ixsalio");
 
                 // CoC PRE
                 if (null != WELROTECAccountReportService.processPreHandler || null != WELROTECAccountReportService.processPostHandler )
@@ -131,7 +131,7 @@ namespace Dynamics.AX.Application
             {
                 Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodExit(@"xppSource://Source/DLWIsabelConnector\AxClass_WELROTECAccountReportService.xpp", @"Dynamics.AX.Application.WELROTECAccountReportService::process", 10U);
 
-                if (traceEnabled == true)
+                if (publisherScopeEntered == true)
                 {
                     Microsoft.Dynamics.Ax.Xpp.ManagedSessionState.LeavePublisherScope(@"class:WELROTECAccountReportService.process", 1, @"ixsalio");
                 }

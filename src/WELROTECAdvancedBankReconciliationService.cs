@@ -76,7 +76,7 @@ namespace Dynamics.AX.Application
         protected void processBankAccount(BankAccountTable _bankAccountTable)
         {
             WELROTECAccountReport           accountReport = new WELROTECAccountReport();
-            bool                         ReportError = false;
+            bool                         reportError = false;
 
             int enableCurrencyLookup = Convert.ToInt32(contract.parmEnableCurrencyLookup());
 
@@ -134,7 +134,7 @@ namespace Dynamics.AX.Application
                     // that report's statement.
                     PredefinedFunctions.ttsbegin();
 
-                    ReportError = false;
+                    reportError = false;
 
                     MemoryStream outputStream = new MemoryStream();
                     WELROTECAbstractBankConnector.construct().getAccountReport(accountReport.ReportId, outputStream);
@@ -153,7 +153,7 @@ namespace Dynamics.AX.Application
                 catch (Exception)
                 {
                     PredefinedFunctions.ttsabort();
-                    ReportError = true;
+                    reportError = true;
                     // Rethrown so the caller aborts and logs this bank account; remaining reports
                     // of the account are not attempted after a failure.
                     throw;
@@ -162,7 +162,7 @@ namespace Dynamics.AX.Application
                 {
                     // Runs whether or not the import succeeded, so every fetched report ends
                     // either processed or failed with the current infolog messages attached.
-                    accountReport.setStatus(ReportError ? NoYes.Yes : NoYes.No, ReportError ? NoYes.No : NoYes.Yes, ReportError ? Global.infolog().infologData() : ContainerHelper.connull);
+                    accountReport.setStatus(reportError ? NoYes.Yes : NoYes.No, reportError ? NoYes.No : NoYes.Yes, reportError ? Global.infolog().infologData() : ContainerHelper.connull);
                 }
             }
         }

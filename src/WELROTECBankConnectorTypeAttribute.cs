@@ -213,7 +213,7 @@ namespace Dynamics.AX.Application
 
         public string __Original_WELROTECBankConnectorTypeAttribute_parmCacheKey()
         {
-            XppPrePostArgs pre = null;
+            XppPrePostArgs xppPrePostArgs = null;
             bool enteredPublisherScope = false;
             string ret;
             try
@@ -222,18 +222,18 @@ namespace Dynamics.AX.Application
                 enteredPublisherScope = ManagedSessionState.EnterPublisherScope("class:WELROTECBankConnectorTypeAttribute.parmCacheKey", 1, "ixsalio");
                 if (WELROTECBankConnectorTypeAttribute.parmCacheKeyPreHandler != null || WELROTECBankConnectorTypeAttribute.parmCacheKeyPostHandler != null)
                 {
-                    pre = new XppPrePostArgs((object) this);
+                    xppPrePostArgs = new XppPrePostArgs((object) this);
                     if (WELROTECBankConnectorTypeAttribute.parmCacheKeyPreHandler != null)
-                        WELROTECBankConnectorTypeAttribute.parmCacheKeyPreHandler(pre);
+                        WELROTECBankConnectorTypeAttribute.parmCacheKeyPreHandler(xppPrePostArgs);
                 }
                 ret = PredefinedFunctions.strfmt("%1;%2", (object) "WELROTECBankConnectorTypeAttribute", (object) Global.enum2Symbol(Global.enumName2Id("WELROTECBankConnectorTypes"), (int) this.connectorType));
 
                 if (WELROTECBankConnectorTypeAttribute.parmCacheKeyPostHandler != null)
                 {
-                    pre.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                    pre.setReturnValue((object) ret);
-                    WELROTECBankConnectorTypeAttribute.parmCacheKeyPostHandler(pre);
-                    ret = CastHelper.ObjectToString(pre.getReturnValue());
+                    xppPrePostArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
+                    xppPrePostArgs.setReturnValue((object) ret);
+                    WELROTECBankConnectorTypeAttribute.parmCacheKeyPostHandler(xppPrePostArgs);
+                    ret = CastHelper.ObjectToString(xppPrePostArgs.getReturnValue());
                 }
             }
             finally
@@ -247,7 +247,7 @@ namespace Dynamics.AX.Application
 
         public bool __Original_WELROTECBankConnectorTypeAttribute_useSingleton()
         {
-            XppPrePostArgs pre = null;
+            XppPrePostArgs xppPrePostArgs = null;
             bool enteredPublisherScope = false;
             bool ret;
             try
@@ -256,17 +256,17 @@ namespace Dynamics.AX.Application
               enteredPublisherScope = ManagedSessionState.EnterPublisherScope("class:WELROTECBankConnectorTypeAttribute.useSingleton", 1, "ixsalio");
               if (WELROTECBankConnectorTypeAttribute.useSingletonPreHandler != null || WELROTECBankConnectorTypeAttribute.useSingletonPostHandler != null)
               {
-                pre = new XppPrePostArgs((object) this);
+                xppPrePostArgs = new XppPrePostArgs((object) this);
                 if (WELROTECBankConnectorTypeAttribute.useSingletonPreHandler != null)
-                  WELROTECBankConnectorTypeAttribute.useSingletonPreHandler(pre);
+                  WELROTECBankConnectorTypeAttribute.useSingletonPreHandler(xppPrePostArgs);
               }
               ret = false;
               if (WELROTECBankConnectorTypeAttribute.useSingletonPostHandler != null)
               {
-                pre.setCalledWhen(XppEventHandlerCalledWhen.Post);
-                pre.setReturnValue((object) ret);
-                WELROTECBankConnectorTypeAttribute.useSingletonPostHandler(pre);
-                ret = CastHelper.ToBoolean(pre.getReturnValue());
+                xppPrePostArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
+                xppPrePostArgs.setReturnValue((object) ret);
+                WELROTECBankConnectorTypeAttribute.useSingletonPostHandler(xppPrePostArgs);
+                ret = CastHelper.ToBoolean(xppPrePostArgs.getReturnValue());
               }
             }
             finally

@@ -173,7 +173,7 @@ namespace Dynamics.AX.Application
             public static System.Collections.Generic.List<WELROTECBankStatementImportBatchClass_Extension.WELROTECInitializeDelegate> WELROTECInitializeList = new System.Collections.Generic.List<WELROTECBankStatementImportBatchClass_Extension.WELROTECInitializeDelegate>(4);
             public static System.Collections.Generic.List<System.Type> WELROTECInitializeTypeList = new System.Collections.Generic.List<System.Type>(4);
             [System.Diagnostics.DebuggerHiddenAttribute]
-            public static void callNext(BankStatementImportBatch instance, string arg0, string arg1, string arg2, string arg3, Microsoft.Dynamics.Ax.Xpp.NoYes arg4, long arg5)
+            public static void callNext(BankStatementImportBatch instance, string _fileName, string _uploadFileURL, string _uploadFileId, string _bankAccountId, Microsoft.Dynamics.Ax.Xpp.NoYes _matchAfterImport, long _bankStatementFormatRecId)
             {
                 System.Collections.Generic.Stack<int> executionStateStack = WELROTECBankStatementImportBatchClass_Extension.__GetExtensionFromHost__(instance).getExecutionStateStack("WELROTECInitialize");
                 if (executionStateStack != null && WELROTECBankStatementImportBatchClass_Extension.WELROTECBankStatementImportBatchClass_ExtensionCoCHelper.WELROTECInitializeList != null && executionStateStack.Count != 0)
@@ -196,11 +196,11 @@ namespace Dynamics.AX.Application
                     {
                         executionStateStack.Pop();
                         executionStateStack.Push(executionState + 1);
-                        WELROTECBankStatementImportBatchClass_Extension.WELROTECBankStatementImportBatchClass_ExtensionCoCHelper.WELROTECInitializeList[executionState](instance, arg0, arg1, arg2, arg3, arg4, arg5);
+                        WELROTECBankStatementImportBatchClass_Extension.WELROTECBankStatementImportBatchClass_ExtensionCoCHelper.WELROTECInitializeList[executionState](instance, _fileName, _uploadFileURL, _uploadFileId, _bankAccountId, _matchAfterImport, _bankStatementFormatRecId);
                         return;
                     }
                 }
-                WELROTECBankStatementImportBatchClass_Extension.WELROTECInitializeImplementation(instance, arg0, arg1, arg2, arg3, arg4, arg5);
+                WELROTECBankStatementImportBatchClass_Extension.WELROTECInitializeImplementation(instance, _fileName, _uploadFileURL, _uploadFileId, _bankAccountId, _matchAfterImport, _bankStatementFormatRecId);
             }
         }
         public delegate void WELROTECInitializeDelegate(BankStatementImportBatch p0, string p1, string p2, string p3, string p4, Microsoft.Dynamics.Ax.Xpp.NoYes p5, long p6);

@@ -239,16 +239,16 @@ namespace Dynamics.AX.Application
 				// Without an active stack the chain is bypassed and the original runs.
 				if (vtableMethodStack != null && global::Dynamics.AX.Application.WELROTECDownloadAccountReportFileToUser.WELROTECDownloadAccountReportFileToUserCoCHelper.mainList != null && vtableMethodStack.Count != 0)
 				{
-					int currentIndex_ = vtableMethodStack.Peek();
-					if (currentIndex_ < global::Dynamics.AX.Application.WELROTECDownloadAccountReportFileToUser.WELROTECDownloadAccountReportFileToUserCoCHelper.mainList.Count)
+					int currentIndex = vtableMethodStack.Peek();
+					if (currentIndex < global::Dynamics.AX.Application.WELROTECDownloadAccountReportFileToUser.WELROTECDownloadAccountReportFileToUserCoCHelper.mainList.Count)
 					{
-						global::Dynamics.AX.Application.WELROTECDownloadAccountReportFileToUser.main_CoCDelegate  vtableDelegate_ = global::Dynamics.AX.Application.WELROTECDownloadAccountReportFileToUser.WELROTECDownloadAccountReportFileToUserCoCHelper.mainList[currentIndex_];
+						global::Dynamics.AX.Application.WELROTECDownloadAccountReportFileToUser.main_CoCDelegate  vtableDelegate = global::Dynamics.AX.Application.WELROTECDownloadAccountReportFileToUser.WELROTECDownloadAccountReportFileToUserCoCHelper.mainList[currentIndex];
 						// Advances the top index before invoking the delegate, so the delegate's
 						// next call continues with the following extension. Once the index reaches
 						// the list count, the call falls through to main_Original.
 						vtableMethodStack.Pop();
-						vtableMethodStack.Push(currentIndex_+1);
-						vtableDelegate_(arg0);
+						vtableMethodStack.Push(currentIndex+1);
+						vtableDelegate(arg0);
 						return;
 					}
 				}

@@ -107,7 +107,7 @@ namespace Dynamics.AX.Application
             queryStringParameters = new Map(Types.String, Types.String);
         }
 
-        private string doRequest(string _Json, bool _rethrow = false)
+        private string doRequest(string _json, bool _rethrow = false)
         {
             HttpWebRequest webRequest = null;
             ServicePoint servicePoint = null;
@@ -116,7 +116,7 @@ namespace Dynamics.AX.Application
             new InteropPermission(InteropKind.ClrInterop).assert();
             try
             {
-                webRequest = this.getWebRequest(requestUrl, _Json);
+                webRequest = this.getWebRequest(requestUrl, _json);
                 servicePoint = webRequest.ServicePoint;
                 // The request body is sent without first waiting for a 100-Continue reply from the
                 // server.
@@ -176,7 +176,7 @@ namespace Dynamics.AX.Application
             return signatureCertificate;
         }
 
-        private HttpWebRequest getWebRequest(string _requestUrl, string _Json)
+        private HttpWebRequest getWebRequest(string _requestUrl, string _json)
         {
             byte[] bytes = null;
             HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(_requestUrl);
@@ -186,11 +186,11 @@ namespace Dynamics.AX.Application
             this.addWebRequestHeaders();
             webRequest.Method = actionMethod;
             webRequest.KeepAlive = true;
-            // Only POST writes a body; for any other method _Json is ignored and no content type
+            // Only POST writes a body; for any other method _json is ignored and no content type
             // is set.
             if (string.Equals(actionMethod, WELROTECWebRequestConstants.postAction, StringComparison.OrdinalIgnoreCase))
             {
-                bytes = new UTF8Encoding().GetBytes(_Json);
+                bytes = new UTF8Encoding().GetBytes(_json);
                 webRequest.ContentType = contentType;
                 // ContentLength is the UTF-8 byte count, not the character count, so non-ASCII
                 // text still gets the right length.
