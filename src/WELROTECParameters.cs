@@ -420,18 +420,15 @@ namespace Dynamics.AX.Application
                 bool raiseDataAccessExceptions)
             {
                 Stack<int> coc_stack = WELROTECParameters.@_COC_RECURSION_POS_STACK();
-                Stack<int> stackRef = coc_stack;
-                if (((coc_stack != null) && (WELROTECParameters.WELROTECParametersCoCHelper.findList != null)) && (stackRef.Count != 0))
+                if (((coc_stack != null) && (WELROTECParameters.WELROTECParametersCoCHelper.findList != null)) && (coc_stack.Count != 0))
                 {
                     int positionIndex;
-                    if ((positionIndex = stackRef.Peek()) < WELROTECParameters.WELROTECParametersCoCHelper.findList.Count)
+                    if ((positionIndex = coc_stack.Peek()) < WELROTECParameters.WELROTECParametersCoCHelper.findList.Count)
                     {
                         WELROTECParametersDelegate dlg = WELROTECParameters.WELROTECParametersCoCHelper.findList[positionIndex];
-                        bool _forUpdate_deref = _forUpdate;
-                        Stack<int> tmp_cast = stackRef;
-                        tmp_cast.Pop();
-                        tmp_cast.Push(positionIndex + 1);
-                        return dlg(_forUpdate_deref);
+                        coc_stack.Pop();
+                        coc_stack.Push(positionIndex + 1);
+                        return dlg(_forUpdate);
                     }
                 }
 

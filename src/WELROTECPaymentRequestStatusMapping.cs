@@ -319,24 +319,21 @@ namespace Dynamics.AX.Application
             static public WELROTECPaymentRequestStatusMapping WELROTECPaymentRequestStatusMappingCoCHelpersteppedFind(WELROTECPaymentRequestStatusMapping instance, string arg0 , bool arg1 ,bool _callExtension )
             {
                 var stack = WELROTECPaymentRequestStatusMappingCoCHelpercombinationPositions;
-                System.Collections.Generic.Stack<int> localcombinationPositions;
 
                 // If stack cannot be found or empty, the default method will be called.
-                if(stack == null || findList == null || (localcombinationPositions = stack).Count == 0) return find_Original(arg0 , arg1 , _callExtension);
+                if(stack == null || findList == null || stack.Count == 0) return find_Original(arg0 , arg1 , _callExtension);
                 
-                int currentPosition = localcombinationPositions.Peek();
+                int currentPosition = stack.Peek();
 
                 // If the position exceeds the bounds, the default method will be called.
                 if(currentPosition >= findList.Count) return find_Original(arg0 , arg1 , _callExtension);
 
                 var handler = findList[currentPosition];
-                var arg0local = arg0;var arg1local = arg1;
-                var localcombinationPositions2 = localcombinationPositions;
                 
-                localcombinationPositions2.Pop();
-                localcombinationPositions2.Push(currentPosition + 1);
+                stack.Pop();
+                stack.Push(currentPosition + 1);
                 
-                return handler(arg0local , arg1local );
+                return handler(arg0 , arg1 );
             }
         }
 

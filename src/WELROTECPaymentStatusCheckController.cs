@@ -340,22 +340,19 @@ namespace Dynamics.AX.Application
             public static WELROTECPaymentStatusCheckController nextConstruct(WELROTECPaymentStatusCheckController instance, bool _loadFromSyslastValue, bool _DF_)
             {
                 System.Collections.Generic.Stack<int> callStack = WELROTECPaymentStatusCheckController.getConstructCallStack();
-                System.Collections.Generic.Stack<int> index = callStack;
                 if(callStack is not null)
                 {
                     if(constructList is not null)
                     {
-                        if(index.Count != 0)
+                        if(callStack.Count != 0)
                         {
                             int position;
-                            if((position = index.Peek()) < constructList.Count)
+                            if((position = callStack.Peek()) < constructList.Count)
                             {
                                 ConstructHandler handler = constructList[position];
-                                bool loadFromSyslastValue = _loadFromSyslastValue;
-                                System.Collections.Generic.Stack<int> stack = index;
-                                stack.Pop();
-                                stack.Push(position + 1);
-                                return handler(loadFromSyslastValue);
+                                callStack.Pop();
+                                callStack.Push(position + 1);
+                                return handler(_loadFromSyslastValue);
                             }
                         }
                     }
@@ -366,9 +363,8 @@ namespace Dynamics.AX.Application
             [DebuggerHidden]
             public static string nextDefaultCaption(WELROTECPaymentStatusCheckController instance)
             {
-                System.Collections.Generic.Stack<int> index = instance.getCallStack("defaultCaption");
-                System.Collections.Generic.Stack<int> callStack = index;
-                if(index is not null)
+                System.Collections.Generic.Stack<int> callStack = instance.getCallStack("defaultCaption");
+                if(callStack is not null)
                 {
                     if(defaultCaptionList is not null)
                     {
@@ -389,11 +385,9 @@ namespace Dynamics.AX.Application
                                 if(position < defaultCaptionList.Count)
                                 {
                                     DefaultCaptionHandler handler = defaultCaptionList[position];
-                                    WELROTECPaymentStatusCheckController target = instance;
-                                    System.Collections.Generic.Stack<int> stack = callStack;
-                                    stack.Pop();
-                                    stack.Push(position + 1);
-                                    return handler(target);
+                                    callStack.Pop();
+                                    callStack.Push(position + 1);
+                                    return handler(instance);
                                 }
                                 else
                                 {
@@ -411,22 +405,19 @@ namespace Dynamics.AX.Application
             public static void nextMain(WELROTECPaymentStatusCheckController instance, Args _args)
             {
                 System.Collections.Generic.Stack<int> callStack = WELROTECPaymentStatusCheckController.getMainCallStack();
-                System.Collections.Generic.Stack<int> cache = callStack;
                 if(callStack is not null)
                 {
                     if(mainList is not null)
                     {
-                        if(cache.Count != 0)
+                        if(callStack.Count != 0)
                         {
                             int position;
-                            if((position = cache.Peek()) < mainList.Count)
+                            if((position = callStack.Peek()) < mainList.Count)
                             {
                                 MainHandler handler = mainList[position];
-                                Args args = _args;
-                                System.Collections.Generic.Stack<int> stack = cache;
-                                stack.Pop();
-                                stack.Push(position + 1);
-                                handler(args);
+                                callStack.Pop();
+                                callStack.Push(position + 1);
+                                handler(_args);
                                 return;
                             }
                         }

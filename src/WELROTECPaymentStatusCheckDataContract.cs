@@ -337,14 +337,12 @@ namespace Dynamics.AX.Application
                     else
                     {
                         XppCoCChainDelegate_getQuery0 del = getQueryList[localNextSequenceId];
-                        WELROTECPaymentStatusCheckDataContract instance_local = instance;
-                        Stack<int> stack_local = chainStack;
-                        stack_local.Pop();
+                        chainStack.Pop();
                         // The next index is stored before the delegate runs, so when the extension
                         // calls next, the recursion resumes at the following entry.
-                        stack_local.Push(localNextSequenceId + 1);
+                        chainStack.Push(localNextSequenceId + 1);
 
-                        return del(instance_local);
+                        return del(instance);
                     }
                 }
 
@@ -370,15 +368,12 @@ namespace Dynamics.AX.Application
                     else
                     {
                         XppCoCChainDelegate_parmQuery1 del = parmQueryList[localNextSequenceId];
-                        WELROTECPaymentStatusCheckDataContract instance_local = instance;
-                        string arg0_local = arg0;
-                        Stack<int> stack_local = chainStack;
-                        stack_local.Pop();
-                        stack_local.Push(localNextSequenceId + 1);
+                        chainStack.Pop();
+                        chainStack.Push(localNextSequenceId + 1);
 
                         // _parmOptimized is not passed along, so the base call below receives the
                         // original flag only when no extension intercepts.
-                        return del(instance_local, arg0_local);
+                        return del(instance, arg0);
                     }
                 }
 
@@ -404,13 +399,10 @@ namespace Dynamics.AX.Application
                     else
                     {
                         XppCoCChainDelegate_setQuery2 del = setQueryList[localNextSequenceId];
-                        WELROTECPaymentStatusCheckDataContract instance_local = instance;
-                        Query arg0_local = arg0;
-                        Stack<int> stack_local = chainStack;
-                        stack_local.Pop();
-                        stack_local.Push(localNextSequenceId + 1);
+                        chainStack.Pop();
+                        chainStack.Push(localNextSequenceId + 1);
 
-                        del(instance_local, arg0_local);
+                        del(instance, arg0);
 
                         return;
                     }
