@@ -11,8 +11,6 @@ using System.Collections;
 
 namespace Dynamics.AX.Application
 {
-    using ByteMemoryStream = System.IO.MemoryStream;
-    
     public class WELROTECFileDestinationIsabelConnect : XppObjectBase, ERIFileDestination
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -162,7 +160,7 @@ namespace Dynamics.AX.Application
                     }
                 }
 
-                System.IO.Stream fileStream = new ByteMemoryStream();
+                System.IO.Stream fileStream = new System.IO.MemoryStream();
                 if (newFileStreamPostHandler != null)
                 {
                     ((XppPrePostArgs)xpp_args_0).setArg("_filePath", _filePath);
@@ -560,7 +558,7 @@ namespace Dynamics.AX.Application
                     }
                 }
 
-                ByteMemoryStream entryDataStream = null;
+                System.IO.MemoryStream entryDataStream = null;
                 System.IO.Stream deflateStream = null;
                 Object entryCollection = null;
                 using ZipArchive zipArchive = new ZipArchive(_stream, ZipArchiveMode.Read, true);
@@ -574,7 +572,7 @@ namespace Dynamics.AX.Application
                         if (TrueFalseHelper.TrueFalse(entry.FullName.EndsWith(xmlFileExtension, StringComparison.OrdinalIgnoreCase)))
                         {
                             deflateStream = entry.Open();
-                            entryDataStream = new ByteMemoryStream();
+                            entryDataStream = new System.IO.MemoryStream();
                             deflateStream.CopyTo(entryDataStream);
                             deflateStream.Close();
                             deflateStream.Dispose();
