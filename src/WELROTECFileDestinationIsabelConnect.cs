@@ -689,12 +689,9 @@ namespace Dynamics.AX.Application
                         {
                             {
                                 newStreamCallback dlgPreviousImplementation = WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.newFileStreamList[i];
-                                WELROTECFileDestinationIsabelConnect loc_this = instance;
-                                string loc_1_filePath = arg0;
-                                Stack<int> loc_2_newFileStreamCounter = newFileStreamCounter;
-                                loc_2_newFileStreamCounter.Pop();
-                                loc_2_newFileStreamCounter.Push(i + 1);
-                                return dlgPreviousImplementation(loc_this, loc_1_filePath);
+                                newFileStreamCounter.Pop();
+                                newFileStreamCounter.Push(i + 1);
+                                return dlgPreviousImplementation(instance, arg0);
                             }
                         }
                         else
@@ -726,13 +723,9 @@ namespace Dynamics.AX.Application
                         {
                             {
                                 saveStreamFileCallback dlgPreviousImplementation = WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.saveFileList[i];
-                                WELROTECFileDestinationIsabelConnect loc_this = instance;
-                                System.IO.Stream loc_1__stream = arg0;
-                                string loc_2__filePath = arg1;
-                                Stack<int> loc_3_saveFileCounter = saveFileCounter;
-                                loc_3_saveFileCounter.Pop();
-                                loc_3_saveFileCounter.Push(i + 1);
-                                return dlgPreviousImplementation(loc_this, loc_1__stream, loc_2__filePath);
+                                saveFileCounter.Pop();
+                                saveFileCounter.Push(i + 1);
+                                return dlgPreviousImplementation(instance, arg0, arg1);
                             }
                         }
                         else
@@ -764,11 +757,9 @@ namespace Dynamics.AX.Application
                         {
                             {
                                 paymentRequestIdCallback dlgPreviousImplementation = WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestIdList[i];
-                                WELROTECFileDestinationIsabelConnect loc_this = instance;
-                                Stack<int> loc_1_parmPaymentRequestIdCounter = parmPaymentRequestIdCounter;
-                                loc_1_parmPaymentRequestIdCounter.Pop();
-                                loc_1_parmPaymentRequestIdCounter.Push(i + 1);
-                                return dlgPreviousImplementation(loc_this);
+                                parmPaymentRequestIdCounter.Pop();
+                                parmPaymentRequestIdCounter.Push(i + 1);
+                                return dlgPreviousImplementation(instance);
                             }
                         }
                         else
@@ -800,11 +791,9 @@ namespace Dynamics.AX.Application
                         {
                             {
                                 paymentRequestStatusCallback dlgPreviousImplementation = WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmPaymentRequestStatusList[i];
-                                WELROTECFileDestinationIsabelConnect loc_this = instance;
-                                Stack<int> loc_1_parmPaymentRequestStatusCounter = parmPaymentRequestStatusCounter;
-                                loc_1_parmPaymentRequestStatusCounter.Pop();
-                                loc_1_parmPaymentRequestStatusCounter.Push(i + 1);
-                                return dlgPreviousImplementation(loc_this);
+                                parmPaymentRequestStatusCounter.Pop();
+                                parmPaymentRequestStatusCounter.Push(i + 1);
+                                return dlgPreviousImplementation(instance);
                             }
                         }
                         else
@@ -836,11 +825,9 @@ namespace Dynamics.AX.Application
                         {
                             {
                                 uploadSucceededCallback dlgPreviousImplementation = WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.parmUploadSucceededList[i];
-                                WELROTECFileDestinationIsabelConnect loc_this = instance;
-                                Stack<int> loc_1_parmUploadSucceededCounter = parmUploadSucceededCounter;
-                                loc_1_parmUploadSucceededCounter.Pop();
-                                loc_1_parmUploadSucceededCounter.Push(i + 1);
-                                return dlgPreviousImplementation(loc_this);
+                                parmUploadSucceededCounter.Pop();
+                                parmUploadSucceededCounter.Push(i + 1);
+                                return dlgPreviousImplementation(instance);
                             }
                         }
                         else
@@ -872,12 +859,9 @@ namespace Dynamics.AX.Application
                         {
                             {
                                 outStreamCallback dlgPreviousImplementation = WELROTECFileDestinationIsabelConnect.WELROTECFileDestinationIsabelConnectCoCHelper.getXmlFileFromZipStreamList[i];
-                                WELROTECFileDestinationIsabelConnect loc_this = instance;
-                                System.IO.Stream loc_1__stream = arg0;
-                                Stack<int> loc_2_getXmlFileFromZipStreamCounter = getXmlFileFromZipStreamCounter;
-                                loc_2_getXmlFileFromZipStreamCounter.Pop();
-                                loc_2_getXmlFileFromZipStreamCounter.Push(i + 1);
-                                return dlgPreviousImplementation(loc_this, loc_1__stream);
+                                getXmlFileFromZipStreamCounter.Pop();
+                                getXmlFileFromZipStreamCounter.Push(i + 1);
+                                return dlgPreviousImplementation(instance, arg0);
                             }
                         }
                         else
