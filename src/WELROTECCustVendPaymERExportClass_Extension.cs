@@ -128,12 +128,11 @@ namespace Dynamics.AX.Application
                         WELROTECCustVendPaymERExportClass_Extension.executePreHandler(xppPrePostArgs);
                     }
                 }
-                CustVendPaymERExport _this2 = _this;
                 if (object.Equals(_this, null))
                 {
                     throw new NullReferenceException();
                 }
-                WELROTECCustVendPaymERExportClass_Extension.WELROTECInsertPaymentRequest(_this2);
+                WELROTECCustVendPaymERExportClass_Extension.WELROTECInsertPaymentRequest(_this);
                 CustVendPaymERExport.CustVendPaymERExportCoCHelper.__nc2c77a645809bb1d192ed78f(_this);
                 if (WELROTECCustVendPaymERExportClass_Extension.executePostHandler != null)
                 {
@@ -157,63 +156,54 @@ namespace Dynamics.AX.Application
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECCustVendPaymERExportClass_Extension.xpp", "Dynamics.AX.Application.WELROTECCustVendPaymERExportClass_Extension::WELROTECInsertPaymentRequest", 36u);
                 WELROTECFileDestinationIsabelConnect dlwicfileDestinationIsabelConnect = null;
-                CustVendPaymERExport _this2 = _this;
                 if (object.Equals(_this, null))
                 {
                     throw new NullReferenceException();
                 }
-                if (WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this2).isIsabelExport && WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).uploadSucceeded)
+                if (WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).isIsabelExport && WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).uploadSucceeded)
                 {
                     dlwicfileDestinationIsabelConnect = (WELROTECFileDestinationIsabelConnect)_this.fileDestination;
                     PredefinedFunctions.ttsbegin();
-                    CustVendPaymERExport _this3 = _this;
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this3).isabelPaymentRequest.Clear();
-                    CustVendPaymERExport _this4 = _this;
+                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).isabelPaymentRequest.Clear();
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this4).isabelPaymentRequest.Initvalue();
-                    CustVendPaymERExport _this5 = _this;
+                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).isabelPaymentRequest.Initvalue();
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    WELROTECPaymentRequest isabelPaymentRequest = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this5).isabelPaymentRequest;
-                    CustVendPaymERExport _this6 = _this;
+                    WELROTECPaymentRequest isabelPaymentRequest = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).isabelPaymentRequest;
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    isabelPaymentRequest.PaymentRequestId = EdtHelper.GetEdtStringTruncated(WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this6).paymentRequestId, "WELROTECPaymentRequestId");
-                    CustVendPaymERExport _this7 = _this;
+                    isabelPaymentRequest.PaymentRequestId = EdtHelper.GetEdtStringTruncated(WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).paymentRequestId, "WELROTECPaymentRequestId");
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    WELROTECPaymentRequest isabelPaymentRequest2 = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this7).isabelPaymentRequest;
-                    CustVendPaymERExport _this8 = _this;
+                    WELROTECPaymentRequest isabelPaymentRequest2 = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).isabelPaymentRequest;
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    isabelPaymentRequest2.Status = EdtHelper.GetEdtStringTruncated(WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this8).paymentRequestStatus, "WELROTECPaymentRequestStatus");
-                    CustVendPaymERExport _this9 = _this;
+                    isabelPaymentRequest2.Status = EdtHelper.GetEdtStringTruncated(WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).paymentRequestStatus, "WELROTECPaymentRequestStatus");
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this9).isabelPaymentRequest.DateTimeSent = DateTimeUtil.utcNow();
-                    CustVendPaymERExport _this10 = _this;
+                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).isabelPaymentRequest.DateTimeSent = DateTimeUtil.utcNow();
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this10).isabelPaymentRequest.Insert();
+                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).isabelPaymentRequest.Insert();
                     PredefinedFunctions.ttscommit();
                 }
             }
@@ -228,12 +218,11 @@ namespace Dynamics.AX.Application
         {
             if (useCurrentValue)
             {
-                CustVendPaymERExport _this2 = _this;
                 if (object.Equals(_this, null))
                 {
                     throw new NullReferenceException();
                 }
-                _isIsabelExport = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this2).isIsabelExport;
+                _isIsabelExport = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).isIsabelExport;
             }
             if ( WELROTECCustVendPaymERExportClass_Extension.WELROTECCustVendPaymERExportClass_ExtensionCoCHelper.WELROTECParmIsIsabelExportList.Count <= 0 )
 			{
@@ -289,18 +278,16 @@ namespace Dynamics.AX.Application
                         _isIsabelExport = CastHelper.ToBoolean(xppPrePostArgs.getArg("_isIsabelExport"));
                     }
                 }
-                CustVendPaymERExport _this2 = _this;
                 if (object.Equals(_this, null))
                 {
                     throw new NullReferenceException();
                 }
-                WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this2).isIsabelExport = _isIsabelExport;
-                CustVendPaymERExport _this3 = _this;
+                WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).isIsabelExport = _isIsabelExport;
                 if (object.Equals(_this, null))
                 {
                     throw new NullReferenceException();
                 }
-                bool isIsabelExport = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this3).isIsabelExport;
+                bool isIsabelExport = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).isIsabelExport;
                 result = isIsabelExport;
                 if (WELROTECCustVendPaymERExportClass_Extension.parmIsIsabelExportPostHandler != null)
                 {
@@ -329,21 +316,17 @@ namespace Dynamics.AX.Application
             {
                 XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxClass_WELROTECCustVendPaymERExportClass_Extension.xpp", "Dynamics.AX.Application.WELROTECCustVendPaymERExportClass_Extension::updateLedgerJournalTransPaymentStatusToSent", 53u);
                 publisherScopeEntered = ManagedSessionState.EnterPublisherScope("class:WELROTECCustVendPaymERExportClass_Extension.updateLedgerJournalTransPaymentStatusToSent", 1, "ixsalio");
-                CustVendPaymERExport _this2 = _this;
                 if (object.Equals(_this, null))
                 {
                     throw new NullReferenceException();
                 }
-                if (TrueFalseHelper.TrueFalse(WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this2).isabelPaymentRequest.RecId))
+                if (TrueFalseHelper.TrueFalse(WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).isabelPaymentRequest.RecId))
                 {
-                    LedgerJournalTrans ledgerJournalTrans = _ledgerJournalTrans;
-                    string text = "WELROTECPaymentRequestId";
-                    CustVendPaymERExport _this3 = _this;
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    ((Common)ledgerJournalTrans).setFieldValue(text, EdtHelper.GetEdtStringTruncated(WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this3).isabelPaymentRequest.PaymentRequestId, "WELROTECPaymentRequestId"));
+                    ((Common)_ledgerJournalTrans).setFieldValue("WELROTECPaymentRequestId", EdtHelper.GetEdtStringTruncated(WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).isabelPaymentRequest.PaymentRequestId, "WELROTECPaymentRequestId"));
                 }
                 CustVendPaymERExport.CustVendPaymERExportCoCHelper.__n233fefc9071cd614ac16f772(_this, _ledgerJournalTrans);
             }
@@ -376,32 +359,28 @@ namespace Dynamics.AX.Application
                 }
                 WELROTECFileDestinationIsabelConnect dlwicfileDestinationIsabelConnect = null;
                 object[] arg = CustVendPaymERExport.CustVendPaymERExportCoCHelper.__n5da7bdb67f73409d8da95447(_this);
-                CustVendPaymERExport _this2 = _this;
                 if (object.Equals(_this, null))
                 {
                     throw new NullReferenceException();
                 }
-                if (WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this2).isIsabelExport)
+                if (WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).isIsabelExport)
                 {
                     dlwicfileDestinationIsabelConnect = (WELROTECFileDestinationIsabelConnect)_this.fileDestination;
-                    CustVendPaymERExport _this3 = _this;
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this3).paymentRequestId = EdtHelper.GetEdtStringTruncated(dlwicfileDestinationIsabelConnect.parmPaymentRequestId(), "WELROTECPaymentRequestId");
-                    CustVendPaymERExport _this4 = _this;
+                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).paymentRequestId = EdtHelper.GetEdtStringTruncated(dlwicfileDestinationIsabelConnect.parmPaymentRequestId(), "WELROTECPaymentRequestId");
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this4).paymentRequestStatus = EdtHelper.GetEdtStringTruncated(dlwicfileDestinationIsabelConnect.parmPaymentRequestStatus(), "WELROTECPaymentRequestStatus");
-                    CustVendPaymERExport _this5 = _this;
+                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).paymentRequestStatus = EdtHelper.GetEdtStringTruncated(dlwicfileDestinationIsabelConnect.parmPaymentRequestStatus(), "WELROTECPaymentRequestStatus");
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this5).uploadSucceeded = dlwicfileDestinationIsabelConnect.parmUploadSucceeded();
+                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).uploadSucceeded = dlwicfileDestinationIsabelConnect.parmUploadSucceeded();
                     long erBinding = _this.erBinding;
                     string ledgerJournalId = _this.ledgerJournalId;
                     string bankAccountID = _this.bankAccountID;
@@ -409,30 +388,26 @@ namespace Dynamics.AX.Application
                     int tableId = ((Common)_this.custVendPaymModeTable).TableId;
                     string paymMode = _this.custVendPaymModeTable.PaymMode;
                     bool postERExportDataUpdateRequiredForCustomerRemittance = _this.postERExportDataUpdateRequiredForCustomerRemittance;
-                    CustVendPaymERExport _this6 = _this;
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    bool isIsabelExport = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this6).isIsabelExport;
-                    CustVendPaymERExport _this7 = _this;
+                    bool isIsabelExport = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).isIsabelExport;
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    string paymentRequestId = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this7).paymentRequestId;
-                    CustVendPaymERExport _this8 = _this;
+                    string paymentRequestId = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).paymentRequestId;
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    string paymentRequestStatus = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this8).paymentRequestStatus;
-                    CustVendPaymERExport _this9 = _this;
+                    string paymentRequestStatus = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).paymentRequestStatus;
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    bool uploadSucceeded = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this9).uploadSucceeded;
+                    bool uploadSucceeded = WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).uploadSucceeded;
                     arg = new object[]
                     {
                         erBinding,
@@ -498,30 +473,26 @@ namespace Dynamics.AX.Application
                     ((Common)_this.custVendPaymModeTable).TableId = CastHelper.ObjectToInt(PredefinedFunctions.qpeek(packedClass, 5));
                     _this.custVendPaymModeTable.PaymMode = CastHelper.ObjectToString(PredefinedFunctions.qpeek(packedClass, 6));
                     _this.postERExportDataUpdateRequiredForCustomerRemittance = CastHelper.ToBoolean(PredefinedFunctions.qpeek(packedClass, 7));
-                    CustVendPaymERExport _this2 = _this;
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this2).isIsabelExport = CastHelper.ToBoolean(PredefinedFunctions.qpeek(packedClass, 8));
-                    CustVendPaymERExport _this3 = _this;
+                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).isIsabelExport = CastHelper.ToBoolean(PredefinedFunctions.qpeek(packedClass, 8));
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this3).paymentRequestId = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(packedClass, 9)), "WELROTECPaymentRequestId");
-                    CustVendPaymERExport _this4 = _this;
+                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).paymentRequestId = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(packedClass, 9)), "WELROTECPaymentRequestId");
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this4).paymentRequestStatus = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(packedClass, 10)), "WELROTECPaymentRequestStatus");
-                    CustVendPaymERExport _this5 = _this;
+                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).paymentRequestStatus = EdtHelper.GetEdtStringTruncated(CastHelper.ObjectToString(PredefinedFunctions.qpeek(packedClass, 10)), "WELROTECPaymentRequestStatus");
                     if (object.Equals(_this, null))
                     {
                         throw new NullReferenceException();
                     }
-                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this5).uploadSucceeded = CastHelper.ToBoolean(PredefinedFunctions.qpeek(packedClass, 11));
+                    WELROTECCustVendPaymERExportClass_Extension.__GetExtensionFromHost__(_this).uploadSucceeded = CastHelper.ToBoolean(PredefinedFunctions.qpeek(packedClass, 11));
                 }
                 bool unpacked = CustVendPaymERExport.CustVendPaymERExportCoCHelper.__ne7dcc215f2c2c36f477bf7b5(_this, packedClass);
                 bool returnValue = unpacked;
