@@ -248,8 +248,8 @@ namespace Dynamics.AX.Application
         [DebuggerHidden]
         public static bool WELROTECParmIsIsabelExport([In] CustVendPaymERExport _this)
         {
-            bool flag = default(bool);
-            return WELROTECCustVendPaymERExportClass_Extension.WELROTECParmIsIsabelExport(_this, flag, true);
+            bool _isIsabelExport = default(bool);
+            return WELROTECCustVendPaymERExportClass_Extension.WELROTECParmIsIsabelExport(_this, _isIsabelExport, true);
         }
 
         [DebuggerHidden]
