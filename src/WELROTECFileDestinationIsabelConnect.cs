@@ -360,17 +360,17 @@ namespace Dynamics.AX.Application
                     xpp_args_0 = new XppPrePostArgs(this);
                     if (parmPaymentRequestIdPreHandler != null)
                     {
-                        parmPaymentRequestIdPreHandler(((XppPrePostArgs)xpp_args_0));
+                        parmPaymentRequestIdPreHandler(xpp_args_0);
                     }
                 }
 
                 string XppReturnValue = this.paymentRequestId;
                 if (parmPaymentRequestIdPostHandler != null)
                 {
-                    ((XppPrePostArgs)xpp_args_0).setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
-                    ((XppPrePostArgs)xpp_args_0).setReturnValue(XppReturnValue);
-                    parmPaymentRequestIdPostHandler(((XppPrePostArgs)xpp_args_0));
-                    XppReturnValue = CastHelper.ObjectToString(((XppPrePostArgs)xpp_args_0).getReturnValue());
+                    xpp_args_0.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
+                    xpp_args_0.setReturnValue(XppReturnValue);
+                    parmPaymentRequestIdPostHandler(xpp_args_0);
+                    XppReturnValue = CastHelper.ObjectToString(xpp_args_0.getReturnValue());
                 }
                 return XppReturnValue;
             }
@@ -424,17 +424,17 @@ namespace Dynamics.AX.Application
                     xpp_args_0 = new XppPrePostArgs(this);
                     if (parmPaymentRequestStatusPreHandler != null)
                     {
-                        parmPaymentRequestStatusPreHandler(((XppPrePostArgs)xpp_args_0));
+                        parmPaymentRequestStatusPreHandler(xpp_args_0);
                     }
                 }
 
                 string XppReturnValue = this.paymentRequestStatus;
                 if (parmPaymentRequestStatusPostHandler != null)
                 {
-                    ((XppPrePostArgs)xpp_args_0).setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
-                    ((XppPrePostArgs)xpp_args_0).setReturnValue(XppReturnValue);
-                    parmPaymentRequestStatusPostHandler(((XppPrePostArgs)xpp_args_0));
-                    XppReturnValue = CastHelper.ObjectToString(((XppPrePostArgs)xpp_args_0).getReturnValue());
+                    xpp_args_0.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
+                    xpp_args_0.setReturnValue(XppReturnValue);
+                    parmPaymentRequestStatusPostHandler(xpp_args_0);
+                    XppReturnValue = CastHelper.ObjectToString(xpp_args_0.getReturnValue());
                 }
                 return XppReturnValue;
             }
@@ -488,17 +488,17 @@ namespace Dynamics.AX.Application
                     xpp_args_0 = new XppPrePostArgs(this);
                     if (parmUploadSucceededPreHandler != null)
                     {
-                        parmUploadSucceededPreHandler(((XppPrePostArgs)xpp_args_0));
+                        parmUploadSucceededPreHandler(xpp_args_0);
                     }
                 }
 
                 bool XppReturnValue = this.uploadSucceeded;
                 if (parmUploadSucceededPostHandler != null)
                 {
-                    ((XppPrePostArgs)xpp_args_0).setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
-                    ((XppPrePostArgs)xpp_args_0).setReturnValue(XppReturnValue);
-                    parmUploadSucceededPostHandler(((XppPrePostArgs)xpp_args_0));
-                    XppReturnValue = CastHelper.ToBoolean(((XppPrePostArgs)xpp_args_0).getReturnValue());
+                    xpp_args_0.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
+                    xpp_args_0.setReturnValue(XppReturnValue);
+                    parmUploadSucceededPostHandler(xpp_args_0);
+                    XppReturnValue = CastHelper.ToBoolean(xpp_args_0.getReturnValue());
                 }
                 return XppReturnValue;
             }
