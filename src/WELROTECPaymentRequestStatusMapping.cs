@@ -188,16 +188,16 @@ namespace Dynamics.AX.Application
         [System.ComponentModel.EditorBrowsable(EditorBrowsableState.Never)]
         [Microsoft.Dynamics.Ax.Xpp.OptionalParameterGeneratedMethodAttribute]
         [System.Diagnostics.DebuggerHidden()]
-        static public WELROTECPaymentRequestStatusMapping find([System.Runtime.InteropServices.In] string _paymentStatus , [System.Runtime.InteropServices.In] bool _forUpdate ,[System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(true)] bool _callExtension)
+        static public WELROTECPaymentRequestStatusMapping find([System.Runtime.InteropServices.In] string _paymentStatus , [System.Runtime.InteropServices.In] bool _forUpdate ,[System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(true)] bool usedefault)
         {
-            if (_callExtension)
+            if (usedefault)
             {
                 _forUpdate = false;
             }
             bool hasFindExtensions = WELROTECPaymentRequestStatusMappingCoCHelper.findList.Count > 0;
             if (!hasFindExtensions)
             {
-                return WELROTECPaymentRequestStatusMapping.find_Original(_paymentStatus , _forUpdate , _callExtension);
+                return WELROTECPaymentRequestStatusMapping.find_Original(_paymentStatus , _forUpdate , usedefault);
             }
             try
             {
@@ -206,7 +206,7 @@ namespace Dynamics.AX.Application
                     WELROTECPaymentRequestStatusMappingCoCHelpercombinationPositions = new System.Collections.Generic.Stack<int>();
                 }
                 WELROTECPaymentRequestStatusMappingCoCHelpercombinationPositions.Push(0);
-                return WELROTECPaymentRequestStatusMappingCoCHelper.WELROTECPaymentRequestStatusMappingCoCHelpersteppedFind(null, _paymentStatus , _forUpdate , _callExtension );
+                return WELROTECPaymentRequestStatusMappingCoCHelper.WELROTECPaymentRequestStatusMappingCoCHelpersteppedFind(null, _paymentStatus , _forUpdate , usedefault );
             }
             finally
             {
@@ -231,7 +231,7 @@ namespace Dynamics.AX.Application
             return find(_paymentStatus , _forUpdate ,false);
         }
         
-        static public WELROTECPaymentRequestStatusMapping find_Original([System.Runtime.InteropServices.In] string _paymentStatus , [System.Runtime.InteropServices.In] bool _forUpdate ,[System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(true)] bool _callExtension)
+        static public WELROTECPaymentRequestStatusMapping find_Original([System.Runtime.InteropServices.In] string _paymentStatus , [System.Runtime.InteropServices.In] bool _forUpdate ,[System.Runtime.InteropServices.In] [System.Runtime.InteropServices.DefaultParameterValue(true)] bool usedefault)
         {
             WELROTECPaymentRequestStatusMapping returnValue;
             Microsoft.Dynamics.Ax.Xpp.XppPrePostArgs xppPrePostArgs = null;
@@ -316,17 +316,17 @@ namespace Dynamics.AX.Application
             public static System.Collections.Generic.List<WELROTECPaymentRequestStatusMappingCoCFindDelegate> findList = new System.Collections.Generic.List<WELROTECPaymentRequestStatusMappingCoCFindDelegate>(4);
 
             [System.Diagnostics.DebuggerHidden()]
-            static public WELROTECPaymentRequestStatusMapping WELROTECPaymentRequestStatusMappingCoCHelpersteppedFind(WELROTECPaymentRequestStatusMapping instance, string arg0 , bool arg1 ,bool _callExtension )
+            static public WELROTECPaymentRequestStatusMapping WELROTECPaymentRequestStatusMappingCoCHelpersteppedFind(WELROTECPaymentRequestStatusMapping instance, string arg0 , bool arg1 ,bool usedefault )
             {
                 var stack = WELROTECPaymentRequestStatusMappingCoCHelpercombinationPositions;
 
                 // If stack cannot be found or empty, the default method will be called.
-                if(stack == null || findList == null || stack.Count == 0) return find_Original(arg0 , arg1 , _callExtension);
+                if(stack == null || findList == null || stack.Count == 0) return find_Original(arg0 , arg1 , usedefault);
                 
                 int currentPosition = stack.Peek();
 
                 // If the position exceeds the bounds, the default method will be called.
-                if(currentPosition >= findList.Count) return find_Original(arg0 , arg1 , _callExtension);
+                if(currentPosition >= findList.Count) return find_Original(arg0 , arg1 , usedefault);
 
                 var handler = findList[currentPosition];
                 

@@ -76,9 +76,9 @@ namespace Dynamics.AX.Application
         [DebuggerHidden]
         [EditorBrowsable(EditorBrowsableState.Never)]
         [OptionalParameterGeneratedMethod]
-        public static WELROTECPaymentStatusCheckController construct([In] bool _loadFromSyslastValue, [In][DefaultParameterValue(true)] bool _DF_)
+        public static WELROTECPaymentStatusCheckController construct([In] bool _loadFromSyslastValue, [In][DefaultParameterValue(true)] bool usedefault)
         {
-            if(_DF_)
+            if(usedefault)
             {
                 _loadFromSyslastValue = true;
             }
@@ -91,7 +91,7 @@ namespace Dynamics.AX.Application
                         WELROTECPaymentStatusCheckController.setConstructCallStack(new System.Collections.Generic.Stack<int>());
                     }
                     WELROTECPaymentStatusCheckController.getConstructCallStack().Push(0);
-                    return WELROTECPaymentStatusCheckControllerCoCHelper.nextConstruct(null, _loadFromSyslastValue, _DF_);
+                    return WELROTECPaymentStatusCheckControllerCoCHelper.nextConstruct(null, _loadFromSyslastValue, usedefault);
                 }
                 finally
                 {
@@ -104,7 +104,7 @@ namespace Dynamics.AX.Application
             }
             else
             {
-                return WELROTECPaymentStatusCheckController.constructImpl(_loadFromSyslastValue, _DF_);
+                return WELROTECPaymentStatusCheckController.constructImpl(_loadFromSyslastValue, usedefault);
             }
         }
 
@@ -123,7 +123,7 @@ namespace Dynamics.AX.Application
 
         [EditorBrowsable(EditorBrowsableState.Never)]
         [OptionalParameterGeneratedMethod]
-        public static WELROTECPaymentStatusCheckController constructImpl([In] bool _loadFromSyslastValue, [In][DefaultParameterValue(true)] bool _DF_)
+        public static WELROTECPaymentStatusCheckController constructImpl([In] bool _loadFromSyslastValue, [In][DefaultParameterValue(true)] bool usedefault)
         {
             XppPrePostArgs _params = default;
             bool leaveScope = false;
@@ -337,7 +337,7 @@ namespace Dynamics.AX.Application
             public static System.Collections.Generic.List<MainHandler> mainList = new System.Collections.Generic.List<MainHandler>(4);
 
             [DebuggerHidden]
-            public static WELROTECPaymentStatusCheckController nextConstruct(WELROTECPaymentStatusCheckController instance, bool _loadFromSyslastValue, bool _DF_)
+            public static WELROTECPaymentStatusCheckController nextConstruct(WELROTECPaymentStatusCheckController instance, bool _loadFromSyslastValue, bool usedefault)
             {
                 System.Collections.Generic.Stack<int> callStack = WELROTECPaymentStatusCheckController.getConstructCallStack();
                 if(callStack is not null)
@@ -357,7 +357,7 @@ namespace Dynamics.AX.Application
                         }
                     }
                 }
-                return WELROTECPaymentStatusCheckController.constructImpl(_loadFromSyslastValue, _DF_);
+                return WELROTECPaymentStatusCheckController.constructImpl(_loadFromSyslastValue, usedefault);
             }
 
             [DebuggerHidden]

@@ -152,21 +152,21 @@ namespace Dynamics.AX.Application
         [OptionalParameterGeneratedMethodAttribute()]
         [DebuggerHidden]
         [Dynamics.AX.Application.Attributes.DataMemberAttribute(), AifQueryTypeAttribute(@"_packedQuery", @"WELROTECPaymentRequestQuery")]
-        public virtual string parmQuery([In] string _packedQuery, [In, DefaultParameterValueAttribute(true)] bool _parmOptimized)
+        public virtual string parmQuery([In] string _packedQuery, [In, DefaultParameterValueAttribute(true)] bool usedefault)
         {
-            // With _parmOptimized true, the argument is replaced by the current field. A call with
+            // With usedefault true, the argument is replaced by the current field. A call with
             // no arguments is then a pure getter that writes the same value back.
-            if (_parmOptimized) _packedQuery = packedQuery;
+            if (usedefault) _packedQuery = packedQuery;
             if (WELROTECPaymentStatusCheckDataContractCoCHelper.parmQueryList.Count == 0)
             {
-                return WELROTECPaymentStatusCheckDataContract_parmQuery(_packedQuery, _parmOptimized);
+                return WELROTECPaymentStatusCheckDataContract_parmQuery(_packedQuery, usedefault);
             }
 
             Stack<int> chainStack = CoCHelperMethods("parmQuery");
             try
             {
                 chainStack.Push(0);
-                return WELROTECPaymentStatusCheckDataContractCoCHelper.InvokeChainOfCommandOnMethod_parmQuery1(this /*Current object*/, _packedQuery, _parmOptimized);
+                return WELROTECPaymentStatusCheckDataContractCoCHelper.InvokeChainOfCommandOnMethod_parmQuery1(this /*Current object*/, _packedQuery, usedefault);
             }
             finally
             {
@@ -180,7 +180,7 @@ namespace Dynamics.AX.Application
 
         [EditorBrowsableAttribute(EditorBrowsableState.Never)]
         [OptionalParameterGeneratedMethodAttribute()]
-        public string WELROTECPaymentStatusCheckDataContract_parmQuery([In] string _packedQuery, [In, DefaultParameterValueAttribute(true)] bool _parmOptimized)
+        public string WELROTECPaymentStatusCheckDataContract_parmQuery([In] string _packedQuery, [In, DefaultParameterValueAttribute(true)] bool usedefault)
         {
             string ret;
             XppPrePostArgs args = null;
@@ -231,7 +231,7 @@ namespace Dynamics.AX.Application
             }
         }
         /// <summary>
-        /// Chain delegates take no _parmOptimized. The flag is resolved before the chain runs and
+        /// Chain delegates take no usedefault. The flag is resolved before the chain runs and
         /// is forwarded only to the base method.
         /// </summary>
         public delegate string XppCoCChainDelegate_parmQuery1(WELROTECPaymentStatusCheckDataContract _this, string _packedQuery);
@@ -349,7 +349,7 @@ namespace Dynamics.AX.Application
                 return instance.WELROTECPaymentStatusCheckDataContract_getQuery();
             }
             [DebuggerHidden]
-            public static string InvokeChainOfCommandOnMethod_parmQuery1(WELROTECPaymentStatusCheckDataContract instance, string arg0, bool _parmOptimized)
+            public static string InvokeChainOfCommandOnMethod_parmQuery1(WELROTECPaymentStatusCheckDataContract instance, string arg0, bool usedefault)
             {
                 Stack<int> chainStack = instance.CoCHelperMethods("parmQuery");
                 int localNextSequenceId;
@@ -371,13 +371,13 @@ namespace Dynamics.AX.Application
                         chainStack.Pop();
                         chainStack.Push(localNextSequenceId + 1);
 
-                        // _parmOptimized is not passed along, so the base call below receives the
+                        // usedefault is not passed along, so the base call below receives the
                         // original flag only when no extension intercepts.
                         return del(instance, arg0);
                     }
                 }
 
-                return instance.WELROTECPaymentStatusCheckDataContract_parmQuery(arg0, _parmOptimized);
+                return instance.WELROTECPaymentStatusCheckDataContract_parmQuery(arg0, usedefault);
             }
             [DebuggerHidden]
             public static void InvokeChainOfCommandOnMethod_setQuery2(WELROTECPaymentStatusCheckDataContract instance, Query arg0)
