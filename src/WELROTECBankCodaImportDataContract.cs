@@ -59,9 +59,9 @@ namespace Dynamics.AX.Application
         [Microsoft.Dynamics.Ax.Xpp.OptionalParameterGeneratedMethod]
         [System.Diagnostics.DebuggerHidden]
         [DataMemberAttribute]
-        public Microsoft.Dynamics.Ax.Xpp.NoYes parmProcessBankStatementsAfterImport([global::System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.NoYes _processBankStatementsAfterImport, [global::System.Runtime.InteropServices.In][global::System.Runtime.InteropServices.DefaultParameterValue(true)] bool @asgn_26552b1554914e18b65c204c7bf3aaff)
+        public Microsoft.Dynamics.Ax.Xpp.NoYes parmProcessBankStatementsAfterImport([global::System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.NoYes _processBankStatementsAfterImport, [global::System.Runtime.InteropServices.In][global::System.Runtime.InteropServices.DefaultParameterValue(true)] bool usedefault)
         {
-            if (@asgn_26552b1554914e18b65c204c7bf3aaff)
+            if (usedefault)
             {
                 _processBankStatementsAfterImport = this.processBankStatementsAfterImport;
             }
@@ -71,7 +71,7 @@ namespace Dynamics.AX.Application
                 interceptCallState.Push(0);
                 try
                 {
-                    return WELROTECBankCodaImportDataContract.WELROTECBankCodaImportDataContractCoCHelper.parmProcessBankStatementsAfterImportNext(this, _processBankStatementsAfterImport, @asgn_26552b1554914e18b65c204c7bf3aaff);
+                    return WELROTECBankCodaImportDataContract.WELROTECBankCodaImportDataContractCoCHelper.parmProcessBankStatementsAfterImportNext(this, _processBankStatementsAfterImport, usedefault);
                 }
                 finally
                 {
@@ -84,7 +84,7 @@ namespace Dynamics.AX.Application
             }
             else
             {
-                return this.parmProcessBankStatementsAfterImportCore(_processBankStatementsAfterImport, @asgn_26552b1554914e18b65c204c7bf3aaff);
+                return this.parmProcessBankStatementsAfterImportCore(_processBankStatementsAfterImport, usedefault);
             }
         }
 
@@ -106,7 +106,7 @@ namespace Dynamics.AX.Application
 
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         [Microsoft.Dynamics.Ax.Xpp.OptionalParameterGeneratedMethod]
-        public Microsoft.Dynamics.Ax.Xpp.NoYes parmProcessBankStatementsAfterImportCore([global::System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.NoYes _processBankStatementsAfterImport, [global::System.Runtime.InteropServices.In][global::System.Runtime.InteropServices.DefaultParameterValue(true)] bool @asgn_26552b1554914e18b65c204c7bf3aaff)
+        public Microsoft.Dynamics.Ax.Xpp.NoYes parmProcessBankStatementsAfterImportCore([global::System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.NoYes _processBankStatementsAfterImport, [global::System.Runtime.InteropServices.In][global::System.Runtime.InteropServices.DefaultParameterValue(true)] bool usedefault)
         {
             // Init local parameters and variables
             Microsoft.Dynamics.Ax.Xpp.NoYes _return;
@@ -153,9 +153,9 @@ namespace Dynamics.AX.Application
         [Microsoft.Dynamics.Ax.Xpp.OptionalParameterGeneratedMethod]
         [System.Diagnostics.DebuggerHidden]
         [DataMemberAttribute]
-        public Microsoft.Dynamics.Ax.Xpp.NoYes parmEnableCurrencyLookup([global::System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.NoYes _enableCurrencyLookup, [global::System.Runtime.InteropServices.In][global::System.Runtime.InteropServices.DefaultParameterValue(true)] bool @asgn_7502443b087f480e9a95942e3341d066)
+        public Microsoft.Dynamics.Ax.Xpp.NoYes parmEnableCurrencyLookup([global::System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.NoYes _enableCurrencyLookup, [global::System.Runtime.InteropServices.In][global::System.Runtime.InteropServices.DefaultParameterValue(true)] bool usedefault)
         {
-            if (@asgn_7502443b087f480e9a95942e3341d066)
+            if (usedefault)
             {
                 _enableCurrencyLookup = this.enableCurrencyLookup;
             }
@@ -165,7 +165,7 @@ namespace Dynamics.AX.Application
                 interceptCallState.Push(0);
                 try
                 {
-                    return WELROTECBankCodaImportDataContract.WELROTECBankCodaImportDataContractCoCHelper.parmEnableCurrencyLookupNext(this, _enableCurrencyLookup, @asgn_7502443b087f480e9a95942e3341d066);
+                    return WELROTECBankCodaImportDataContract.WELROTECBankCodaImportDataContractCoCHelper.parmEnableCurrencyLookupNext(this, _enableCurrencyLookup, usedefault);
                 }
                 finally
                 {
@@ -178,7 +178,7 @@ namespace Dynamics.AX.Application
             }
             else
             {
-                return this.parmEnableCurrencyLookupCore(_enableCurrencyLookup, @asgn_7502443b087f480e9a95942e3341d066);
+                return this.parmEnableCurrencyLookupCore(_enableCurrencyLookup, usedefault);
             }
         }
 
@@ -200,7 +200,7 @@ namespace Dynamics.AX.Application
 
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         [Microsoft.Dynamics.Ax.Xpp.OptionalParameterGeneratedMethod]
-        public Microsoft.Dynamics.Ax.Xpp.NoYes parmEnableCurrencyLookupCore([global::System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.NoYes _enableCurrencyLookup, [global::System.Runtime.InteropServices.In][global::System.Runtime.InteropServices.DefaultParameterValue(true)] bool @asgn_7502443b087f480e9a95942e3341d066)
+        public Microsoft.Dynamics.Ax.Xpp.NoYes parmEnableCurrencyLookupCore([global::System.Runtime.InteropServices.In] Microsoft.Dynamics.Ax.Xpp.NoYes _enableCurrencyLookup, [global::System.Runtime.InteropServices.In][global::System.Runtime.InteropServices.DefaultParameterValue(true)] bool usedefault)
         {
             // Init local parameters and variables
             Microsoft.Dynamics.Ax.Xpp.NoYes _return;
@@ -297,65 +297,65 @@ namespace Dynamics.AX.Application
             public static System.Collections.Generic.List<global::System.Type> parmEnableCurrencyLookupTypeList = new global::System.Collections.Generic.List<global::System.Type>(4);
 
             [System.Diagnostics.DebuggerHidden]
-            public static Microsoft.Dynamics.Ax.Xpp.NoYes parmProcessBankStatementsAfterImportNext(global::Dynamics.AX.Application.WELROTECBankCodaImportDataContract instance, Microsoft.Dynamics.Ax.Xpp.NoYes _processBankStatementsAfterImport, bool _processBankStatementsAfterImportIsSet)
+            public static Microsoft.Dynamics.Ax.Xpp.NoYes parmProcessBankStatementsAfterImportNext(global::Dynamics.AX.Application.WELROTECBankCodaImportDataContract instance, Microsoft.Dynamics.Ax.Xpp.NoYes _processBankStatementsAfterImport, bool usedefault)
             {
                 global::System.Collections.Generic.Stack<int> interceptCallState = instance.__acquireInterceptorListForMethod("parmProcessBankStatementsAfterImport");
 
                 if (((interceptCallState != null) && (parmProcessBankStatementsAfterImportList != null)) && (interceptCallState.Count > 0))
                 {
-                    int mi;
-                    if ((mi = interceptCallState.Peek()) < parmProcessBankStatementsAfterImportList.Count)
+                    int index;
+                    if ((index = interceptCallState.Peek()) < parmProcessBankStatementsAfterImportList.Count)
                     {
-                        while ((mi < parmProcessBankStatementsAfterImportTypeList.Count) && !(((object)instance).GetType().Equals(parmProcessBankStatementsAfterImportTypeList[mi])) && !(((object)instance).GetType().IsSubclassOf(parmProcessBankStatementsAfterImportTypeList[mi])))
+                        while ((index < parmProcessBankStatementsAfterImportTypeList.Count) && !(((object)instance).GetType().Equals(parmProcessBankStatementsAfterImportTypeList[index])) && !(((object)instance).GetType().IsSubclassOf(parmProcessBankStatementsAfterImportTypeList[index])))
                         {
-                            mi++;
+                            index++;
                         }
-                        if ((mi >= parmProcessBankStatementsAfterImportList.Count))
+                        if ((index >= parmProcessBankStatementsAfterImportList.Count))
                         {
                             interceptCallState.Pop();
-                            interceptCallState.Push(mi);
+                            interceptCallState.Push(index);
                         }
                         else
                         {
-                            WELROTECBankCodaImportDataContract.ProcessBankStatementsAfterImportDelegate real = parmProcessBankStatementsAfterImportList[mi];
+                            WELROTECBankCodaImportDataContract.ProcessBankStatementsAfterImportDelegate real = parmProcessBankStatementsAfterImportList[index];
                             interceptCallState.Pop();
-                            interceptCallState.Push(mi + 1);
+                            interceptCallState.Push(index + 1);
                             return real(instance, _processBankStatementsAfterImport);
                         }
                     }
                 }
-                return instance.parmProcessBankStatementsAfterImportCore(_processBankStatementsAfterImport, _processBankStatementsAfterImportIsSet);
+                return instance.parmProcessBankStatementsAfterImportCore(_processBankStatementsAfterImport, usedefault);
             }
 
             [System.Diagnostics.DebuggerHidden]
-            public static Microsoft.Dynamics.Ax.Xpp.NoYes parmEnableCurrencyLookupNext(global::Dynamics.AX.Application.WELROTECBankCodaImportDataContract instance, Microsoft.Dynamics.Ax.Xpp.NoYes _enableCurrencyLookup, bool _enableCurrencyLookupIsSet)
+            public static Microsoft.Dynamics.Ax.Xpp.NoYes parmEnableCurrencyLookupNext(global::Dynamics.AX.Application.WELROTECBankCodaImportDataContract instance, Microsoft.Dynamics.Ax.Xpp.NoYes _enableCurrencyLookup, bool usedefault)
             {
                 global::System.Collections.Generic.Stack<int> interceptCallState = instance.__acquireInterceptorListForMethod("parmEnableCurrencyLookup");
 
                 if (((interceptCallState != null) && (parmEnableCurrencyLookupList != null)) && (interceptCallState.Count > 0))
                 {
-                    int mi;
-                    if ((mi = interceptCallState.Peek()) < parmEnableCurrencyLookupList.Count)
+                    int index;
+                    if ((index = interceptCallState.Peek()) < parmEnableCurrencyLookupList.Count)
                     {
-                        while ((mi < parmEnableCurrencyLookupTypeList.Count) && !(((object)instance).GetType().Equals(parmEnableCurrencyLookupTypeList[mi])) && !(((object)instance).GetType().IsSubclassOf(parmEnableCurrencyLookupTypeList[mi])))
+                        while ((index < parmEnableCurrencyLookupTypeList.Count) && !(((object)instance).GetType().Equals(parmEnableCurrencyLookupTypeList[index])) && !(((object)instance).GetType().IsSubclassOf(parmEnableCurrencyLookupTypeList[index])))
                         {
-                            mi++;
+                            index++;
                         }
-                        if ((mi >= parmEnableCurrencyLookupList.Count))
+                        if ((index >= parmEnableCurrencyLookupList.Count))
                         {
                             interceptCallState.Pop();
-                            interceptCallState.Push(mi);
+                            interceptCallState.Push(index);
                         }
                         else
                         {
-                            WELROTECBankCodaImportDataContract.EnableCurrencyLookupDelegate real = parmEnableCurrencyLookupList[mi];
+                            WELROTECBankCodaImportDataContract.EnableCurrencyLookupDelegate real = parmEnableCurrencyLookupList[index];
                             interceptCallState.Pop();
-                            interceptCallState.Push(mi + 1);
+                            interceptCallState.Push(index + 1);
                             return real(instance, _enableCurrencyLookup);
                         }
                     }
                 }
-                return instance.parmEnableCurrencyLookupCore(_enableCurrencyLookup, _enableCurrencyLookupIsSet);
+                return instance.parmEnableCurrencyLookupCore(_enableCurrencyLookup, usedefault);
             }
         }
     }
