@@ -281,22 +281,22 @@ namespace Dynamics.AX.Application
                 binNode binNode4 = PredefinedFunctions.newBinNode(binNode3, PredefinedFunctions.newNotNode(PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_Processed_ID)), @__ExpressionType.@__And);
                 
                 PredefinedFunctions.Where(PredefinedFunctions.newBinNode(binNode4, PredefinedFunctions.newNotNode(PredefinedFunctions.newFieldExpr(accountReport, WELROTECAccountReport.__k_Consolidated_ID)), @__ExpressionType.@__And), accountReport);
-                FieldList tmpFieldList_1 = new FieldList();
-                tmpFieldList_1.Add(WELROTECAccountReport.__k_Sequence_ID, 1);
+                FieldList orderFields = new FieldList();
+                orderFields.Add(WELROTECAccountReport.__k_Sequence_ID, 1);
                 // Reports are imported in ascending Sequence order, so statements for one account
                 // reach the import in the order the bank numbered them.
-                accountReport.Order(tmpFieldList_1);
+                accountReport.Order(orderFields);
                 
                 while (accountReport.NextRec())
                 {
                     Int32 retryCount = PredefinedFunctions.SwapOutRetryCount();
-                    IntPtr tmpXppTryStart_1 = IntPtr.Zero;
-                    Int32 tmpX2Flag_1 = PredefinedFunctions.TryStart(ref tmpXppTryStart_1);
-                    Int32 tmpXppTryBlockLvl_1 = 0;
+                    IntPtr tryPrefix = IntPtr.Zero;
+                    Int32 nestedTryFlag = PredefinedFunctions.TryStart(ref tryPrefix);
+                    Int32 tryBlockLevel = 0;
                     
                     try
                     {
-                        tmpXppTryBlockLvl_1 = PredefinedFunctions.TryBlockLevelCount();
+                        tryBlockLevel = PredefinedFunctions.TryBlockLevelCount();
                         
                         try
                         {
@@ -309,14 +309,14 @@ namespace Dynamics.AX.Application
                                 exceptionOccured = false;
                                 runImport(_bankAccountTable);
                             }
-                            catch (Exception tmpXppCatchedException1)
+                            catch (Exception caughtException)
                             {
-                                exception = tmpXppCatchedException1;
-                                PredefinedFunctions.SetTryBlockLevelCount(tmpXppTryBlockLvl_1);
+                                exception = caughtException;
+                                PredefinedFunctions.SetTryBlockLevelCount(tryBlockLevel);
                                 CLRInterop.setCLRException(exception);
                                 PredefinedFunctions.ttsabort();
                                 
-                                if (tmpX2Flag_1 != 0)
+                                if (nestedTryFlag != 0)
                                 {
                                     throw;
                                 }
@@ -330,12 +330,12 @@ namespace Dynamics.AX.Application
                         }
                         finally
                         {
-                            PredefinedFunctions.SetTryBlockLevelCount(tmpXppTryBlockLvl_1);
-                            bool tmpXppIsInFinallyBlock_1 = false;
+                            PredefinedFunctions.SetTryBlockLevelCount(tryBlockLevel);
+                            bool wasInFinallyBlock = false;
                             
                             try
                             {
-                                tmpXppIsInFinallyBlock_1 = PredefinedFunctions.IsInFinallyBlock();
+                                wasInFinallyBlock = PredefinedFunctions.IsInFinallyBlock();
                                 PredefinedFunctions.SetIsInFinallyBlock(true);
                                 // The status is written in its own transaction after ttsabort. The
                                 // outcome therefore persists even though the import transaction
@@ -349,14 +349,14 @@ namespace Dynamics.AX.Application
                             }
                             finally
                             {
-                                PredefinedFunctions.SetIsInFinallyBlock(tmpXppIsInFinallyBlock_1);
+                                PredefinedFunctions.SetIsInFinallyBlock(wasInFinallyBlock);
                             }
                         }
                     }
                     finally
                     {
-                        IntPtr tmpXppTryDisposal_1 = PredefinedFunctions.delprefix(tmpXppTryStart_1);
-                        PredefinedFunctions.SetTryBlockLevelCount(tmpXppTryBlockLvl_1);
+                        IntPtr removedPrefix = PredefinedFunctions.delprefix(tryPrefix);
+                        PredefinedFunctions.SetTryBlockLevelCount(tryBlockLevel);
                         PredefinedFunctions.ReplaceRetryCount(retryCount);
                     }
                 }
@@ -420,23 +420,23 @@ namespace Dynamics.AX.Application
                     bankCodaAccountStatement.FirstOnly();
                     
                     PredefinedFunctions.Where(PredefinedFunctions.newBinNode(PredefinedFunctions.newFieldExpr(bankCodaAccountStatement, BankCodaAccountStatement.__k_AccountId_ID), new valueNode(_bankAccountTable.AccountID), @__ExpressionType.@__Equal), bankCodaAccountStatement);
-                    FieldList tmpFieldList_1 = new FieldList();
+                    FieldList orderFields = new FieldList();
                     
                     // A sort direction of 0 orders by creation time descending, so with FirstOnly
                     // this picks the newest CODA statement for the account by AccountID, the one
                     // just imported.
-                    tmpFieldList_1.Add(PredefinedFunctions.Fieldname2id(bankCodaAccountStatement.__tablehandle(), "CreatedDateTime"), 0);
-                    bankCodaAccountStatement.Order(tmpFieldList_1);
+                    orderFields.Add(PredefinedFunctions.Fieldname2id(bankCodaAccountStatement.__tablehandle(), "CreatedDateTime"), 0);
+                    bankCodaAccountStatement.Order(orderFields);
                     bankCodaAccountStatement.EndFind();
                     
                     // When the account has no statement, nothing is processed and no error is
                     // raised.
                     if (TrueFalseHelper.TrueFalse(bankCodaAccountStatement))
                     {
-                        var tmpArgsClassHandle_1 = new Args();
-                        Args tmpArgs_1 = tmpArgsClassHandle_1.VerifyKernelClass() as Args;
-                        tmpArgs_1.record(bankCodaAccountStatement);
-                        BankCodaProcessing.main(tmpArgs_1);
+                        var newArgs = new Args();
+                        Args args = newArgs.VerifyKernelClass() as Args;
+                        args.record(bankCodaAccountStatement);
+                        BankCodaProcessing.main(args);
                     }
                 }
             }
