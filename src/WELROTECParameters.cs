@@ -171,9 +171,9 @@ namespace Dynamics.AX.Application
         [DebuggerHidden()]
         public static WELROTECParameters find(
         [In()] bool _forUpdate,
-        [In()] [DefaultParameterValue(true)] bool raiseDataAccessExceptions)
+        [In()] [DefaultParameterValue(true)] bool usedefault)
         {
-            if (raiseDataAccessExceptions)
+            if (usedefault)
             {
                 _forUpdate = false;
             }
@@ -183,14 +183,14 @@ namespace Dynamics.AX.Application
                 // The code below pushes onto the position stack, thereby has to pop.
                 try
                 {
-                    Stack<System.Int32> coc_stack = WELROTECParameters.@_COC_RECURSION_POS_STACK();
-                    if ((coc_stack == null))
+                    Stack<System.Int32> chainStack = WELROTECParameters.@_COC_RECURSION_POS_STACK();
+                    if ((chainStack == null))
                     {
                         WELROTECParameters.@_COC_RECURSION_POS_STACK(new Stack<int>(0));
                     }
 
                     WELROTECParameters.@_COC_RECURSION_POS_STACK().Push(0);
-                    return WELROTECParameters.WELROTECParametersCoCHelper._invoke_0(null, _forUpdate, raiseDataAccessExceptions);
+                    return WELROTECParameters.WELROTECParametersCoCHelper._invoke_0(null, _forUpdate, usedefault);
                 }
                 finally
                 {
@@ -202,16 +202,16 @@ namespace Dynamics.AX.Application
                 }
             }
 
-            return __original_find(_forUpdate, raiseDataAccessExceptions);
+            return __original_find(_forUpdate, usedefault);
         }
 
         public static WELROTECParameters __original_find(
         [In()] bool _forUpdate,
-        [In()] [DefaultParameterValue(true)] bool raiseDataAccessExceptions)
+        [In()] [DefaultParameterValue(true)] bool usedefault)
         {
             XppPrePostArgs args = default(XppPrePostArgs);
             bool publisherScopeEntered = false;
-            WELROTECParameters tmp_result;
+            WELROTECParameters ret;
             try
             {
                 Microsoft.Dynamics.AX.XppExecutionTraces.Microsoft_Dynamics_AX_XppExecutionTraces.WriteEventXppMethodEnter("xppSource://Source/BRALERIXIsabelConnector\\AxTable_WELROTECParameters.xpp", "Dynamics.AX.Application.WELROTECParameters::find", 22u);
@@ -243,13 +243,13 @@ namespace Dynamics.AX.Application
                     Company.createParameter(_parmTable);
                 }
 
-                tmp_result = _parmTable;
+                ret = _parmTable;
                 if ((WELROTECParameters.@__WELROTECParameters_Extension_PostHandler != null))
                 {
                     args.setArg("_forUpdate", _forUpdate);
                     args.setCalledWhen(XppEventHandlerCalledWhen.Post);
 
-                    args.setReturnValue(tmp_result);
+                    args.setReturnValue(ret);
 
                     WELROTECParameters.@__WELROTECParameters_Extension_PostHandler(args);
                     Microsoft.Dynamics.Ax.Xpp.Common postRecord = CastHelper.ObjectToCommon(args.getReturnValue());
@@ -264,7 +264,7 @@ namespace Dynamics.AX.Application
                         postParameters.SetNullCursor();
                     }
 
-                    tmp_result = postParameters;
+                    ret = postParameters;
                 }
             }
             finally
@@ -276,20 +276,20 @@ namespace Dynamics.AX.Application
                 }
             }
 
-            return tmp_result;
+            return ret;
         }
 
         [DebuggerHidden()]
         public static WELROTECParameters find()
         {
             bool _forUpdate = default(bool);
-            return find(_forUpdate, raiseDataAccessExceptions: true);
+            return find(_forUpdate, usedefault: true);
         }
 
         [DebuggerHidden()]
         public static WELROTECParameters find([In()] bool _forUpdate)
         {
-            return find(_forUpdate, raiseDataAccessExceptions: false);
+            return find(_forUpdate, usedefault: false);
         }
 
         private System.Collections.Generic.Stack<int> @__GetOrCreateChainOfResponsibilityPositionStack(
@@ -417,22 +417,22 @@ namespace Dynamics.AX.Application
             public static WELROTECParameters _invoke_0(
                 WELROTECParameters instance,
                 bool _forUpdate,
-                bool raiseDataAccessExceptions)
+                bool usedefault)
             {
-                Stack<int> coc_stack = WELROTECParameters.@_COC_RECURSION_POS_STACK();
-                if (((coc_stack != null) && (WELROTECParameters.WELROTECParametersCoCHelper.findList != null)) && (coc_stack.Count != 0))
+                Stack<int> chainStack = WELROTECParameters.@_COC_RECURSION_POS_STACK();
+                if (((chainStack != null) && (WELROTECParameters.WELROTECParametersCoCHelper.findList != null)) && (chainStack.Count != 0))
                 {
                     int positionIndex;
-                    if ((positionIndex = coc_stack.Peek()) < WELROTECParameters.WELROTECParametersCoCHelper.findList.Count)
+                    if ((positionIndex = chainStack.Peek()) < WELROTECParameters.WELROTECParametersCoCHelper.findList.Count)
                     {
                         WELROTECParametersDelegate dlg = WELROTECParameters.WELROTECParametersCoCHelper.findList[positionIndex];
-                        coc_stack.Pop();
-                        coc_stack.Push(positionIndex + 1);
+                        chainStack.Pop();
+                        chainStack.Push(positionIndex + 1);
                         return dlg(_forUpdate);
                     }
                 }
 
-                return WELROTECParameters.__original_find(_forUpdate, raiseDataAccessExceptions);
+                return WELROTECParameters.__original_find(_forUpdate, usedefault);
             }
         }
 
