@@ -170,7 +170,7 @@ namespace Dynamics.AX.Application
 
             bool publisherScopeEntered = false;
 
-            NoYes _k__result_local;
+            NoYes result;
 
             try
             {
@@ -198,7 +198,7 @@ namespace Dynamics.AX.Application
                 // The value is stored before the post-handler runs. A post-handler can change the
                 // returned value but not the stored field.
                 processBankStatementsAfterImport = _processBankStatementsAfterImport;
-                _k__result_local = processBankStatementsAfterImport;
+                result = processBankStatementsAfterImport;
 
                 if (WELROTECAccountReportConsolidatedDataContract.parmProcessBankStatementsAfterImportPostHandler != null)
                 {
@@ -208,13 +208,13 @@ namespace Dynamics.AX.Application
 
                     __xppPrePostCallArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
 
-                    __xppPrePostCallArgs.setReturnValue(_k__result_local);
+                    __xppPrePostCallArgs.setReturnValue(result);
 
                     WELROTECAccountReportConsolidatedDataContract.parmProcessBankStatementsAfterImportPostHandler(__xppPrePostCallArgs);
 
                     // The post-handler's return value replaces the result, cast back through int
                     // to NoYes.
-                    _k__result_local = (NoYes)CastHelper.ObjectToInt(__xppPrePostCallArgs.getReturnValue());
+                    result = (NoYes)CastHelper.ObjectToInt(__xppPrePostCallArgs.getReturnValue());
                 }
             }
             finally
@@ -227,7 +227,7 @@ namespace Dynamics.AX.Application
                 }
             }
 
-            return _k__result_local;
+            return result;
         }
 
         [DebuggerHidden]
@@ -293,7 +293,7 @@ namespace Dynamics.AX.Application
 
             bool publisherScopeEntered = false;
 
-            NoYes _k__result_local;
+            NoYes result;
 
             try
             {
@@ -317,7 +317,7 @@ namespace Dynamics.AX.Application
                 // The field is assigned before post-handlers run. Only the returned value can be
                 // altered afterward.
                 enableCurrencyLookup = _enableCurrencyLookup;
-                _k__result_local = enableCurrencyLookup;
+                result = enableCurrencyLookup;
 
                 if (WELROTECAccountReportConsolidatedDataContract.parmEnableCurrencyLookupPostHandler != null)
                 {
@@ -325,11 +325,11 @@ namespace Dynamics.AX.Application
 
                     __xppPrePostCallArgs.setCalledWhen(XppEventHandlerCalledWhen.Post);
 
-                    __xppPrePostCallArgs.setReturnValue(_k__result_local);
+                    __xppPrePostCallArgs.setReturnValue(result);
 
                     WELROTECAccountReportConsolidatedDataContract.parmEnableCurrencyLookupPostHandler(__xppPrePostCallArgs);
 
-                    _k__result_local = (NoYes)CastHelper.ObjectToInt(__xppPrePostCallArgs.getReturnValue());
+                    result = (NoYes)CastHelper.ObjectToInt(__xppPrePostCallArgs.getReturnValue());
                 }
             }
             finally
@@ -342,7 +342,7 @@ namespace Dynamics.AX.Application
                 }
             }
 
-            return _k__result_local;
+            return result;
         }
 
         private Stack<int> getChainStack(String _functionName)

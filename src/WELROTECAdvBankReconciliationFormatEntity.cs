@@ -36,9 +36,9 @@ namespace Dynamics.AX.Application
                 __k_IsabelConnectFormat_ID = PredefinedFunctions.Fieldname2id(WELROTECAdvBankReconciliationFormatEntity.__k_WELROTECAdvBankReconciliationFormatEntityId, "IsabelConnectFormat");
                 __k_EntityKey_Idx_ID = PredefinedFunctions.Indexname2id(WELROTECAdvBankReconciliationFormatEntity.__k_WELROTECAdvBankReconciliationFormatEntityId, "EntityKey");
             }
-            catch (System.Exception __t_PerfCatchRhs)
+            catch (System.Exception exception)
             {
-                throw new System.ApplicationException("InvalidObjectIDAssignment: No ID could be assigned by runtime", __t_PerfCatchRhs);
+                throw new System.ApplicationException("InvalidObjectIDAssignment: No ID could be assigned by runtime", exception);
             }
         }
 
@@ -404,24 +404,24 @@ namespace Dynamics.AX.Application
 
                     if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(_mapping, 1))
                     {
-                        Microsoft.Dynamics.Ax.Xpp.Common __t_LetTemp0 = _dataSourceCtx.getBuffer();
+                        Microsoft.Dynamics.Ax.Xpp.Common dataSourceBuffer = _dataSourceCtx.getBuffer();
 
-                        if (__t_LetTemp0 == null)
+                        if (dataSourceBuffer == null)
                         {
-                            __t_LetTemp0 = new Microsoft.Dynamics.Ax.Xpp.Common();
-                            __t_LetTemp0.SetNullCursor();
+                            dataSourceBuffer = new Microsoft.Dynamics.Ax.Xpp.Common();
+                            dataSourceBuffer.SetNullCursor();
                         }
 
-                        WELROTECAdvBankReconciliationFormat _welroTecAdvBankReconciliationFormat = __t_LetTemp0.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormat>();
-                        Microsoft.Dynamics.Ax.Xpp.Common __t_LetTemp1 = _entityCtx.getEntityRecord();
+                        WELROTECAdvBankReconciliationFormat _welroTecAdvBankReconciliationFormat = dataSourceBuffer.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormat>();
+                        Microsoft.Dynamics.Ax.Xpp.Common entityRecord = _entityCtx.getEntityRecord();
 
-                        if (__t_LetTemp1 == null)
+                        if (entityRecord == null)
                         {
-                            __t_LetTemp1 = new Microsoft.Dynamics.Ax.Xpp.Common();
-                            __t_LetTemp1.SetNullCursor();
+                            entityRecord = new Microsoft.Dynamics.Ax.Xpp.Common();
+                            entityRecord.SetNullCursor();
                         }
 
-                        WELROTECAdvBankReconciliationFormatEntity _welroTecAdvBankReconciliationFormatEntity = __t_LetTemp1.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity>();
+                        WELROTECAdvBankReconciliationFormatEntity _welroTecAdvBankReconciliationFormatEntity = entityRecord.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity>();
                         this.mapToDataSource_DS1(_entityCtx, _dataSourceCtx, _welroTecAdvBankReconciliationFormat, _welroTecAdvBankReconciliationFormatEntity);
                     }
                     else
@@ -472,24 +472,24 @@ namespace Dynamics.AX.Application
 
                     if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(_mapping, 1))
                     {
-                        Microsoft.Dynamics.Ax.Xpp.Common __t_LetTemp0 = _dataSourceCtx.getBuffer();
+                        Microsoft.Dynamics.Ax.Xpp.Common dataSourceBuffer = _dataSourceCtx.getBuffer();
 
-                        if (__t_LetTemp0 == null)
+                        if (dataSourceBuffer == null)
                         {
-                            __t_LetTemp0 = new Microsoft.Dynamics.Ax.Xpp.Common();
-                            __t_LetTemp0.SetNullCursor();
+                            dataSourceBuffer = new Microsoft.Dynamics.Ax.Xpp.Common();
+                            dataSourceBuffer.SetNullCursor();
                         }
 
-                        WELROTECAdvBankReconciliationFormat _welroTecAdvBankReconciliationFormat = __t_LetTemp0.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormat>();
-                        Microsoft.Dynamics.Ax.Xpp.Common __t_LetTemp1 = _entityCtx.getEntityRecord();
+                        WELROTECAdvBankReconciliationFormat _welroTecAdvBankReconciliationFormat = dataSourceBuffer.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormat>();
+                        Microsoft.Dynamics.Ax.Xpp.Common entityRecord = _entityCtx.getEntityRecord();
 
-                        if (__t_LetTemp1 == null)
+                        if (entityRecord == null)
                         {
-                            __t_LetTemp1 = new Microsoft.Dynamics.Ax.Xpp.Common();
-                            __t_LetTemp1.SetNullCursor();
+                            entityRecord = new Microsoft.Dynamics.Ax.Xpp.Common();
+                            entityRecord.SetNullCursor();
                         }
 
-                        WELROTECAdvBankReconciliationFormatEntity _welroTecAdvBankReconciliationFormatEntity = __t_LetTemp1.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity>();
+                        WELROTECAdvBankReconciliationFormatEntity _welroTecAdvBankReconciliationFormatEntity = entityRecord.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity>();
                         this.mapFromDataSource_DS1(_dataSourceCtx, _welroTecAdvBankReconciliationFormat, _welroTecAdvBankReconciliationFormatEntity);
                     }
                     else
@@ -524,24 +524,24 @@ namespace Dynamics.AX.Application
 
                     if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(_mapping, 1))
                     {
-                        Microsoft.Dynamics.Ax.Xpp.Common __t_LetTemp0 = _entityCtx.getEntityRecord();
+                        Microsoft.Dynamics.Ax.Xpp.Common entityRecord = _entityCtx.getEntityRecord();
 
-                        if (__t_LetTemp0 == null)
+                        if (entityRecord == null)
                         {
-                            __t_LetTemp0 = new Microsoft.Dynamics.Ax.Xpp.Common();
-                            __t_LetTemp0.SetNullCursor();
+                            entityRecord = new Microsoft.Dynamics.Ax.Xpp.Common();
+                            entityRecord.SetNullCursor();
                         }
 
-                        WELROTECAdvBankReconciliationFormatEntity _welroTecAdvBankReconciliationFormatEntity = __t_LetTemp0.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity>();
-                        Microsoft.Dynamics.Ax.Xpp.Common __t_LetTemp1 = _dataSourceCtx.getBuffer();
+                        WELROTECAdvBankReconciliationFormatEntity _welroTecAdvBankReconciliationFormatEntity = entityRecord.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity>();
+                        Microsoft.Dynamics.Ax.Xpp.Common dataSourceBuffer = _dataSourceCtx.getBuffer();
 
-                        if (__t_LetTemp1 == null)
+                        if (dataSourceBuffer == null)
                         {
-                            __t_LetTemp1 = new Microsoft.Dynamics.Ax.Xpp.Common();
-                            __t_LetTemp1.SetNullCursor();
+                            dataSourceBuffer = new Microsoft.Dynamics.Ax.Xpp.Common();
+                            dataSourceBuffer.SetNullCursor();
                         }
 
-                        WELROTECAdvBankReconciliationFormat _welroTecAdvBankReconciliationFormat = __t_LetTemp1.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormat>();
+                        WELROTECAdvBankReconciliationFormat _welroTecAdvBankReconciliationFormat = dataSourceBuffer.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormat>();
                         foundRecord = this.LookForUniqueKeyMatch_DS1(_welroTecAdvBankReconciliationFormatEntity, _welroTecAdvBankReconciliationFormat);
                     }
                     else
@@ -622,15 +622,15 @@ namespace Dynamics.AX.Application
 
                     if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(_mapping, 1))
                     {
-                        Microsoft.Dynamics.Ax.Xpp.Common __t_LetTemp0 = _entityCtx.getEntityRecord();
+                        Microsoft.Dynamics.Ax.Xpp.Common entityRecord = _entityCtx.getEntityRecord();
 
-                        if (__t_LetTemp0 == null)
+                        if (entityRecord == null)
                         {
-                            __t_LetTemp0 = new Microsoft.Dynamics.Ax.Xpp.Common();
-                            __t_LetTemp0.SetNullCursor();
+                            entityRecord = new Microsoft.Dynamics.Ax.Xpp.Common();
+                            entityRecord.SetNullCursor();
                         }
 
-                        WELROTECAdvBankReconciliationFormatEntity _welroTecAdvBankReconciliationFormatEntity = __t_LetTemp0.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity>();
+                        WELROTECAdvBankReconciliationFormatEntity _welroTecAdvBankReconciliationFormatEntity = entityRecord.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity>();
                         _isAnySet = this.isAnyMappedDataSourceFieldSet_DS1(_welroTecAdvBankReconciliationFormatEntity);
                     }
                     else
@@ -691,24 +691,24 @@ namespace Dynamics.AX.Application
 
                     if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(_mapping, 1))
                     {
-                        Microsoft.Dynamics.Ax.Xpp.Common __t_LetTemp0 = _entityCtx.getEntityRecord();
+                        Microsoft.Dynamics.Ax.Xpp.Common entityRecord = _entityCtx.getEntityRecord();
 
-                        if (__t_LetTemp0 == null)
+                        if (entityRecord == null)
                         {
-                            __t_LetTemp0 = new Microsoft.Dynamics.Ax.Xpp.Common();
-                            __t_LetTemp0.SetNullCursor();
+                            entityRecord = new Microsoft.Dynamics.Ax.Xpp.Common();
+                            entityRecord.SetNullCursor();
                         }
 
-                        WELROTECAdvBankReconciliationFormatEntity _welroTecAdvBankReconciliationFormatEntity = __t_LetTemp0.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity>();
-                        Microsoft.Dynamics.Ax.Xpp.Common __t_LetTemp1 = _dataSourceCtx.getBuffer();
+                        WELROTECAdvBankReconciliationFormatEntity _welroTecAdvBankReconciliationFormatEntity = entityRecord.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormatEntity>();
+                        Microsoft.Dynamics.Ax.Xpp.Common dataSourceBuffer = _dataSourceCtx.getBuffer();
 
-                        if (__t_LetTemp1 == null)
+                        if (dataSourceBuffer == null)
                         {
-                            __t_LetTemp1 = new Microsoft.Dynamics.Ax.Xpp.Common();
-                            __t_LetTemp1.SetNullCursor();
+                            dataSourceBuffer = new Microsoft.Dynamics.Ax.Xpp.Common();
+                            dataSourceBuffer.SetNullCursor();
                         }
 
-                        WELROTECAdvBankReconciliationFormat _welroTecAdvBankReconciliationFormat = __t_LetTemp1.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormat>();
+                        WELROTECAdvBankReconciliationFormat _welroTecAdvBankReconciliationFormat = dataSourceBuffer.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormat>();
                         _isValid = this.validateDataSource_DS1(_entityCtx, _welroTecAdvBankReconciliationFormatEntity, _dataSourceCtx, _welroTecAdvBankReconciliationFormat);
                     }
                     else
@@ -761,15 +761,15 @@ namespace Dynamics.AX.Application
 
                     if (Microsoft.Dynamics.Ax.Xpp.EqualHelper.Equal(_mapping, 1))
                     {
-                        Microsoft.Dynamics.Ax.Xpp.Common __t_LetTemp0 = _dataSourceCtx.getBuffer();
+                        Microsoft.Dynamics.Ax.Xpp.Common dataSourceBuffer = _dataSourceCtx.getBuffer();
 
-                        if (__t_LetTemp0 == null)
+                        if (dataSourceBuffer == null)
                         {
-                            __t_LetTemp0 = new Microsoft.Dynamics.Ax.Xpp.Common();
-                            __t_LetTemp0.SetNullCursor();
+                            dataSourceBuffer = new Microsoft.Dynamics.Ax.Xpp.Common();
+                            dataSourceBuffer.SetNullCursor();
                         }
 
-                        WELROTECAdvBankReconciliationFormat _welroTecAdvBankReconciliationFormat = __t_LetTemp0.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormat>();
+                        WELROTECAdvBankReconciliationFormat _welroTecAdvBankReconciliationFormat = dataSourceBuffer.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormat>();
                         WELROTECAdvBankReconciliationFormat matchingFormat = _matchingRecord.GetMapTable<Dynamics.AX.Application.WELROTECAdvBankReconciliationFormat>();
                         this.mapToMatchingRecord_DS1(_dataSourceCtx, _welroTecAdvBankReconciliationFormat, matchingFormat);
                     }
@@ -801,10 +801,10 @@ namespace Dynamics.AX.Application
 
                     if (!Global.isConfigurationkeyEnabled(Global.configurationKeyName2Id("WELROTEC")))
                     {
-                        object[] __t_ContainerVariable0n = new object[1];
-                        string __t_LocalString0n = Microsoft.Dynamics.Ax.Xpp.LabelHelper.GetLabel("ApplicationPlatform", "DataEntityConfigKeyDisabled");
-                        __t_ContainerVariable0n[0] = "WELROTEC";
-                        throw Microsoft.Dynamics.Ax.Xpp.XppExceptions.Throw(Global.error(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.strfmt(__t_LocalString0n, __t_ContainerVariable0n)));
+                        object[] messageArgs = new object[1];
+                        string messageFormat = Microsoft.Dynamics.Ax.Xpp.LabelHelper.GetLabel("ApplicationPlatform", "DataEntityConfigKeyDisabled");
+                        messageArgs[0] = "WELROTEC";
+                        throw Microsoft.Dynamics.Ax.Xpp.XppExceptions.Throw(Global.error(Microsoft.Dynamics.Ax.Xpp.PredefinedFunctions.strfmt(messageFormat, messageArgs)));
                     }
                 }
                 finally

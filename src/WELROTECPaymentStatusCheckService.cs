@@ -99,10 +99,10 @@ namespace Dynamics.AX.Application
                     }
                 }
                 Query paymentRequestQuery = _contract.getQuery();
-                QueryRun WELROTECPaymentRequestQueryRun  = (QueryRun)ReflectionCallHelper.MakeNewQueryRunObj(@"", new Args(null, (XppObjectBase)paymentRequestQuery));
-                while(WELROTECPaymentRequestQueryRun.next())
+                QueryRun paymentRequestQueryRun  = (QueryRun)ReflectionCallHelper.MakeNewQueryRunObj(@"", new Args(null, (XppObjectBase)paymentRequestQuery));
+                while(paymentRequestQueryRun.next())
                 {
-                    Microsoft.Dynamics.Ax.Xpp.Common paymentRequestRecord = WELROTECPaymentRequestQueryRun.get(Dynamics.AX.Application.WELROTECPaymentRequest.__k_WELROTECPaymentRequestId);
+                    Microsoft.Dynamics.Ax.Xpp.Common paymentRequestRecord = paymentRequestQueryRun.get(Dynamics.AX.Application.WELROTECPaymentRequest.__k_WELROTECPaymentRequestId);
                     if (null == paymentRequestRecord)
                     {
                         paymentRequestRecord = new Microsoft.Dynamics.Ax.Xpp.Common();
@@ -119,10 +119,10 @@ namespace Dynamics.AX.Application
                         paymentRequest.SetNullCursor();
                     }
                     this.isabelPaymentRequest = paymentRequest;
-                    System.Object[] tmpVariable2 = new System.Object[1];
+                    System.Object[] messageArgs = new System.Object[1];
                     System.String messageFormat = LabelHelper.GetLabel(@"WELROTEC", @"WELROTEC00047");
-                    tmpVariable2[0] = this.isabelPaymentRequest.PaymentRequestId;
-                    Global.info(PredefinedFunctions.strfmt(messageFormat, tmpVariable2));
+                    messageArgs[0] = this.isabelPaymentRequest.PaymentRequestId;
+                    Global.info(PredefinedFunctions.strfmt(messageFormat, messageArgs));
                     this.updateStatus();
                 }
                 if (null != WELROTECPaymentStatusCheckService.processPostHandler)
