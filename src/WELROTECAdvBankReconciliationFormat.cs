@@ -118,9 +118,9 @@ namespace Dynamics.AX.Application
         {
             __AxTableBase baseRecord = base.orig();
             
-            if(((object)baseRecord).GetType() != typeof(__AxTableBase))
+            if(baseRecord.GetType() != typeof(__AxTableBase))
             {
-                return(WELROTECAdvBankReconciliationFormat)((__AxTableBase)baseRecord).GetMapTable();
+                return(WELROTECAdvBankReconciliationFormat)baseRecord.GetMapTable();
             }
             else
             {
@@ -137,9 +137,9 @@ namespace Dynamics.AX.Application
         {
             __AxTableBase baseRecord = base.data();
             
-            if(((object)baseRecord).GetType() != typeof(__AxTableBase))
+            if(baseRecord.GetType() != typeof(__AxTableBase))
             {
-                return(WELROTECAdvBankReconciliationFormat)((__AxTableBase)baseRecord).GetMapTable();
+                return(WELROTECAdvBankReconciliationFormat)baseRecord.GetMapTable();
             }
             else
             {
@@ -156,9 +156,9 @@ namespace Dynamics.AX.Application
         {
             __AxTableBase baseRecord = base.data(_dynamicRec);
             
-            if(((object)baseRecord).GetType() != typeof(__AxTableBase))
+            if(baseRecord.GetType() != typeof(__AxTableBase))
             {
-                return(WELROTECAdvBankReconciliationFormat)((__AxTableBase)baseRecord).GetMapTable();
+                return(WELROTECAdvBankReconciliationFormat)baseRecord.GetMapTable();
             }
             else
             {

@@ -302,7 +302,7 @@ namespace Dynamics.AX.Application
                 {
                     // A null display value shows as null and not as the first enum value, so an
                     // unset field and No can be told apart.
-                    Microsoft.Dynamics.Ax.Xpp.NoYes? value = ((object) debuggedObject.GetDebuggerDisplay("IsSelected")) != null ? (Microsoft.Dynamics.Ax.Xpp.NoYes?)((int) debuggedObject.GetDebuggerDisplay("IsSelected")) : default(Microsoft.Dynamics.Ax.Xpp.NoYes?);
+                    Microsoft.Dynamics.Ax.Xpp.NoYes? value = debuggedObject.GetDebuggerDisplay("IsSelected") != null ? (Microsoft.Dynamics.Ax.Xpp.NoYes?)((int) debuggedObject.GetDebuggerDisplay("IsSelected")) : default(Microsoft.Dynamics.Ax.Xpp.NoYes?);
                     return value;
                 }
                 set
@@ -315,7 +315,7 @@ namespace Dynamics.AX.Application
             {
                 get
                 {
-                    DMFTransferStatus? value = ((object) debuggedObject.GetDebuggerDisplay("TransferStatus")) != null ? (DMFTransferStatus?)((int) debuggedObject.GetDebuggerDisplay("TransferStatus")) : default(DMFTransferStatus?);
+                    DMFTransferStatus? value = debuggedObject.GetDebuggerDisplay("TransferStatus") != null ? (DMFTransferStatus?)((int) debuggedObject.GetDebuggerDisplay("TransferStatus")) : default(DMFTransferStatus?);
                     return value;
                 }
                 set
