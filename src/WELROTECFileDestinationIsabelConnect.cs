@@ -154,20 +154,20 @@ namespace Dynamics.AX.Application
                     xpp_args_0 = new XppPrePostArgs(this);
                     if (newFileStreamPreHandler != null)
                     {
-                        ((XppPrePostArgs)xpp_args_0).addArg("_filePath", _filePath);
-                        newFileStreamPreHandler(((XppPrePostArgs)xpp_args_0));
-                        _filePath = CastHelper.ObjectToString(((XppPrePostArgs)xpp_args_0).getArg("_filePath"));
+                        xpp_args_0.addArg("_filePath", _filePath);
+                        newFileStreamPreHandler(xpp_args_0);
+                        _filePath = CastHelper.ObjectToString(xpp_args_0.getArg("_filePath"));
                     }
                 }
 
                 System.IO.Stream fileStream = new System.IO.MemoryStream();
                 if (newFileStreamPostHandler != null)
                 {
-                    ((XppPrePostArgs)xpp_args_0).setArg("_filePath", _filePath);
-                    ((XppPrePostArgs)xpp_args_0).setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
-                    ((XppPrePostArgs)xpp_args_0).setReturnValue(fileStream);
-                    newFileStreamPostHandler(((XppPrePostArgs)xpp_args_0));
-                    fileStream = (System.IO.Stream)((XppPrePostArgs)xpp_args_0).getReturnValue();
+                    xpp_args_0.setArg("_filePath", _filePath);
+                    xpp_args_0.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
+                    xpp_args_0.setReturnValue(fileStream);
+                    newFileStreamPostHandler(xpp_args_0);
+                    fileStream = (System.IO.Stream)xpp_args_0.getReturnValue();
                 }
                 return fileStream;
             }
@@ -223,11 +223,11 @@ namespace Dynamics.AX.Application
                     xpp_args_0 = new XppPrePostArgs(this);
                     if (saveFilePreHandler != null)
                     {
-                        ((XppPrePostArgs)xpp_args_0).addArg("_stream", _stream);
-                        ((XppPrePostArgs)xpp_args_0).addArg("_filePath", _filePath);
-                        saveFilePreHandler(((XppPrePostArgs)xpp_args_0));
-                        _stream = (System.IO.Stream)((XppPrePostArgs)xpp_args_0).getArg("_stream");
-                        _filePath = CastHelper.ObjectToString(((XppPrePostArgs)xpp_args_0).getArg("_filePath"));
+                        xpp_args_0.addArg("_stream", _stream);
+                        xpp_args_0.addArg("_filePath", _filePath);
+                        saveFilePreHandler(xpp_args_0);
+                        _stream = (System.IO.Stream)xpp_args_0.getArg("_stream");
+                        _filePath = CastHelper.ObjectToString(xpp_args_0.getArg("_filePath"));
                     }
                 }
 
@@ -301,12 +301,12 @@ namespace Dynamics.AX.Application
                 System.IO.Stream streamPassedIn = _stream;
                 if (saveFilePostHandler != null)
                 {
-                    ((XppPrePostArgs)xpp_args_0).setArg("_stream", _stream);
-                    ((XppPrePostArgs)xpp_args_0).setArg("_filePath", _filePath);
-                    ((XppPrePostArgs)xpp_args_0).setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
-                    ((XppPrePostArgs)xpp_args_0).setReturnValue(streamPassedIn);
-                    saveFilePostHandler(((XppPrePostArgs)xpp_args_0));
-                    streamPassedIn = (System.IO.Stream)((XppPrePostArgs)xpp_args_0).getReturnValue();
+                    xpp_args_0.setArg("_stream", _stream);
+                    xpp_args_0.setArg("_filePath", _filePath);
+                    xpp_args_0.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
+                    xpp_args_0.setReturnValue(streamPassedIn);
+                    saveFilePostHandler(xpp_args_0);
+                    streamPassedIn = (System.IO.Stream)xpp_args_0.getReturnValue();
                 }
                 return streamPassedIn;
             }
@@ -552,9 +552,9 @@ namespace Dynamics.AX.Application
                     xpp_args_0 = new XppPrePostArgs(this);
                     if (getXmlFileFromZipStreamPreHandler != null)
                     {
-                        ((XppPrePostArgs)xpp_args_0).addArg("_stream", _stream);
-                        getXmlFileFromZipStreamPreHandler(((XppPrePostArgs)xpp_args_0));
-                        _stream = (System.IO.Stream)((XppPrePostArgs)xpp_args_0).getArg("_stream");
+                        xpp_args_0.addArg("_stream", _stream);
+                        getXmlFileFromZipStreamPreHandler(xpp_args_0);
+                        _stream = (System.IO.Stream)xpp_args_0.getArg("_stream");
                     }
                 }
 
@@ -583,11 +583,11 @@ namespace Dynamics.AX.Application
                 System.IO.Stream XppReturnValue = entryDataStream;
                 if (getXmlFileFromZipStreamPostHandler != null)
                 {
-                    ((XppPrePostArgs)xpp_args_0).setArg("_stream", _stream);
-                    ((XppPrePostArgs)xpp_args_0).setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
-                    ((XppPrePostArgs)xpp_args_0).setReturnValue(XppReturnValue);
-                    getXmlFileFromZipStreamPostHandler(((XppPrePostArgs)xpp_args_0));
-                    XppReturnValue = (System.IO.Stream)((XppPrePostArgs)xpp_args_0).getReturnValue();
+                    xpp_args_0.setArg("_stream", _stream);
+                    xpp_args_0.setCalledWhen(Microsoft.Dynamics.Ax.Xpp.XppEventHandlerCalledWhen.Post);
+                    xpp_args_0.setReturnValue(XppReturnValue);
+                    getXmlFileFromZipStreamPostHandler(xpp_args_0);
+                    XppReturnValue = (System.IO.Stream)xpp_args_0.getReturnValue();
                 }
                 return XppReturnValue;
             }
