@@ -118,52 +118,52 @@ namespace Dynamics.AX.Application
         public new WELROTECParameters orig()
         {
             Microsoft.Dynamics.Ax.Xpp.Common _asRecord = base.orig();
-            WELROTECParameters tmp;
+            WELROTECParameters ret;
             if (_asRecord.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
             {
-                tmp = ((WELROTECParameters)_asRecord.GetMapTable());
+                ret = ((WELROTECParameters)_asRecord.GetMapTable());
             }
             else
             {
-                tmp = new WELROTECParameters();
-                tmp.SetNullCursor();
+                ret = new WELROTECParameters();
+                ret.SetNullCursor();
             }
 
-            return tmp;
+            return ret;
         }
 
         public new WELROTECParameters data()
         {
             Microsoft.Dynamics.Ax.Xpp.Common _asRecord = base.data();
-            WELROTECParameters tmp;
+            WELROTECParameters ret;
             if (_asRecord.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
             {
-                tmp = ((WELROTECParameters)_asRecord.GetMapTable());
+                ret = ((WELROTECParameters)_asRecord.GetMapTable());
             }
             else
             {
-                tmp = new WELROTECParameters();
-                tmp.SetNullCursor();
+                ret = new WELROTECParameters();
+                ret.SetNullCursor();
             }
 
-            return tmp;
+            return ret;
         }
 
         public new WELROTECParameters data(Microsoft.Dynamics.Ax.Xpp.Common _asRecord)
         {
-            Microsoft.Dynamics.Ax.Xpp.Common tmp = base.data(_asRecord);
-            WELROTECParameters tmp_px;
-            if (tmp.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
+            Microsoft.Dynamics.Ax.Xpp.Common baseRecord = base.data(_asRecord);
+            WELROTECParameters ret;
+            if (baseRecord.GetType() != typeof(Microsoft.Dynamics.Ax.Xpp.Common))
             {
-                tmp_px = ((WELROTECParameters)tmp.GetMapTable());
+                ret = ((WELROTECParameters)baseRecord.GetMapTable());
             }
             else
             {
-                tmp_px = new WELROTECParameters();
-                tmp_px.SetNullCursor();
+                ret = new WELROTECParameters();
+                ret.SetNullCursor();
             }
 
-            return tmp_px;
+            return ret;
         }
 
         [System.ComponentModel.EditorBrowsable(System.ComponentModel.EditorBrowsableState.Never)]
@@ -394,8 +394,7 @@ namespace Dynamics.AX.Application
             {
                 get
                 {
-                    Microsoft.Dynamics.Ax.Xpp.TableSystemFields tmp = new Microsoft.Dynamics.Ax.Xpp.TableSystemFields(this.debuggedObject);
-                    return tmp;
+                    return new Microsoft.Dynamics.Ax.Xpp.TableSystemFields(this.debuggedObject);
                 }
             }
 
@@ -403,8 +402,7 @@ namespace Dynamics.AX.Application
             {
                 get
                 {
-                    Microsoft.Dynamics.Ax.Xpp.TableExtensionFields tmp = new Microsoft.Dynamics.Ax.Xpp.TableExtensionFields(this.debuggedObject);
-                    return tmp;
+                    return new Microsoft.Dynamics.Ax.Xpp.TableExtensionFields(this.debuggedObject);
                 }
             }
         }
